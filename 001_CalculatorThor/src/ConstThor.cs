@@ -9,7 +9,7 @@ namespace Calculator.Thor
         //Up,Downは、 Z軸などの鉛直軸の場合、逆向きの計算結果をつかう為、定義してある
         //Up:   上方向に移動（上方向→停止）
         //Down: 下方向に移動（下方向→停止）
-        public enum EMoveStat_UpDown { Horizontal, Up, Down }
+        public enum EMoveStat_UpDown { Horizontal, Up, Down, Nondetermination, Stop }
     }
 
 

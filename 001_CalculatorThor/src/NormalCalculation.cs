@@ -1,8 +1,7 @@
-using ConstThor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static ConstThor.ConstThor;
+using static Calculator.Thor.ConstThor;
 
 namespace Calculator.Thor
 {

@@ -4,11 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorDLL.Controller;
+using static calculatorUI.lib.libUI;
 using calculatorUI.common;
-using calculatorDLL.Calculator;
-using calculatorUI.control;
 
 namespace calculatorUI.common
 {

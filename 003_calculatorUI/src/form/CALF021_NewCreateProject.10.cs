@@ -1,5 +1,5 @@
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Collections.Generic;
 using System.Data;

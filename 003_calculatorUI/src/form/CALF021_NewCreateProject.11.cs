@@ -6,14 +6,13 @@ using System.Linq;
 using System.Resources;
 using System.Windows.Forms;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorDLL;
 using Microsoft.VisualBasic;
 using System.Data.SQLite;
 using System.Diagnostics.Eventing.Reader;
 using System.Text.Json;
 using System.Data.SqlClient;
-using DRADETRA.Lib;
 using Calculator.Vidar;
 using System.Linq.Expressions;
 #endregion

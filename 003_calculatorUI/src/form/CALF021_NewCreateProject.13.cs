@@ -13,7 +13,7 @@ using Calculator.Thor;
 using calculatorUI.common;
 using calculatorUI.lib;
 using calculatorUI.form;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form

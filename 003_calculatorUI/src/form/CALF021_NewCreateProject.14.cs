@@ -1,4 +1,3 @@
-using calculatorUI.CALF021.DB;
 using calculatorUI.common;
 using calculatorUI.lib;
 using System;
@@ -6,13 +5,7 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using calculatorUI.CALF024.DB;
 
-using caluculatorUI.CALF008;
-using caluculatorUI.CALF011.DB;
-using caluculatorUI.CALF020.DB;
-using caluculatorUI.lib;
-using calculatorUI.disable_ctrl;
 using Calculator.Vidar;
 using static calculatorUI.lib.libUI;
 

@@ -6,20 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
-using DllCalculatorCommon.filemanagement;
+using static calculatorUI.lib.libUI;
 using calculatorDLL;
 using calculatorUI.lib;
-using DllCalculatorCommon;
 
-using calculatorUI.form.CALF022_SetupFile;
-using calculatorUI.form.CALF023_CalibLoadMeas;
 
-using NASTRAN_CAPACITY;
-using calculatorUI.dialog;
-using SLCal_Eval_DLL;
-using DllCalculatorCommon.queryfunction;
-using calculatorUI.@decimal;
 using System.Linq.Expressions;
 
 

@@ -4,14 +4,12 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using calculatorUI.helpers;
 using calculatorUI.common;
 using calculatorUI.lib;
 using Ionic.Zip;
 using System.IO;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System.Resources;
-using DllCalculator;
 
 namespace calculatorUI.form
 {

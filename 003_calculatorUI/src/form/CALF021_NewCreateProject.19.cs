@@ -1,7 +1,5 @@
-using calculatorUI.ctrl;
 using calculatorUI.lib;
-using calculatorUI.lib.dialog;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.Properties;
 using System;
 using System.ComponentModel;

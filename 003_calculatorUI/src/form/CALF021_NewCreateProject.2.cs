@@ -1,4 +1,4 @@
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Windows.Forms;
 using calculatorUI.common;

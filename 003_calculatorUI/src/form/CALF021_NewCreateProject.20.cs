@@ -4,7 +4,7 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.form
 {

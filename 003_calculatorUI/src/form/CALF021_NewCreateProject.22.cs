@@ -1,5 +1,4 @@
 using calculatorUI.lib;
-using calculatorUI.view.ctl;
 using System;
 using System.Collections.Generic;
 using System.Data;

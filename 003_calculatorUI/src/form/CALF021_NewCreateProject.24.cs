@@ -5,9 +5,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.ComponentModel;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using CAE_CALCULATOR;
-using calculatorUI.dbController;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form

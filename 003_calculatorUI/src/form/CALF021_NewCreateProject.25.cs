@@ -7,7 +7,7 @@ using System.Data;
 
 using DBFunc = calculatorUI.lib.DBFunc;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 
 namespace calculatorUI.form

@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Calculator.Vidar;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form

@@ -6,7 +6,7 @@ using System.Resources;
 using System.Windows.Forms;
 using calculatorDLL.lib;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.form
 {

@@ -1,7 +1,6 @@
 using calculatorUI.lib;
-using calculatorUI.lib.entity;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.Const;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.Const;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

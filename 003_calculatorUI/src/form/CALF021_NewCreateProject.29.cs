@@ -9,35 +9,10 @@ using System.IO.Compression;
 using System.Runtime.CompilerServices;
 using System.Text.Json;
 using System.Windows.Forms;
-using calculatorDLL.Hakusai.Data;
-using calculatorDLL.LeftMouse;
-using calculatorDLL.Photo;
-using calculatorDLL.PictureWindow;
-using calculatorDLL.Transparent;
-using calculatorDLL.Tree;
-using calculatorDLL.updatecontrolpanel;
-using calculatorDLL.Window.Rezizeform;
-using calculatorDLL.Wizard;
-using calculatorUI.ActPatternsDrafterForm;
-using calculatorUI.ChartData.READ;
-using calculatorUI.docs.Wizard;
-using calculatorUI.form.section;
-using calculatorUI.form.section.Messagebox.Folder;
-using calculatorUI.form.section.Tunnel;
-using calculatorUI.form.section.フィードバック;
-using calculatorUI.SaveFile;
-using calculatorUI.Thor.CALC.consts;
-using calculatorUI.Thor.CALF104_WaveOutput.Value.KJDataImport;
-using calculatorUI.Thor.TD;
-using calculatorUI.Thor.Thor.TD;
-using calculatorUI.tree;
 using Microsoft.VisualBasic;
 using Microsoft.VisualBasic.FileIO;
-using PK001_Purupuru;
-using static calculatorDLL.Formula;
 using Path = System.IO.Path;
 using RowStyle = System.Windows.Forms.RowStyle;
-using UserProperty = calculatorDLL.UserProperty;
 
 namespace calculatorUI.form
 {

@@ -7,7 +7,7 @@ using System.IO;
 using System.Windows.Forms;
 using System.Xml;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 namespace calculatorUI.form
 {
     public partial class CALF021_NewCreateProject : Form

@@ -1,4 +1,3 @@
-using calculatorDLL.common;
 namespace calculatorUI.form
 {
     partial class CALF021_NewCreateProject

@@ -1,7 +1,7 @@
 using calculatorDLL;
 using calculatorDLL.lib;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Collections.Generic;
 using System.Data;

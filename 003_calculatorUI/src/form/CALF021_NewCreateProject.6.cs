@@ -6,7 +6,7 @@ using System.Linq;
 using System.Drawing;
 
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.common;
 
 

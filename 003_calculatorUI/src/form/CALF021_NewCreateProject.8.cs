@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using System.Data;
 

@@ -1,6 +1,6 @@
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.CondSetFile;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.CondSetFile;
 using System;
 using System.Data;
 using System.Linq;

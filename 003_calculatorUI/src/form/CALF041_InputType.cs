@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.Properties;
 namespace calculatorUI.form
 {

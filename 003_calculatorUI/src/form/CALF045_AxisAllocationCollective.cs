@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using calculatorUI.Properties;
 

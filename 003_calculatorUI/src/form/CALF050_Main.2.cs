@@ -1,14 +1,5 @@
-using calculator.lib;
-using calculator.lib.libCommon;
-using calculator.lib.libExcel;
-using calculator.lib.libSQLite;
-using calculator.lib.libXml;
-using calculator.Thor;
-using calculator.Vidar;
-using calculatorDLL.process;
-using calculatorDLL.share;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Ionic.Zip;
 using Microsoft.VisualBasic.FileIO;
 using System;

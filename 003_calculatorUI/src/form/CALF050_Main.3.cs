@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using Ionic.Zip;
 using Ionic.Zlib;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Lib = calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 

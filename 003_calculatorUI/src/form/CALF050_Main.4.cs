@@ -9,7 +9,7 @@ using System.Windows.Forms;
 
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Calculator.Vidar;  // vidarデータ管理クラス
 
 namespace calculatorUI.form

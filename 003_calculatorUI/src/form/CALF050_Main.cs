@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Controls.Ribbon;
 using System.Windows.Forms;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using Cal050 = calculatorUI.lib.libUI.CondSetFile;
 

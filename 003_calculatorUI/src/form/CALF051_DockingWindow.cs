@@ -6,7 +6,7 @@ using System.Drawing;
 using System.Resources;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.Properties;
 using Color = System.Drawing.Color;
 using System.Reflection;

@@ -3,7 +3,7 @@ using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.Properties;
 
 namespace calculatorUI.form

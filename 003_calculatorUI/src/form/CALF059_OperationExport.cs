@@ -9,7 +9,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Collections.Generic;
 using calculatorUI.lib;
-using calculatorUI.lib.Class;
 
 namespace calculatorUI.form
 { 

@@ -9,19 +9,13 @@ using Microsoft.VisualBasic.FileIO;
 
 using calculatorUI.lib;
 using calculatorUI.Properties;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using static calculatorUI.lib.libUI.Const;
 using static calculatorUI.lib.libUI.Message;
 using static calculatorUI.lib.libUI.CondSetFile;
-using static calculatorUI.lib.libUI.MyDataGridViewRow;
-using static calculatorUI.lib.libUI.ResultFile;
-using static calculatorUI.lib.libUI.resultDataTable;
-using static calculatorUI.lib.libUI.ErrorMessage;
 using static calculatorUI.lib.libUI.CALF081;
 using static calculatorUI.lib.comFuncUI;
-using static calculatorUI.lib.libUI.ActuatorModelSelectFile;
-using static calculatorUI.lib.libUI.CalculationConditionFile;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace calculatorUI.form

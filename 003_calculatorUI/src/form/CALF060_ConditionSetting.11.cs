@@ -13,9 +13,7 @@ using System.Resources;
 
 using calculatorDLL;
 using static System.Collections.Specialized.BitVector32;
-using Section = calculatorUI.lib.libUI.CondSetFile.ctSection;
-using Command = calculatorUI.lib.libUI.CondSetFile.ctCommand;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.form
 {

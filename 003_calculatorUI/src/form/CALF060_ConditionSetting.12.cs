@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using WinForms = System.Windows.Forms;
 using System.Text;               
 using System.ComponentModel;

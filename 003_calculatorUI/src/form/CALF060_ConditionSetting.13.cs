@@ -6,7 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form

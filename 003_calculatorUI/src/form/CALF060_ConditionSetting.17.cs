@@ -1,25 +1,15 @@
-using calculatorDLL.json;
 using calculatorUI.common;
-using calculatorUI.common.param;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using static calculatorUI.lib.libUI.FileAccessController;
 using static System.Net.Mime.MediaTypeNames;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement.Window;
-using static calculatorUI.CommonConst;
 using System.Text.Json;
-using calculatorUI.calculation.checker;
-using calculatorUI.dialog;
-using static calculatorUI.lib.libUI.comFuncUI;
 using Microsoft.VisualBasic.ApplicationServices;
-using static Vidar.MainDB.@base.enumType;
-using static calculatorUI.CommonConst.calculationData.CalculatorData;
-using static Vidar.MainDB.asteroid.appJson.ApplicationSettings;
 using static calculatorUI.lib.comFuncUI;
 using System.Runtime.Remoting.Messaging;
 

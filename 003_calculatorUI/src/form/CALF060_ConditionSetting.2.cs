@@ -1,5 +1,4 @@
 using calculatorUI.common;
-using calculatorUI.dao;
 using calculatorUI.lib;
 using System;
 using System.Collections.Generic;

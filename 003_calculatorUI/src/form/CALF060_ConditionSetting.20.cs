@@ -6,7 +6,6 @@ using System.Windows;
 using System.Drawing;
 using calculatorUI.common;
 using calculatorDLL;
-using calculatorUI.include;
 using System.Net.Mail;
 
 namespace calculatorUI.form

@@ -4,14 +4,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using calculatorUI.common;
-using calculator.define;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using static calculatorUI.lib.libUI.CondSetFile;
 using System.Resources;
 using CL = calculatorUI.lib;
 using Message = calculatorUI.lib.libUI.Message;
 
-using calculator.vidar;
 
 namespace calculatorUI.form
 {

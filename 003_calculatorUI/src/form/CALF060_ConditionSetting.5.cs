@@ -1,10 +1,8 @@
 namespace calculatorUI.form
 {
-	using calculator;
-	using calculator.Tool;
 	using calculatorUI.common;
 	using calculatorUI.lib;
-	using calculatorUI.lib.libUI;
+	using static calculatorUI.lib.libUI;
 	using System;
 	using System.Data;
 	using System.Drawing;

@@ -5,14 +5,7 @@ using calculatorUI;
 using calculatorUI.common;
 using calculatorUI.form;
 using calculatorUI.lib;
-using calculatorUI.lib.common;
-using calculatorUI.lib.communicate;
-using calculatorUI.lib.communicate.DB;
-using calculatorUI.lib.communicate.request;
-using calculatorUI.lib.communicate.vidarcommunicate;
-using calculatorUI.lib.communicate.vidarcommunicate.db;
-using calculatorUI.lib.communicate.vidarcommunicate.request;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -20,7 +13,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using static calculatorUI.lib.comFuncUI;
-using static calculatorUI.lib.libUI.CALF020;
 using static calculatorUI.lib.libUI.CALF060;
 using static calculatorUI.lib.libUI.CondSetFile;
 using Message = calculatorUI.lib.libUI.Message;
@@ -29,113 +21,6 @@ namespace calculatorUI.form
 {
     public partial class CALF060_ConditionSetting : calculatorUI.common.MdiTopForm
     {
-        private string m_sLanguage;
-
-        /// <summary>
-        /// テンポラリアクチュエータデータ
-        /// </summary>
-        public DataTable m_dtblActuator_tmp;
-
-        /// <summary>
-        /// テンポラリコントローラデータ
-        /// </summary>
-        public DataTable m_dtblController_tmp;
-
-        /// <summary>
-        /// テンポラリ軸番号データ
-        /// </summary>
-        public DataTable m_dtblControllerAxis_tmp;
-        private CALF050_Main MainForm;
-
-        /// <summary>
-        /// アクチュエータ変更フラグ
-        /// true:　変更あり
-        /// false：変更なし
-        /// </summary>
-        public bool m_bIsUpdateActuator;
-
-        /// <summary>
-        /// 入力変更フラグ
-        /// true:　変更あり
-        /// false：変更なし
-        /// </summary>
-        bool m_bUpdateDataTable;
-
-        /// <summary>
-        /// タブ変更フラグ
-        /// true:タブ変更
-        /// false:それ以外(入力条件の変更など)
-        /// </summary>
-        bool m_bTabSelectChange;
-
-        /// <summary>
-        /// コントローラ　接続軸の変更フラグ
-        /// true:連動軸変更
-        /// false:それ以外(機種変更,モータ変更そのほか入力条件の変更など)
-        /// </summary>
-        public bool m_bIsUpdate;
-
-        /// <summary>
-        /// 接続軸はユーザの実クリックでしか用いないため、クリックの判断をするのに使う
-        /// </summary>
-        private bool m_bListClick;
-
-        string m_txtDefActuatorName;
-
-        bool bClosed;
-
-        /// <summary>
-        /// 構成ユニット配置パネルのセルの段数
-        /// </summary>
-        private const int MaxNoCellsUnit = 17;
-
-        /// <summary>機種THESは、型式入力で機種情報を取得する為のフラグ</summary>
-        private bool m_FlgInputModelText;
-
-        /// <summary>機種THESは、型式入力でホーム方式を取得する為</summary>
-        private int m_HomeTypeFromModelText;
-
-        /// <summary>機種THESは、型式入力で停止信号を取得する為</summary>
-        private int m_CreepFromModelText;
-
-        /// <summary>
-        /// 変更内容反映ボタン
-        /// </summary>
-        private Button btnUpdate;
-        private ContextMenuStrip cmsConstitutionUnit;
-        private ToolStripMenuItem AddPC1ToolStripMenuItem;
-        private ToolStripMenuItem AddPC2ToolStripMenuItem;
-        private ToolStripMenuItem AddPCFToolStripMenuItem;
-        private ToolStripMenuItem AddAC1ToolStripMenuItem;
-        private ToolStripMenuItem AddAC2ToolStripMenuItem;
-        private ToolStripMenuItem AddDC1ToolStripMenuItem;
-        private ToolStripMenuItem AddDC2ToolStripMenuItem;
-        private VisualTabControl tabControllerAxis;
-        private Label lblStroke;
-        private Label lblLead;
-        private Label lblMotor;
-        private Label lblEncoder;
-        private Label lblType;
-        private Label lblSeries;
-        private Button btnDispChange;
-
-        /// <summary>
-        /// タブページ変更前に選択されていたタブページのインデックス番号
-        /// </summary>
-        private int m_iNoTabSelected;
-
-        /// <summary>
-        /// コンボの入力が有効かどうかのフラグ
-        /// </summary>
-        private bool m_bComboActionFlg;
-
-        private PictureBox[,] MapUnitOnpnlConstitution;
-
-        /// <summary>
-        /// 軸連動の検証中に警告したかどうかの管理（１軸ごとに１回のみ警告するため）
-        /// </summary>
-        private bool[] m_FlgBkngContrlr;
-
         private void setActuatorCD(string sFuncName, string[] stArrayData)
         {
             List<ComboBox> ctlList = getActuatorComboBox(m_iNoTabSelected);

@@ -1,6 +1,6 @@
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Calculator.Thor;
 using System;
 using System.Collections.Generic;

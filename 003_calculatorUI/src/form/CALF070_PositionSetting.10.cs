@@ -3,11 +3,7 @@ using System.Windows.Forms;
 using calculatorUI.clsUndoRedo;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.entity;
-using calculatorUI.lib.libUI;
-using language.lib;
-using language;
-using calculatorUI.lib.dao;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 

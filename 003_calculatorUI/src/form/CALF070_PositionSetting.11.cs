@@ -1,7 +1,6 @@
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorUI.Params.PLC;
+using static calculatorUI.lib.libUI;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

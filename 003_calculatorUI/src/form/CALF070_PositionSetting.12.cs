@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using calculatorUI.lib;
 using System.Runtime.InteropServices;
 using System.Drawing.Printing;
-using calculatorUI.common.PopForm;
 using calculatorUI.Properties;
 using calculatorUI.common;
 using Microsoft.VisualBasic;

@@ -4,21 +4,12 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using calculatorUI.common;
-using calculatorUI.ctrl;
-using calculatorUI.util;
-using calculatorDLL.common;
-using calculatorDLL.error;
 
 
 namespace calculatorUI.form
 {
     public partial class CALF070_PositionSetting : MdiTopForm
     {
-        private IContainer components;
-        private CheckBox chkShowDetail;
-        private Label lblShowDetail;
-        public VisualDataGridView1 dgvPosition01;
-        private ToolStripButton tsbDispChange;
 
         /// <summary>
         /// 行追加用
@@ -165,16 +156,6 @@ namespace calculatorUI.form
             this.lblShowDetail.Location = new Point(this.chkShowDetail.Right + 3, this.chkShowDetail.Location.Y + this.chkShowDetail.Height / 2 - this.lblShowDetail.Height / 2);
         }
 
-
-        /// <summary>
-        /// 流動モード情報用のデータテーブル
-        /// </summary>
-        DataTable m_dtblActionMode;
-
-        /// <summary>
-        /// dgv初期設定行数
-        /// </summary>
-        private int m_iDgvInitRowNum;
 
 
         /// <summary>

@@ -2,8 +2,6 @@ using System.Windows.Forms;
 using System;
 using System.Drawing;
 using System.ComponentModel;
-using CustomButton;
-using machineSetting;
 using calculatorUI.common;
 
 namespace calculatorUI.form

@@ -5,15 +5,11 @@ using System.Windows.Forms;
 using System.Drawing;
 using calculatorUI.common;
 using calculatorUI.clsUndoRedo;
-using calculatorUI.clsCoord;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using zipFolderLib;
-using calculatorUI.form.report;
+using static calculatorUI.lib.libUI;
 using calculatorUI.Properties;
-using calculatorUI.lib.libUI.Const;
+using static calculatorUI.lib.libUI.Const;
 using Microsoft.VisualBasic.FileIO;
-using clsCommon;
 using Color = System.Drawing.Color;
 
 namespace calculatorUI.form

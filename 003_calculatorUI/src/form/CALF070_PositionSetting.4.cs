@@ -4,15 +4,10 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using calculatorUI.lib;
-using calculatorUI.lib.DBAccess;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.clsUndoRedo;
 using static calculatorUI.lib.libUI.Const;
-using static calculatorUI.lib.libUI.CommonString;
-using calculatorUI.lib.DBAccess.Data;
 using System.Linq;
-using calculatorUI.clsStretch;
-using calculatorUI.lib.DBAccess.Entity;
 using calculatorUI.Properties;
 using DrawingPoint = System.Drawing.Point;
 

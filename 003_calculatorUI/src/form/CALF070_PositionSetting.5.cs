@@ -1,7 +1,6 @@
-using calculatorUI.calc;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Calculator.Vidar;
 using System;
 using System.Collections.Generic;

@@ -6,7 +6,6 @@ using calculatorUI.lib;
 using System.IO;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
-using calculatorDLL.config;
 
 namespace calculatorUI.form
 {

@@ -8,8 +8,7 @@ using System.Runtime.InteropServices;
 using calculatorDLL;
 
 using calculatorUI.lib;
-using calculatorUI.lib.clsPublic;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.common;
 using calculatorUI.clsUndoRedo;
 using static calculatorUI.lib.libUI.Message;

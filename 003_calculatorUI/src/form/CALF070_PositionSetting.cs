@@ -3,7 +3,6 @@ using System.Data;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.Drawing.Drawing2D;
-using ExtensionMethods;
 using System.Windows;
 using calculatorUI.common;
 using calculatorDLL;

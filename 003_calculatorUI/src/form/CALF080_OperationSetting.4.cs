@@ -5,14 +5,11 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libCalculate;
+using static calculatorUI.lib.libUI;
 using calculatorUI.common;
 using System.Drawing.Printing;
 using System.Text.Json;
 using calculatorDLL.lib;
-using Vidar;
-using Thor;
 using System.Security.Policy;
 using Message = calculatorUI.lib.libUI.Message;
 

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System.Text.Json;
 using System.Text.Encodings.Web;
 using System.Text.Json.Serialization;

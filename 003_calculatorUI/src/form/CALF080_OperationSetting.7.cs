@@ -7,12 +7,11 @@ using System.Data;
 
 
 using calculatorUI.common;
-using Component;
 using Calculator;
 using calculatorUI.lib;
 
-using calculatorUI.lib.libUI.Const;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.Const;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.form {
     public partial class CALF080_OperationSetting : MdiTopForm {

@@ -3,9 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using calculatorDLL.clsOpeSetting;
 using calculatorDLL.lib;
-using calculatorUI.clsOpeSetting;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 
@@ -13,44 +11,6 @@ namespace calculatorUI.form
 {
     public partial class CALF080_OperationSetting : common.MdiTopForm
     {
-        private ToolStrip toolStrip1;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripButton tsbUndo;
-        private ToolStripSeparator toolStripSeparator2;
-        private ToolStripButton tsbPrint;
-        private Panel pnlRect;
-        private ToolStripButton tsbDelete;
-        private ToolStripSeparator toolStripSeparator3;
-        private ToolStripButton tsbAdd;
-        private ToolStripButton tsbRedo;
-        private ToolStripButton tsbInitialize;
-        private ToolStripButton tsbUserIO;
-        private ToolStripButton tsbDisplayOrder;
-        private Label lblSps;
-        private Label lblSpsUnit;
-        private common.VisualComboBox cmb_SamplingCycle;
-        private Label lblMaxTime;
-        private Label lblUnit;
-        private Label lbl_CalcTime;
-        private ToolStripButton tsbChange;
-        /// <summary>
-        /// Declared as Panel1 so focusing a step inside the pattern list does not auto-scroll it.
-        /// </summary>
-        private Panel1 PnlPatternList;
-        private Label lblMessage1;
-        private Panel PnlPartsList;
-        private PictureBox Pb_press;
-        private PictureBox Pb_iooff;
-        private PictureBox Pb_ioon;
-        private PictureBox Pb_home;
-        private PictureBox Pb_waitComplete;
-        private PictureBox Pb_svon;
-        private PictureBox Pb_svoff;
-        private PictureBox Pb_move;
-        private PictureBox Pb_waitTime;
-        private PictureBox Pb_TrashCan;
-        private Label lblMessage2;
-        private ToolStripSeparator toolStripSeparator4;
 
         /// <summary>
         /// Each part PictureBox holds its step-type code as a string Tag: servo on 0, servo off 1,
@@ -612,14 +572,5 @@ namespace calculatorUI.form
             public int iInvalidStep;
         }
 
-        /// <summary>
-        /// Target of an undo/redo entry, with its row and column kept as strings.
-        /// </summary>
-        private struct st_RedoUndoCommand
-        {
-            public Object objTarget;
-            public string sRowNo;
-            public string sColNo;
-        }
     }
 }

@@ -1,16 +1,11 @@
 using System.Windows;
 using System.Windows.Controls;
 using System.Security.Cryptography;
-using calculatorUI.controls;
-using calculatorUI.dao;
-using calculatorUI.devicepackage;
-using calculatorUI.devicepackage.Machine;
 using Calculator.Vidar;
 using System.Windows.Forms;
 using File = System.IO.File;
 using Timer = System.Windows.Forms.Timer;
 using TextBox = System.Windows.Controls.TextBox;
-using calculatorUI.devicepackage.Command;
 using System.Data.SqlTypes;
 
 namespace calculatorUI.form

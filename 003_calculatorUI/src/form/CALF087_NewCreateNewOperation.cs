@@ -4,14 +4,11 @@ using System.Data;
 using System.Drawing;
 
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Com = calculatorUI.lib.comFuncUI;
-using Rbt = calculatorUI.form.util.robotController;
-using FileMng = calculatorUI.mng.fileMngUI;
 
 using System.Drawing.Drawing2D;
 
-using calculatorUI.mng;
 using System.Resources;
 
 namespace calculatorUI.form

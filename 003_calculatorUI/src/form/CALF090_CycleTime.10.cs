@@ -1,9 +1,11 @@
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using static calculatorUI.lib.libUI.Const;
+using Font = System.Drawing.Font;
+using Color = System.Drawing.Color;
 
 namespace calculatorUI.form
 {

@@ -1,9 +1,7 @@
 using calculatorUI.common;
-using calculatorUI.data;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using Calculator.Vidar;
-using calculatorDLL.Vidar;
 
 namespace calculatorUI.form
 {

@@ -8,7 +8,7 @@ using System.Resources;
 using calculatorUI.Properties;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.form
 {

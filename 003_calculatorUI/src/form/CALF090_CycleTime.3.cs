@@ -13,7 +13,7 @@ using System.Windows.Controls;
 
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using calculatorUI.Properties;
 
@@ -369,7 +369,7 @@ namespace calculatorUI.form
             foreach (DataRow dr in this.m_drmResult_CycleTime)
             {
                 // Values are compared as text, so "1" and "1.0" count as a change and add a point.
-                if (dr[(int)CalcResult.enResult_CycleTime.PEND_res].ToString().Equals(strPrevPending))
+                if (dr[(int)CalcResult.enResult_CycleTime.PEND].ToString().Equals(strPrevPending))
                 {
                     //何もしない
                     ;
@@ -379,12 +379,12 @@ namespace calculatorUI.form
                     //前回のPENDから変わったから、出力
                     series_CycleTime[0].Points.Add(new DataPoint(
                         Convert.ToDouble(dr[(int)CalcResult.enResult_CycleTime.Time].ToString()),
-                        Convert.ToDouble(dr[(int)CalcResult.enResult_CycleTime.PEND_res].ToString())
+                        Convert.ToDouble(dr[(int)CalcResult.enResult_CycleTime.PEND].ToString())
                         ));
 
                     // The last plotted level is remembered so the closing point below can carry
                     // it.
-                    strPrevPending = dr[(int)CalcResult.enResult_CycleTime.PEND_res].ToString();
+                    strPrevPending = dr[(int)CalcResult.enResult_CycleTime.PEND].ToString();
                 }
             }
 
@@ -436,7 +436,7 @@ namespace calculatorUI.form
                     {
                         // Rows are ordered by Time before change detection, so transitions are
                         // found in time order.
-                        if (dr[(int)CalcResult.enResult_CycleTime.PEND_res].ToString().Equals(strPrevPending))
+                        if (dr[(int)CalcResult.enResult_CycleTime.PEND].ToString().Equals(strPrevPending))
                         {
                             //何もしない
                             ;
@@ -446,10 +446,10 @@ namespace calculatorUI.form
                             //前回のPENDから変わったから、出力
                             series_CycleTime[iLoop + 1].Points.Add(new DataPoint(
                                 Convert.ToDouble(dr[(int)CalcResult.enResult_CycleTime.Time].ToString()),
-                                Convert.ToDouble(dr[(int)CalcResult.enResult_CycleTime.PEND_res].ToString())
+                                Convert.ToDouble(dr[(int)CalcResult.enResult_CycleTime.PEND].ToString())
                                 ));
 
-                            strPrevPending = dr[(int)CalcResult.enResult_CycleTime.PEND_res].ToString();
+                            strPrevPending = dr[(int)CalcResult.enResult_CycleTime.PEND].ToString();
                         }
                     }
 

@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using calculatorDLL.function;
-using static calculatorDLL.dsGeneral;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using calculatorUI.common;

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.form
 {

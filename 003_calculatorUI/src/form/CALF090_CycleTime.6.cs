@@ -9,7 +9,7 @@ using System.Data;
 using System.Collections.Generic;
 using System.Diagnostics;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.common;
 using calculatorUI.form;
 using System.Runtime.CompilerServices;

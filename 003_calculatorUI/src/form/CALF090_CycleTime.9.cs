@@ -4,8 +4,8 @@ using System.Drawing;
 using calculatorUI.Properties;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.Const;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.Const;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;   // Chart
 using Color = calculatorUI.lib.libUI.Const.Color;

@@ -1,6 +1,7 @@
 using System.Drawing;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using static calculatorUI.lib.libUI.Const;
+using Font = System.Drawing.Font;
 
 namespace calculatorUI.form
 {

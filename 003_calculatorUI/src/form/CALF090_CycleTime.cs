@@ -11,8 +11,7 @@ using System.IO;
 using System.Resources;
 using System.Reflection;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorUI.form.CALA010_Output;
+using static calculatorUI.lib.libUI;
  
 namespace calculatorUI.form
 {

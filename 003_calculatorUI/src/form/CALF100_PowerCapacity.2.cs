@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using calculatorDLL;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using System.Data.SQLite;
 using System.Text.Json;

@@ -1,5 +1,3 @@
-using calculator.PowerCapacity;
-using calculatorDLL.Common;
 using calculatorUI.common;
 using System.Windows;
 using System.Windows.Forms;
@@ -10,9 +8,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 namespace calculatorUI.form
 {
 #pragma warning disable IDE0065 // using の配置
-using static calculator.common.CommonConst;
-using static calculatorUI.common.CommonConstDesigner;
-using static calculatorDLL.Common.CalculatorDLLConst;
 
     /// <summary>
     /// 電力・容量計算結果確認画面

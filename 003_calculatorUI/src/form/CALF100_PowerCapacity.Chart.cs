@@ -6,10 +6,9 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Media.Media3D;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorDLL;
 using System.Data;
-using calculatorUI.CALF130.Class;
 using calculatorUI.Properties;
 using iTextSharp.text;
 

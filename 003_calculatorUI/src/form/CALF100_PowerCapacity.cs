@@ -8,9 +8,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Windows.Forms.Integration;
 using System.Windows.Markup;
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
-using calculatorUI.wpf;
-using calculatorUI.wpf._01_Common;
+using static calculatorUI.lib.libUI;
 using calculatorDLL;
 using System.Data.SQLite;
 

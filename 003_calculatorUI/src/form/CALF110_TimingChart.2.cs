@@ -4,8 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.CalcResult;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.CalcResult;
 using System.Windows.Forms.DataVisualization.Charting;
 
 namespace calculatorUI.form {

@@ -14,7 +14,7 @@ using System.Windows.Forms;
 using System.Drawing.Imaging;
 using System.Collections.Generic;
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using iTextSharp.text;
 using iTextSharp.text.pdf;
 using Message = calculatorUI.lib.libUI.Message;

@@ -4,7 +4,6 @@ using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 using System.Windows.Forms;
 using calculatorDLL;
-using calculatorUI.log;
 using System.Text.Json;
 
 namespace calculatorUI.form

@@ -4,12 +4,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Drawing;
 
-using calculatorUI.lib.libControl;
-using calculatorUI.lib.libConst;
-using calculatorUI.lib.libUI;
-using calculatorDLL.util;
+using static calculatorUI.lib.libUI;
 using calculatorDLL.lib;
-using calculatorDLL.Property;
 using calculatorUI.common;
 
 namespace calculatorUI.form

@@ -61,11 +61,6 @@ namespace calculatorUI.form
         /// <summary>結果データファイル名</summary>
         private string m_sResultFileName = "";
 
-        /// <summary>カラーパネルのサイズ</summary>
-        private static readonly Size SIZE_COLOR_PANEL;
-        /// <summary>初期色</summary>
-        private static readonly Color[] m_DefaultColor;
-
         public string m_sCALF112_TargetData = "";
         public int m_iCALF112_Edge = -1;
         public int m_iCALF112_Count = 1;

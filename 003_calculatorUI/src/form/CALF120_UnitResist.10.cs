@@ -5,13 +5,8 @@ using System.Windows.Forms;
 using System.Windows.Forms.Integration;
 using calculatorDLL;
 using calculatorUI.common;
-using calculatorUI.RunFlags.MdiFlags;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.Common;
-using calculatorUI.lib.libUI.Common.CommonController;
-using calculatorUI.lib.libUI.Const;
-using calculatorUI.lib.libUI.Parts.Button;
-using calculatorUI.lib.libUI.Parts.Chart;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.Const;
 
 namespace calculatorUI.form
 {

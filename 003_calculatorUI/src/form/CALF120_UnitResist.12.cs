@@ -2,7 +2,6 @@ using System.Resources;
 using System.Windows.Forms;
 using calculatorDLL;
 using calculatorUI.common;
-using calculatorUI.function;
 
 namespace calculatorUI.form
 {

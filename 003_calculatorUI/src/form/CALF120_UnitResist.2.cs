@@ -8,8 +8,7 @@ using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 
 using calculatorUI.common;
-using calculatorUI.lib.libCal;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 
 using System.Linq;
 

@@ -1,5 +1,5 @@
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Data;
 using System.Drawing;

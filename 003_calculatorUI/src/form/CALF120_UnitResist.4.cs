@@ -5,11 +5,10 @@ using calculatorUI.lib;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Collections.Generic;
 using Microsoft.VisualBasic;
-using Calculator.Vidar.SegmentEditor;
 using Label = System.Windows.Forms.Label;
 #nullable disable
 

@@ -5,7 +5,7 @@ using System.Windows.Forms.DataVisualization.Charting;
 using calculatorUI.common;
 using calculatorUI.lib;
 using System.IO;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form

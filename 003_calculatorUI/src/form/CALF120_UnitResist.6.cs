@@ -4,7 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System.IO;
 using Calculator.Thor;
 using System.Windows.Forms.DataVisualization.Charting;
@@ -28,23 +28,6 @@ namespace calculatorUI.form
     /// </history>
     public partial class CALF120_UnitResist : MdiTopForm
     {
-        /// <summary>
-        /// チャートのZoom区分
-        /// </summary>
-        private enum enXorY : int
-        {
-            X = 0,
-            Y = 1
-        }
-
-        /// <summary>
-        /// チャートのZoom区分
-        /// </summary>
-        private enum enZoom : int
-        {
-            Magnificant = 0,
-            Reduction = 1
-        }
 
         /// <summary>
         /// ZOOM

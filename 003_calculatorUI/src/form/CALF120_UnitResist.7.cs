@@ -5,13 +5,11 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 
-using calculatorDLL.clsUI;
 
 using calculatorUI.lib;
-using calculatorUI.lib.libSimulation;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.CalcResult;
-using calculatorUI.lib.libUI.Const;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.CalcResult;
+using static calculatorUI.lib.libUI.Const;
 using Const = calculatorUI.lib.libUI.Const;
 
 using calculatorUI.common;

@@ -4,17 +4,14 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using calculatorDLL.Resistance;
 using calculatorUI.common;
-using calculatorUI.form.common;
 using calculatorUI.Properties;
 using System.Drawing.Printing;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Reflection;
 using System.Resources;
-using calculatorDLL.Result;
 
 namespace calculatorUI.form
 {

@@ -1,6 +1,6 @@
 #region Import
 
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System.Drawing;
 using System.Windows.Forms.DataVisualization.Charting;
 using Color = calculatorUI.lib.libUI.Const.Color;

@@ -30,7 +30,6 @@ namespace calculatorUI.form
         private decimal m_decMaxTime;
 
         //スプリッター
-        private int m_iDefSplitDistance;
         private int m_iDefScChartAreaSplitDistance;
         private bool m_bChartDrowAfter;//波形描画（外側で操作）
         private bool m_bchrFirstOnPaint;//波形描画（内側で操作）

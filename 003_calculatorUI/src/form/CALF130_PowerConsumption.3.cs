@@ -3,7 +3,7 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using Calculator.Vidar;
 using calculatorUI.common;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.lib;
 using System.IO;
 using System.Drawing;

@@ -3,7 +3,6 @@ namespace calculatorUI.form
     using System.ComponentModel;
     using System.Windows.Forms;
     using common;
-    using customProperty;
     using Properties;
 
     public partial class CALF130_PowerConsumption : MdiTopForm

@@ -2,11 +2,10 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using calculatorUI.common;
 using Calculator.Vidar;
 using Calculator.Thor;
-using static Calculator.Thor.functions;
 using System.Drawing.Imaging;
 using System.Reflection;
 

@@ -1,7 +1,7 @@
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.Const;
-using Calculator.Vidar.NormalCalculation;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.Const;
+using static Calculator.Vidar.NormalCalculation;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -4,7 +4,7 @@ using System.Data;
 using System.Windows.Forms;
 using calculatorDLL.lib;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using static calculatorUI.lib.cfg;
 using System.Windows.Forms;
 using calculatorUI.lib;
 using calculatorDLL.lib;
 using Calculator.Thor;
-using calculatorUI.widget;
 
 namespace calculatorUI.form
 {

@@ -12,8 +12,7 @@ using Point = System.Drawing.Point;
 
 namespace calculatorUI.form
 {
-    using Core;
-    using calculatorUI.lib.libUI;
+    using static calculatorUI.lib.libUI;
 
     public partial class CALF901_Loader : Form
     {

@@ -2,9 +2,6 @@ using System.Windows.Forms;
 using Calculator.Thor;
 using calculatorUI.form;
 using Microsoft.SqlServer.Server;
-using static calculatorUI.interpreter.excel_Interpreter;
-using static calculatorUI.util.ExcelHelper;
-using static calculatorUI.util.LogHelper;
 
 namespace calculatorUI.form {
     public partial class CALF901_Loader : Form {

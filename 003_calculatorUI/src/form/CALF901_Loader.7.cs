@@ -1,12 +1,11 @@
 using calculatorDLL.lib;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static calculatorUI.lib.libUI.CALF010;
 using static calculatorUI.lib.libUI.CondSetFile;
 
 namespace calculatorUI.form

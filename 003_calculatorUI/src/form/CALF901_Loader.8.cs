@@ -4,29 +4,17 @@ using System.Data;
 using System.Windows.Forms;
 using calculatorDLL.lib;
 using Calculator.Thor;
-using Calculator.Thor.ConstThor;
-using calculatorUI.lib.libUI.CondSetFile;
+using static Calculator.Thor.ConstThor;
+using static calculatorUI.lib.libUI.CondSetFile;
 using calculatorUI.lib;
 using calculatorUI;
 using calculatorDLL;
-using libUI.GraphControl;
 
-using static Calculator.Thor.ConstThor.ConstNthorCalculationResult;
-using static calculatorUI.CALF050_Main;
 using System.Linq;
 using System.Windows.Forms.VisualStyles;
 using static calculatorUI.lib.libUI.CALF091;
-using calculatorDLL.lib.JsonReader;
 using Calculator.Vidar;
-using static Calculator.Vidar.VidarCalculator;
-using calculatorUI.lib.Common;
-using static libUI.Common.Const.ConstConvertOldVersion;
-using static calculatorDLL.lib.comFuncUI.ComFuncDLL;
-using libUI.Common;
 using System.Data.SQLite;
-using calculatorUI.lib.libUI.formControl;
-using static Calculator.vidar.JsonHandle.JsonParser;
-using Calculator.vidar.Commons.Classes;
 
 namespace calculatorUI.form
 {

@@ -1,15 +1,7 @@
-using ServoCalculator.Calculator.CALC002.CALC002_PSA200V;
 using calculatorUI.lib;
-using calculatorUI.lib.cCALF000;
-using calculatorUI.lib.cCALF001;
-using calculatorUI.lib.cCALF050;
-using calculatorUI.lib.cCALF085;
-using calculatorUI.lib.cCALF090;
-using calculatorUI.lib.cCALF901;
-using calculatorUI.lib.cCALF902;
-using calculatorUI.lib.libUI;
-using calculatorUI.lib.libUI.CondSetFile;
-using calculatorUI.lib.libUI.Const;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.CondSetFile;
+using static calculatorUI.lib.libUI.Const;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -12,10 +12,8 @@ namespace calculatorUI.form
     public partial class CALF901_Loader : Form
     {
         #region " 変数 "
-        public CALF050_Main CALF050_MainObj; // CALF050_Mainの全部のWindowを使う場合
 
         public static string m_sLanguage; // Language：0-日本語(Japanese)、1-英語
-        public static int m_iSelectedPattern;
         public DataTable m_dtblLead;
         public DataTable m_dtblMotor;
         public DataTable m_dtblAct_component;
@@ -50,17 +48,13 @@ namespace calculatorUI.form
         private DataTable wait;
         private DataTable axis_step;
         private DataTable UserIO;
-        private DataSet Power; // 消費電力Rs232Cに送る用
 
         private DataSet CycleTime; // サイクルタイムRs232Cに送るよう
-        private DataSet State; // 状態Rs232Cに送るよう
         private DataSet TimingChart; // タイミングチャートRs232Cに送るよう
 
-        private DataSet CycleTime_Result;
         private DataSet CycleTime_Odr;
         private DataSet UIO;
 
-        public static DataTable m_dtblActuator; // アクチュエータ条件
         public static DataTable m_dtblController;
         public static DataTable m_dtblControllerAxis;
         public static DataTable m_dtblDetail;

@@ -6,24 +6,12 @@ using System.Drawing.Printing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using calculatorUI.common;
-using calculatorUI.common.file;
-using calculatorUI.form.chart;
 using calculatorUI.lib;
-using calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI;
 using Calculator.Vidar;
-using Calculator.Vidar.Data;
-using Calculator.Thor.Wrapper;
 using Calculator.Thor;
-using Calculator.Thor.Common;
-using Calculator.Thor.Server;
-using Calculator.Thor.Server.Common;
-using Calculator.Thor.Server.Common.FileFormat;
 using System.Data.SqlClient;
-using calculatorUI.form.common;
-using calculatorUI.lib.libFile;
 using System.Linq;
-using calculatorUI.form.control;
-using calculatorUI.Enum;
 namespace calculatorUI.form
 {
 	public partial class CALF050_Main : Form1

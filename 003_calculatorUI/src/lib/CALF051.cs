@@ -1,6 +1,3 @@
-using calculatorDLL.ctrlCommon;
-using calculatorDLL.CtrlDB;
-using calculatorDLL.CtrlScreenCommon;
 
 namespace calculatorUI.lib
 {

@@ -1,4 +1,3 @@
-using calculatorDLL.ctrlCommon;
 using System;
 
 namespace calculatorUI.lib

@@ -5,12 +5,9 @@ using System.Windows.Controls;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using calculatorDLL.lib;
-using calculatorUI.lib.comp;
-using calculatorVidarUI.lib;
-using DBAccessController;
 using Microsoft.VisualBasic;
 using System.Data;
-using libUI;
+using static calculatorUI.lib.libUI;
 
 
 namespace calculatorUI.lib

@@ -1,6 +1,5 @@
 using calculatorDLL;
 using iTextSharp.text;
-using libUI;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,15 +12,14 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
-using static calculatorUI.CalculatorDesignationUI;
-using static calculatorUI.ControllerSettingWindow;
 using static calculatorUI.lib.comFuncUI;
-using static libUI.Const;
 using Control = System.Windows.Forms.Control;
 using DataTable = System.Data.DataTable;
 using Message = System.Windows.Forms.Message;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;
+using static calculatorUI.lib.libUI;
+using static calculatorUI.lib.libUI.Const;
 
 
 namespace calculatorUI.lib

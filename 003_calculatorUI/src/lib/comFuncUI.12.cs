@@ -1,5 +1,4 @@
 using Calculator.Vidar;
-using libUI;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -16,6 +15,7 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using Color = System.Drawing.Color;
 using Size = System.Drawing.Size;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

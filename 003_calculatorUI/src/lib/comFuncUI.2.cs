@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using iTextSharp.text.pdf;
 using Microsoft.VisualBasic.FileIO;
 using calculatorDLL.lib;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

@@ -1,10 +1,10 @@
 using System;
-using libUI;
 using System.Windows.Forms;
 using calculatorUI.Properties;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
 using System.Data;
-using libUI;
+using static calculatorUI.lib.libUI;
 
 
 

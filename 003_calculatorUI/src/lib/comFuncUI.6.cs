@@ -1,6 +1,6 @@
-using calculatorUI.lib.project;
-using libUI;
 using System.Windows.Media;
+using calculatorUI.form;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {
@@ -9,7 +9,7 @@ namespace calculatorUI.lib
     /// a CALW052_Ribbon. It holds no state, so calling it again simply reapplies the current
     /// settings.
     /// </summary>
-    public class comFuncUI
+    public partial class comFuncUI
     {
         /// <summary>リボンの色を設定データに合わせて設定する</summary>
         /// <param name="cal052">

@@ -13,7 +13,7 @@ using calculatorDLL.lib;
 using System.Linq;
 using Ionic.Zip;
 using System.Drawing.Imaging;
-using libUI;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

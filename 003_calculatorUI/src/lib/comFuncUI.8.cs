@@ -5,6 +5,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Drawing;
 using iTextSharp.text.pdf;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

@@ -6,12 +6,11 @@ using System.Linq;
 using System.Windows.Forms;
 using Calculator.Thor;
 using Calculator.Vidar;
-using calculatorUI.clsNosql;
 using System.Net.NetworkInformation;
 using System.Data.SqlClient;
-using calculatorUI.clsDBAccess;
 using System.Data.SQLite;
 using calculatorUI.lib;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

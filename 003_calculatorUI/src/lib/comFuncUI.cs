@@ -1,6 +1,6 @@
-using libUI;
 using System;
 using System.Data;
+using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
 {

@@ -1,4 +1,3 @@
-using calculatorDLL.App;
 
 namespace calculatorUI.lib
 {

@@ -1,0 +1,7 @@
+namespace calculatorUI.common
+{
+    // SKELETON (to be completed)
+    public class clsClipboardViewer
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace calculatorUI.form
+{
+    // SKELETON (to be completed)
+    public class PropertyOfVidar
+    {
+    }
+
+    // SKELETON (to be completed)
+    public class ArgumentOfVidarCalculationWh
+    {
+    }
+}

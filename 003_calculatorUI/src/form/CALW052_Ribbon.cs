@@ -1,0 +1,7 @@
+namespace calculatorUI.form
+{
+    // SKELETON (to be completed)
+    public class CALW052_Ribbon : System.Windows.Controls.UserControl
+    {
+    }
+}
