@@ -78,6 +78,7 @@ namespace calculatorUI.common
             }
             set
             {
+                _borderColor = value;
                 Invalidate();
             }
         }

@@ -594,10 +594,10 @@ namespace calculatorUI.form
             string strctId = "";
 
             Dictionary<string, string> param = new Dictionary<string, string>();
-            param.Add(DBParameter.ProductController.ID_SERIES_CONTROLLER.ToString(), cmbController[0].SelectedValue.ToString());
-            param.Add(DBParameter.ProductController.ID_TYPE_CONTROLLER.ToString(), cmbController[1].SelectedValue.ToString());
+            param.Add("ID_SERIES_CONTROLLER", cmbController[0].SelectedValue.ToString());
+            param.Add("ID_TYPE_CONTROLLER", cmbController[1].SelectedValue.ToString());
 
-            dtblCntComboList = DBFunc.GetDataTable((int)DBFunc.SqlStatement.PRODUCT_CT_ITEMS_SEARCH,param);
+            dtblCntComboList = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER,param);
 
             // With no matching product row strctId stays empty, and the axis search below runs
             // with an empty controller ID.
@@ -626,8 +626,8 @@ namespace calculatorUI.form
             {
 
                 Dictionary<string, string> param1 = new Dictionary<string, string>();
-                param1.Add(DBParameter.ProductController.ID_CONTROLLER.ToString(), strctId);
-                string sID_UNIT_CONTROLLER = DBFunc.GetDataTable((int)DBFunc.SqlStatement.PRODUCT_CT_AXIS_SEARCH, param1).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
+                param1.Add("ID_CONTROLLER", strctId);
+                string sID_UNIT_CONTROLLER = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, param1).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
                 //非対応アクチュエータの接続軸を削除
                 foreach (DataRow Controller_Axisrow in MainForm.m_dtblController_Axis.Select("Controller = '" + dtblControllerEach[0][1].ToString() + "'"))
                 {

@@ -435,7 +435,7 @@ namespace calculatorUI.form
             ThisSuspendLayout();
 
             // クリック繰り返し部分を関数に分けて同じ処理をする
-            if (ProcessingFlowBtnOnClick(sender, (int)CALF021_NewCreateProject.NoViewMonit.FIRST, libUI.CALF021.BACK[int.Parse(MainForm.m_sLanguage)], libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)])) { ThisResumeLayout(); comFuncUI.ResumeRedraw(this); return; }
+            if (ProcessingFlowBtnOnClick(sender, (int)CALF021_NewCreateProject.NoViewMonit.OPEN_OR_MAKE, libUI.CALF021.BACK[int.Parse(MainForm.m_sLanguage)], libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)])) { ThisResumeLayout(); comFuncUI.ResumeRedraw(this); return; }
 
             ThisResumeLayout();
             // 描画を再開し、フォームを再描画する
@@ -481,7 +481,7 @@ namespace calculatorUI.form
             ThisSuspendLayout();
 
             // 開くから処理が行われた場合のみ、軸割当のラジオボタンの位置を戻す
-            if (m_StateOpen == (int)calculatorUI.lib.libUI.CALF021.Proc.CHNG && FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NO_AXIS) { SetFlgAxisToRadioBottom(); }
+            if (m_StateOpen == (int)CALF021_NewCreateProject.Proc.CHNG && FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NUM_AXIS) { SetFlgAxisToRadioBottom(); }
 
             // クリックされたら処理が変わるので条件分岐で分ける
             if (ProcessingFlowBtnOnClick(sender, (int)CALF021_NewCreateProject.NoViewMonit.FUNC, libUI.CALF021.BACK[int.Parse(MainForm.m_sLanguage)], libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)])) { ThisResumeLayout(); comFuncUI.ResumeRedraw(this); return; }
@@ -507,7 +507,7 @@ namespace calculatorUI.form
             ThisSuspendLayout();
 
             // クリックされたら処理が変わるので条件分岐で分ける
-            if (ProcessingFlowBtnOnClick(sender, (int)CALF021_NewCreateProject.NoViewMonit.NO_AXIS, libUI.CALF021.BACK[int.Parse(MainForm.m_sLanguage)], libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)])) { ThisResumeLayout(); comFuncUI.ResumeRedraw(this); return; }
+            if (ProcessingFlowBtnOnClick(sender, (int)CALF021_NewCreateProject.NoViewMonit.NUM_AXIS, libUI.CALF021.BACK[int.Parse(MainForm.m_sLanguage)], libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)])) { ThisResumeLayout(); comFuncUI.ResumeRedraw(this); return; }
 
             ThisResumeLayout();
             // 描画を再開し、フォームを再描画する
@@ -560,7 +560,7 @@ namespace calculatorUI.form
                 else
                 {
                     // 位置復帰機能有無で判断
-                    if (((Main.CALF050_Main)this.Owner).m_blUnitResist)
+                    if (((CALF050_Main)this.Owner).m_blUnitResist)
                     {
                         btnNext_On_pnlNextOrReturn.Text = libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)];
                     }
@@ -668,7 +668,7 @@ namespace calculatorUI.form
             ThisSuspendLayout();
 
             // 開くから処理が行われた場合のみ、軸割当のラジオボタンの位置を戻す
-            if (m_StateOpen == (int)calculatorUI.lib.libUI.CALF021.Proc.CHNG && FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NO_AXIS) { SetFlgAxisToRadioBottom(); }
+            if (m_StateOpen == (int)CALF021_NewCreateProject.Proc.CHNG && FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NUM_AXIS) { SetFlgAxisToRadioBottom(); }
 
             // クリックされたら処理が変わるので条件分岐で分ける
             if (ProcessingFlowBtnOnClick(sender, (int)CALF021_NewCreateProject.NoViewMonit.CONFIRMATION, libUI.CALF021.BACK[int.Parse(MainForm.m_sLanguage)], libUI.CALF021.SETTING_COMPLETED[int.Parse(MainForm.m_sLanguage)])) { ThisResumeLayout(); comFuncUI.ResumeRedraw(this); return; }
@@ -704,7 +704,7 @@ namespace calculatorUI.form
             // The drive limit checks run only for modes other than OPEN and CHNG. They run after
             // the actuator table has been refreshed from the form, and a failed check stops before
             // anything is saved.
-            if (m_StateOpen != (int)calculatorUI.lib.libUI.CALF021.Proc.OPEN && m_StateOpen != (int)calculatorUI.lib.libUI.CALF021.Proc.CHNG)
+            if (m_StateOpen != (int)CALF021_NewCreateProject.Proc.OPEN && m_StateOpen != (int)CALF021_NewCreateProject.Proc.CHNG)
             {
                 setDetails_Change(MainForm.m_dtblActuator);
                 setActuator(false);
@@ -724,7 +724,7 @@ namespace calculatorUI.form
             }
 
             // 開くから処理が行われた場合のみ、軸割当のラジオボタンの位置を戻す
-            if (m_StateOpen == (int)calculatorUI.lib.libUI.CALF021.Proc.CHNG && FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NO_AXIS) { SetFlgAxisToRadioBottom(); }
+            if (m_StateOpen == (int)CALF021_NewCreateProject.Proc.CHNG && FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NUM_AXIS) { SetFlgAxisToRadioBottom(); }
 
             // 最終的な位置チェック
             if (checkInputPosture()) { return; }
@@ -824,7 +824,7 @@ namespace calculatorUI.form
             btnRetrn_On_pnlNextOrReturn.Text = TxtRtrn;
 
             // On the first step, both navigation buttons are hidden.
-            if (FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.FIRST)
+            if (FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.OPEN_OR_MAKE)
             {
                 btnRetrn_On_pnlNextOrReturn.Visible = false;
                 btnNext_On_pnlNextOrReturn.Visible = false;
@@ -861,12 +861,12 @@ namespace calculatorUI.form
                 btnNext_On_pnlNextOrReturn.Enabled = true;
 
                 // In SEMI and CHNG modes, the function step has nothing to go back to.
-                if (m_StateOpen == (int)calculatorUI.lib.libUI.CALF021.Proc.SEMI || m_StateOpen == (int)calculatorUI.lib.libUI.CALF021.Proc.CHNG)
+                if (m_StateOpen == (int)CALF021_NewCreateProject.Proc.SEMI || m_StateOpen == (int)CALF021_NewCreateProject.Proc.CHNG)
                 {
                     btnRetrn_On_pnlNextOrReturn.Visible = false;
                 }
             }
-            else if (FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NO_AXIS)
+            else if (FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NUM_AXIS)
             {
                 btnRetrn_On_pnlNextOrReturn.Visible = true;
                 btnNext_On_pnlNextOrReturn.Visible = true;
@@ -923,7 +923,7 @@ namespace calculatorUI.form
 
             // This runs after the panel switch, so the radio buttons show the current axis
             // assignment.
-            if (FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NO_AXIS)
+            if (FlgViewMonit == (int)CALF021_NewCreateProject.NoViewMonit.NUM_AXIS)
             {
                 // 軸数の場合はラジオボタンに格納できるように軸を戻す
                 SetRadioBottomToFlgAxis();
@@ -1023,7 +1023,7 @@ namespace calculatorUI.form
             else if (m_StateOpen == (int)CALF021_NewCreateProject.Proc.CHNG && FlgViewMonitTypeAct == m_iAxis)
             {
                 // 位置復帰機能有無で判断
-                if (((Main.CALF050_Main)this.Owner).m_blUnitResist)
+                if (((CALF050_Main)this.Owner).m_blUnitResist)
                 {
                     btnNext_On_pnlNextOrReturn.Text = libUI.CALF021.NEXT[int.Parse(MainForm.m_sLanguage)];
                 }

@@ -194,21 +194,21 @@ namespace calculatorUI.form
                         // match, the model is blank.
                         if (dt_Result.Rows.Count >= 1)
                         {
-                            MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.Model)] = dt_Result.Rows[0]["ID_CONTROLLER"].ToString();
+                            MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.ControllerID)] = dt_Result.Rows[0]["ID_CONTROLLER"].ToString();
                         }
                         else
                         {
-                            MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.Model)] = "";
+                            MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.ControllerID)] = "";
                         }
                     }
                     else
                     {
-                        MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.Model)] = "";
+                        MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.ControllerID)] = "";
                     }
 
                     MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.IOType)] = sIOType;
-                    MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.PowerSupplyVoltage)] = sPowerSupplyVoltage;
-                    MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.ConnectAxisCnt)] = sConnectAxisCnt;
+                    MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.PowerVoltage)] = sPowerSupplyVoltage;
+                    MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.ConnectingAxis)] = sConnectAxisCnt;
 
                     MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.ControllerName)] = sControllerName;
 
@@ -225,7 +225,7 @@ namespace calculatorUI.form
                             }
                         }
                     }
-                    MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.FlgIntegrationController)] = 2;
+                    MainForm.m_dtblController.Rows[I][(int)(lib.libUI.CondSetFile.enControllerCol.RecordID)] = (int)lib.libUI.CondSetFile.enRecordID.Controller;
                 }
             }
         }

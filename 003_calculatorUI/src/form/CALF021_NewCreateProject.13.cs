@@ -96,7 +96,7 @@ namespace calculatorUI.form
                 };
 
                 //取得処理
-                DataTable dtWattageTemp = DBFunc.GetDataTable((int)TABLE_NAME.TEMP_CALFC_GetModelNameFunction, keybuffActuatorCheckWattage);
+                DataTable dtWattageTemp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE_WITH_ID_HA_LA, keybuffActuatorCheckWattage);
 
                 // Axis is the zero-based line index, so row i here lines up with the index i
                 // passed to GetWattageCalcAxesTotal*Phase further down.
@@ -145,7 +145,7 @@ namespace calculatorUI.form
                     {"ID_SERIES_CONTROLLER", cmbControllerSeriesEasyCalcUnitResist_On_pnlEasyCalcUnitResist.SelectedValue.ToString()},
                     {"ID_TYPE_CONTROLLER", cmbControllerType_On_pnlEasyCalcUnitResist.SelectedValue.ToString()}
                 };
-                DataTable dtblContrInfoConnectAxis = DBFunc.GetDataTable((int)TABLE_NAME.TEMP_CALFC_ChkMasterDataFunction, condTblKeysInfoConnectAxis);
+                DataTable dtblContrInfoConnectAxis = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, condTblKeysInfoConnectAxis);
                 // The controller ID is resolved from series and type, and that ID is then used to
                 // find the unit ID the limit is stored under.
                 string idControllerConnectAxis = dtblContrInfoConnectAxis.Rows[0]["ID_CONTROLLER"].ToString();
@@ -153,7 +153,7 @@ namespace calculatorUI.form
                 Dictionary<string, string> condTblKeysConnectAxis = new Dictionary<string, string>{
                     {"ID_CONTROLLER", idControllerConnectAxis}
                 };
-                DataTable dtblConnectAxisInfo = DBFunc.GetDataTable((int)TABLE_NAME.TEMP_CALFC_getConstMaxConnectAxisQuantityFunction, condTblKeysConnectAxis);
+                DataTable dtblConnectAxisInfo = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, condTblKeysConnectAxis);
                 string idUnitController = dtblConnectAxisInfo.Rows[0]["ID_UNIT_CONTROLLER"].ToString();
 
                 int wattageTotalConnectAxisNumber = DBFunc.GetWattageTotalConnectAxis(idUnitController, cmbPowerSupplyVoltage_On_pnlEasyCalcUnitResist.SelectedValue.ToString(), m_sLanguage);
@@ -207,7 +207,7 @@ namespace calculatorUI.form
 					{"ID_HA_LA", sAccel}
 				};
                 //電流値取得処理
-                dtbl = DBFunc.GetDataTable((int)TABLE_NAME.TEMP_CALFC_GetModelNameFunction, motorWattageCalcDatas);
+                dtbl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE_WITH_ID_HA_LA, motorWattageCalcDatas);
 
                 //拡張ルールNo取得
                 string idRuleNo = DBFunc.GetIdExtraRule(cmbControllerSeriesEasyCalcUnitResist_On_pnlEasyCalcUnitResist.SelectedValue.ToString(), cmbControllerType_On_pnlEasyCalcUnitResist.SelectedValue.ToString(), dtbl.Rows[0]["ID_MODEL_DTL_LEAD"].ToString(), m_sLanguage);
@@ -266,7 +266,7 @@ namespace calculatorUI.form
                 {"ID_SERIES_CONTROLLER", cmbControllerSeriesEasyCalcUnitResist_On_pnlEasyCalcUnitResist.SelectedValue.ToString()},
                 {"ID_TYPE_CONTROLLER", cmbControllerType_On_pnlEasyCalcUnitResist.SelectedValue.ToString()}
             };
-            DataTable dtblDBControllerDB = DBFunc.GetDataTable((int)TABLE_NAME.TEMP_CALFC_ChkMasterDataFunction, dbKeys);
+            DataTable dtblDBControllerDB = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dbKeys);
 
             string idControllerDB = dtblDBControllerDB.Rows[0]["ID_CONTROLLER"].ToString();
 

@@ -322,7 +322,7 @@ namespace calculatorUI.form
                 queryParam2.Add("ID_TYPE_CONTROLLER", id_ctrl_type);
                 // This controller ID depends only on the controller combos, so it is the same on
                 // every pass.
-                id_controller = DBFunc.GetDataTable((int)QUERY_PARAM.ID_24_GetControllerId, queryParam2).Rows[0]["ID_CONTROLLER"].ToString();
+                id_controller = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, queryParam2).Rows[0]["ID_CONTROLLER"].ToString();
 
                 //次にModeldetailとController から特定する
                 DataTable dtblModelUnit = new DataTable();
@@ -330,10 +330,10 @@ namespace calculatorUI.form
                 queryParam3.Add("ID_MODEL_DETAIL", sModelDetailId);
                 Dictionary<string, string> queryParam4 = new Dictionary<string, string>();
                 queryParam4.Add("ID_CONTROLLER", id_controller);
-                string id_unit_controller = DBFunc.GetDataTable((int)QUERY_PARAM.ID_27_GetUnitControllerId, queryParam4).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
+                string id_unit_controller = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, queryParam4).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
                 queryParam3.Add("ID_UNIT_CONTROLLER", id_unit_controller);
                 // ユニット抵抗取得SQLを実行
-                if (DBFunc.GetDataTable((int)QUERY_PARAM.ID_26_GetUnitResist, queryParam3).Rows.Count == 0)
+                if (DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER_IF_MODEL_IS_KAOS, queryParam3).Rows.Count == 0)
                 {
                     // リストから削除
                     DataRow rm = dataSource.Rows[i];
@@ -614,7 +614,7 @@ namespace calculatorUI.form
                     dict.Clear();
                     dict.Add("ID_TYPE_CONTROLLER", Idt_typ);
                     dict.Add("ID_LANGUAGE", comFuncUI.GetIdLanguage());
-                    dt = DBFunc.GetDataTable((int)QUERY_PARAM.ID_22_GetContTypeName, dict);
+                    dt = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.CTL_ID_TYPE_NAME_LANG, dict);
                     if (dt.Rows.Count > 0)
                     {
                         m_InfoEasyPower[nIdxCtrl].Type = dt.Rows[0]["NAME_TYPE_CONTROLLER"].ToString();

@@ -201,7 +201,7 @@ namespace calculatorUI.form
             Dictionary<string, string> dicwhere = new Dictionary<string, string>();
             dicwhere.Add("ID_SERIES_CONTROLLER", this.cmbCtlSeriesEasyPower.SelectedValue.ToString());
             dicwhere.Add("ID_TYPE_CONTROLLER", this.cmbCtlTypeEasyPower.SelectedValue.ToString());
-            DataTable _dtMaxQuantityAxis = DBFunc.GetDataTable((int)calculatorUI.lib.comFuncUI.TargetTable.CtrlIFSpec, dicwhere);
+            DataTable _dtMaxQuantityAxis = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_TYPE_CONTROLLER, dicwhere);
             if (_dtMaxQuantityAxis.Rows.Count >= 1)
             {
                 if (!_dtMaxQuantityAxis.Rows[0]["MAX_QNT_AXIS"].ToString().Equals(""))

@@ -34,7 +34,7 @@ namespace calculatorUI.form
                 {
                     int drvTypeActuator = comFuncUI.GetDrvTypeActuator(m_InfoEasyPower[noCtrl].Actuator[i].Series, m_InfoEasyPower[noCtrl].Actuator[i].Type, m_InfoEasyPower[noCtrl].Actuator[i].Motor);
                     qntDrvTpe[drvTypeActuator]++;
-                    if (drvTypeActuator == 2 && m_InfoEasyPower[noCtrl].Actuator[i].FlgBoost == (int)enFlagBoost.Use)
+                    if (drvTypeActuator == 2 && m_InfoEasyPower[noCtrl].Actuator[i].FlgBoost == (int)comFuncUI.BOOST.BOOSTABLE)
                     {
                         qntBoostMCON++;
                     }
@@ -142,7 +142,7 @@ namespace calculatorUI.form
                     conditionKeys.Add("ID_MODEL_DETAIL", dtblActuator.Rows[r][CondSetFile.enActuatorCol.IDModelDetail.ToString()].ToString());
                     conditionKeys.Add("ID_MODEL_DTL_LEAD", dtblActuator.Rows[r][CondSetFile.enActuatorCol.IDModelDetailLead.ToString()].ToString());
                     conditionKeys.Add("STROKE", dtblActuator.Rows[r][CondSetFile.enActuatorCol.Stroke.ToString()].ToString());
-                    dtblCheckExists = DBFunc.GetDataTable((int)DBFunc.enPatternSql.CheckActuatorIDModelExists, conditionKeys);
+                    dtblCheckExists = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.SLT_REU_FROM_NO_SERIES_AND_TYPE, conditionKeys);
                 }
                 else
                 {
@@ -151,7 +151,7 @@ namespace calculatorUI.form
                     conditionKeys.Add("ENCODER", dtblActuator.Rows[r][CondSetFile.enActuatorCol.Encoder.ToString()].ToString());
                     conditionKeys.Add("MOTOR", dtblActuator.Rows[r][CondSetFile.enActuatorCol.Motor.ToString()].ToString());
                     conditionKeys.Add("LEAD", dtblActuator.Rows[r][CondSetFile.enActuatorCol.Lead.ToString()].ToString());
-                    dtblCheckExists = DBFunc.GetDataTable((int)DBFunc.enPatternSql.CheckActuatorExists, conditionKeys);
+                    dtblCheckExists = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.NAME_ID_SERIES_TYPE_MOTOR_ENC_LEAD, conditionKeys);
                 }
 
                 if (dtblCheckExists.Rows.Count == 0)
@@ -168,7 +168,7 @@ namespace calculatorUI.form
                 conditionKeys.Add("ID_MODULE_FB", dtblController.Rows[r][CondSetFile.enControllerCol.IOType.ToString()].ToString());
                 conditionKeys.Add("VOLTAGE_PWR_MOTOR__V", dtblController.Rows[r][CondSetFile.enControllerCol.PowerVoltage.ToString()].ToString());
                 conditionKeys.Add("ID_LANGUAGE", comFuncUI.GetIdLanguage());
-                dtblCheckExists = DBFunc.GetDataTable((int)DBFunc.enPatternSql.CheckControllerExists, conditionKeys);
+                dtblCheckExists = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.NAME_ID_SERIES_TYPE_CTL_IO_VOLTAGE, conditionKeys);
 
                 if (dtblCheckExists.Rows.Count == 0)
                 {
@@ -186,7 +186,7 @@ namespace calculatorUI.form
             // selection does fire them.
             m_bComboActionFlg = false;
             Dictionary<string, string> conditionKeys = new Dictionary<string, string>();
-            conditionKeys.Add("ID_GRP_MOTOR", ((int)enMotorGrpID.MOTOR_GRP_NOT_NULL).ToString());
+            conditionKeys.Add("ID_GRP_MOTOR", Const.MotorType.ACServo200V.ToString());
             DataTable dtblSeries = DBFunc.GetcmbDataTable("cmbActuatorSeries", Properties.Settings.Default.Language, conditionKeys);
 
             DataRow[] dr_loc;

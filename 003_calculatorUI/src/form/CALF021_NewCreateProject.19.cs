@@ -1,5 +1,6 @@
 using calculatorUI.lib;
 using static calculatorUI.lib.libUI;
+using Message = calculatorUI.lib.libUI.Message;
 using calculatorUI.Properties;
 using System;
 using System.ComponentModel;
@@ -287,12 +288,12 @@ namespace calculatorUI.form
                     DataTable dttblcmbStopSavingEnergy = DBFunc.GetcmbDataTableCalc("colComboBoxStopSavingEnergy", m_sLanguage, null);
                     if (rowOfDetail[CondSetFile.enDetails.StopMode.ToString()].ToString().Equals(CondSetFile.enStopMode.CompleteStop.ToString()))
                     {
-                        DataRow[] rowsStopSavingEnergy = dttblcmbStopSavingEnergy.Select("ID_STOP_SAVING_ENERGY = '" + (int)Const.Index.cmbStopSavingEnergy.CompleteStop + "'");
+                        DataRow[] rowsStopSavingEnergy = dttblcmbStopSavingEnergy.Select("ID_STOP_SAVING_ENERGY = '" + (int)Const.StopMode.CompleteStop + "'");
                         dgvcbeStopSavingEnergy.Value = rowsStopSavingEnergy[0]["NAME"].ToString();
                     }
                     else if (rowOfDetail[CondSetFile.enDetails.StopMode.ToString()].ToString().Equals(CondSetFile.enStopMode.FullServo.ToString()))
                     {
-                        DataRow[] rowsStopSavingEnergy = dttblcmbStopSavingEnergy.Select("ID_STOP_SAVING_ENERGY = '" + (int)Const.Index.cmbStopSavingEnergy.FullServo + "'");
+                        DataRow[] rowsStopSavingEnergy = dttblcmbStopSavingEnergy.Select("ID_STOP_SAVING_ENERGY = '" + (int)Const.StopMode.FullServo + "'");
                         dgvcbeStopSavingEnergy.Value = rowsStopSavingEnergy[0]["NAME"].ToString();
                     }
                     else
@@ -305,7 +306,7 @@ namespace calculatorUI.form
                 {
                     double dMaxSpeed, dAccelDecel, dMaxStroke;
                     dMaxSpeed = (double)comFuncUI.getMaxSpeed(rowOfSetCurr[18].ToString(), rowOfSetCurr[CondSetFile.enActuatorCol.IDModelDetailLead.ToString()].ToString(), comFuncUI.chgNumeric(rowOfSetCurr[9].ToString()));
-                    dAccelDecel = (double)comFuncUI.getAccelDecel((int)Const.Index.cmbAccelerationDeceleration.High, rowOfSetCurr[CondSetFile.enActuatorCol.IDModelDetailLead.ToString()].ToString(), rowOfSetCurr[11].ToString());
+                    dAccelDecel = (double)comFuncUI.getAccelDecel(3, rowOfSetCurr[CondSetFile.enActuatorCol.IDModelDetailLead.ToString()].ToString(), rowOfSetCurr[11].ToString());
                     // Defaults are a move across the whole stroke at maximum speed, with the High
                     // acceleration/deceleration setting applied to both acceleration and
                     // deceleration. Weight and start position are both zero.

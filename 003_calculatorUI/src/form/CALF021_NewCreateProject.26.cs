@@ -5,6 +5,7 @@ using Calculator.Vidar;
 using calculatorUI.lib;
 using static calculatorUI.lib.libUI;
 using Message = calculatorUI.lib.libUI.Message;
+using Const = calculatorUI.lib.libUI.Const;
 
 namespace calculatorUI.form
 {
@@ -173,7 +174,7 @@ namespace calculatorUI.form
             }
 
             // Stored as Unicode text so non-ASCII header and unit text survive the clipboard.
-            System.Windows.Clipboard.SetDataObject(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.UnicodeText, sTmpBuf));
+            System.Windows.Forms.Clipboard.SetDataObject(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.UnicodeText, sTmpBuf));
 
             // Any dashed copy area is cleared because the clipboard now holds this table, not a
             // grid selection.
@@ -654,7 +655,7 @@ namespace calculatorUI.form
 
                 txtClipboard += "\r\n";
             }
-            System.Windows.Clipboard.SetDataObject(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.UnicodeText, txtClipboard));
+            System.Windows.Forms.Clipboard.SetDataObject(new System.Windows.Forms.DataObject(System.Windows.Forms.DataFormats.UnicodeText, txtClipboard));
         }
 
         // 軸仕様を貼り付け(表示だけ)

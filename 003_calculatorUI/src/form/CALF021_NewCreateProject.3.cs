@@ -258,7 +258,7 @@ namespace calculatorUI.form
                         XmlDocument xdocAccessHistory = new XmlDocument();
                         // The access-history file records every opened project with an ID and a
                         // last-access time.
-                        xdocAccessHistory.Load(m_sXmlPath);
+                        xdocAccessHistory.Load(MainForm.m_sXmlPath);
 
                         // The project is matched by its stored path string. The path is placed
                         // inside double quotes in the XPath.
@@ -283,7 +283,7 @@ namespace calculatorUI.form
                             // separators.
                             projectData.sProjectPath = calculatorUI.lib.comFuncUI.GetRelativePath(Directory.GetCurrentDirectory(), richtextbox02_On_pnlDesignation.Text);
                             projectData.sProjectPath = projectData.sProjectPath.Replace("/", "\\");
-                            calculatorUI.lib.comFuncUI.saveHistoryFile(m_sXmlPath, ref projectData);
+                            calculatorUI.lib.comFuncUI.saveHistoryFile(MainForm.m_sXmlPath, ref projectData);
                             ((CALF050_Main)this.Owner).m_iProjectID = int.Parse(projectData.sProjectID);
                         }
                         else {
@@ -291,7 +291,7 @@ namespace calculatorUI.form
                             // The last-access time is stored as 14 digits, from year down to
                             // seconds, so it sorts as text.
                             xnProject.SelectSingleNode("lastAccessTime").InnerText = DateTime.Now.ToString("yyyyMMddHHmmss");
-                            xdocAccessHistory.Save(m_sXmlPath);
+                            xdocAccessHistory.Save(MainForm.m_sXmlPath);
                         }
 
                         /**********************

@@ -123,7 +123,7 @@ namespace calculatorUI.form
                 double _dVert = double.Parse(sResult[0]["MAX_LOAD_CRRIER_VERT__0001KG"].ToString()) / 1000d;
 
                 //CheckValueMaxLoad
-                if (_dHorz < 0 && _lstCbb[7].SelectedValue.Equals(((int)CondSetFile.enMountAttitude.Horizontal_wall).ToString()))
+                if (_dHorz < 0 && _lstCbb[7].SelectedValue.Equals(Const.Posture.Horizontal))
                 {
                     MessageBox.Show(calculatorUI.lib.libUI.Message.E000_015[int.Parse(m_sLanguage)], calculatorUI.lib.libUI.Message.E[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return true;
@@ -133,8 +133,8 @@ namespace calculatorUI.form
                 // returning true stops the whole setup at the first axis that fails.
                 if (_dVert < 0)
                 {
-                    if (_lstCbb[7].SelectedValue.Equals(((int)CondSetFile.enMountAttitude.Cantilever).ToString())
-                        || _lstCbb[7].SelectedValue.Equals(((int)CondSetFile.enMountAttitude.Ceiling).ToString()))
+                    if (_lstCbb[7].SelectedValue.Equals(Const.Posture.VerticalLower)
+                        || _lstCbb[7].SelectedValue.Equals(Const.Posture.VerticalUpper))
                     {
                         MessageBox.Show(calculatorUI.lib.libUI.Message.E000_015[int.Parse(m_sLanguage)], calculatorUI.lib.libUI.Message.E[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Error);
                         return true;
@@ -202,7 +202,7 @@ namespace calculatorUI.form
                     Dictionary<string, string> _parameters2 = new Dictionary<string, string>();
                     _parameters2.Add("ID_SERIES_CONTROLLER", _sSeries);
                     _parameters2.Add("ID_TYPE_CONTROLLER", _sType);
-                    DataTable _dtblCondition = DBFunc.GetcmbDataTable(ItemEasyCalc.cmbPowerSupplyVoltage.ToString(), m_sLanguage, _parameters2);
+                    DataTable _dtblCondition = DBFunc.GetcmbDataTable("cmbPowerSupplyVoltage", m_sLanguage, _parameters2);
                     if (_dtblCondition.Rows.Count > 0)
                     {
                         _sPowVoltage = _dtblCondition.Rows[0]["VOLTAGE_PWR_MOTOR__V"].ToString();
@@ -215,35 +215,36 @@ namespace calculatorUI.form
                     DataTable _dtblControllerSeries = DBFunc.GetActuatorData(MainForm.m_dtblActuator.Select(CondSetFile.enControllerCol.DisplayOrder.ToString() + " = " + _iAxisNo, "")[0][CondSetFile.enActuatorCol.IDModel.ToString()].ToString());
                     if (_dtblControllerSeries != null && _dtblControllerSeries.Rows.Count > 0)
                     {
-                        _slinkageType = _dtblControllerSeries.Rows[0][CondSetFile.enActuatorColSeries.FLG_DISABLE_CON_MECHA_CONNECTION.ToString()].ToString();
+                        _slinkageType = _dtblControllerSeries.Rows[0]["FLG_DISABLE_CON_MECHA_CONNECTION"].ToString();
                     }
 
                     // Controller is only "Connect to host controller"
                     if (!_sController.Equals("") && _slinkageType.Equals("0"))
                     {
                         DataRow _row_Controller = ((CALF050_Main)Owner).m_dtblController.NewRow();
-                        _row_Controller.SetField((int)CondSetFile.enControllerCol.StructureType, (int)CondSetFile.enStructureType.Controller);
+                        _row_Controller.SetField((int)CondSetFile.enControllerCol.RecordID, (int)CondSetFile.enRecordID.Controller);
                         _row_Controller.SetField((int)CondSetFile.enControllerCol.Controller, _iDispOrder);
                         _row_Controller.SetField((int)CondSetFile.enControllerCol.DisplayOrder, _iDispOrder);
-                        _row_Controller.SetField((int)CondSetFile.enControllerCol.IDController, _sController);
+                        _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerID, _sController);
                         _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerSeries, _sSeries);
                         _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerType, _sType);
                         _row_Controller.SetField((int)CondSetFile.enControllerCol.PowerVoltage, _sPowVoltage);
                         Dictionary<string, string> _parameters3 = new Dictionary<string, string>();
                         _parameters3.Add("ID_SERIES_CONTROLLER", _sSeries);
                         _parameters3.Add("ID_TYPE_CONTROLLER", _sType);
-                        _row_Controller.SetField((int)CondSetFile.enControllerCol.IoType, calculatorUI.lib.comFuncUI.GetDefaultIoType(Properties.Settings.Default.Language, _parameters3));
-                        _row_Controller.SetField((int)CondSetFile.enControllerCol.ConnectLogicType, (int)CondSetFile.enConnectLogicType.IO);
+                        _row_Controller.SetField((int)CondSetFile.enControllerCol.IOType, calculatorUI.lib.comFuncUI.GetDefaultIoType(Properties.Settings.Default.Language, _parameters3));
+                        // 接続軸数（1軸に1台）
+                        _row_Controller.SetField((int)CondSetFile.enControllerCol.ConnectingAxis, 1);
                         // The name is "Ctrl" plus the controller number, e.g. "Ctrl1", "Ctrl2".
-                        _row_Controller.SetField((int)enDBEasyCalc.CN_name, "Ctrl" + _iDispOrder.ToString());
+                        _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerName, "Ctrl" + _iDispOrder.ToString());
                         ((CALF050_Main)Owner).m_dtblController.Rows.Add(_row_Controller);
 
                         DataRow _row_Controller_Axis = ((CALF050_Main)Owner).m_dtblController_Axis.NewRow();
-                        _row_Controller_Axis.SetField((int)CondSetFile.enControllerColAxis.StructureType, (int)CondSetFile.enStructureType.Axis);
+                        _row_Controller_Axis.SetField((int)CondSetFile.enControllerColAxis.RecordID, (int)CondSetFile.enRecordID.Controller_Axis);
                         _row_Controller_Axis.SetField((int)CondSetFile.enControllerColAxis.Controller, _iDispOrder);
                         // The link row ties controller number _iDispOrder to the axis number
                         // through DisplayOrder.
-                        _row_Controller_Axis.SetField((int)CondSetFile.enControllerColAxis.DisplayOrder, _iAxisNo);
+                        _row_Controller_Axis.SetField((int)CondSetFile.enControllerColAxis.Axis, _iAxisNo);
                         ((CALF050_Main)Owner).m_dtblController_Axis.Rows.Add(_row_Controller_Axis);
 
                         _iDispOrder++;
@@ -255,16 +256,17 @@ namespace calculatorUI.form
             if (((CALF050_Main)Owner).m_dtblController.Select("DisplayOrder IS NOT NULL").Count() == 0)
             {
                 DataRow _row_Controller = ((CALF050_Main)Owner).m_dtblController.NewRow();
-                _row_Controller.SetField((int)CondSetFile.enControllerCol.StructureType, (int)CondSetFile.enStructureType.Controller);
+                _row_Controller.SetField((int)CondSetFile.enControllerCol.RecordID, (int)CondSetFile.enRecordID.Controller);
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.Controller, 1);
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.DisplayOrder, 1);
-                _row_Controller.SetField((int)CondSetFile.enControllerCol.IDController, "");
+                _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerID, "");
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerSeries, "");
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerType, "");
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.PowerVoltage, "");
-                _row_Controller.SetField((int)CondSetFile.enControllerCol.IoType, (int)Common.enIoType.PIO);
-                _row_Controller.SetField((int)CondSetFile.enControllerCol.ConnectLogicType, (int)CondSetFile.enConnectLogicType.IO);
-                _row_Controller.SetField((int)enDBEasyCalc.CN_name, "Ctrl" + 1.ToString());
+                _row_Controller.SetField((int)CondSetFile.enControllerCol.IOType, (int)Common.enIoType.PIO);
+                // 接続軸数（軸なし）
+                _row_Controller.SetField((int)CondSetFile.enControllerCol.ConnectingAxis, 0);
+                _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerName, "Ctrl" + 1.ToString());
 
                 ((CALF050_Main)Owner).m_dtblController.Rows.Add(_row_Controller);
             }
@@ -443,21 +445,21 @@ namespace calculatorUI.form
                 if (_lstCbb[6].SelectedIndex == -1)
                 {
                     DataRow _row_Detail = ((CALF050_Main)Owner).m_dtblDetails.NewRow();
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.StructureType, (int)CondSetFile.enStructureType.Details);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.Controller, _iAxisNo);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.Axis, _iAxisNo);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.HomeType, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.CreepSpeed, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.HomeCurrent, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.StopCurrent, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.InitPol, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.HoldCurrent, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.MaxSpdPress, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.PosLoopGain, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.FFRate, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.PressingRatio, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.StopRange, "");
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.IsStopMode, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.RecordID, (int)CondSetFile.enRecordID.Details);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.Axis, _iAxisNo);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.DisplayOrder, _iAxisNo);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.HomeType, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.Creep, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.HomeReturnCurrentLimit, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.StopCurrentLimit, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.OperationMethod, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.ServoOnDelayTimeAdjustment, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PressingSpeed, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PositionGain, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PositionFeedForwardGain, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.SShapeMotionRatio, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PrimaryFilterTimeConstant, "");
+                    _row_Detail.SetField((int)CondSetFile.enDetails.StopMode, "");
                     ((CALF050_Main)Owner).m_dtblDetails.Rows.Add(_row_Detail);
                 }
                 else
@@ -518,28 +520,28 @@ namespace calculatorUI.form
                     string _sIDGrpMotor = calculatorUI.lib.DBFunc.GetMotorData(_sSeries, _sType, _sMotor).Rows[0]["ID_GRP_MOTOR"].ToString();
 
                     DataRow _row_Detail = ((CALF050_Main)Owner).m_dtblDetails.NewRow();
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.StructureType, (int)CondSetFile.enStructureType.Details);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.Controller, _iAxisNo);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.Axis, _iAxisNo);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.RecordID, (int)CondSetFile.enRecordID.Details);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.Axis, _iAxisNo);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.DisplayOrder, _iAxisNo);
                     // Home type and creep speed come from per-axis arrays indexed from 0, so axis
                     // 1 uses element 0.
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.HomeType, m_sHomeType[_iAxisNo - 1]);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.CreepSpeed, m_sCreep[_iAxisNo - 1]);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.HomeCurrent, _sHomeCurrent);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.StopCurrent, _sStopCurrent);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.InitPol, _sInitPole);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.HoldCurrent, _sHoldCurrent);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.MaxSpdPress, _sMaxSpdPress);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.PosLoopGain, _sPosLoop);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.FFRate, _sFFRate);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.PressingRatio, _sPressRate);
-                    _row_Detail.SetField((int)CondSetFile.enDetailsCol.StopRange, _dStopRange);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.HomeType, m_sHomeType[_iAxisNo - 1]);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.Creep, m_sCreep[_iAxisNo - 1]);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.HomeReturnCurrentLimit, _sHomeCurrent);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.StopCurrentLimit, _sStopCurrent);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.OperationMethod, _sInitPole);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.ServoOnDelayTimeAdjustment, _sHoldCurrent);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PressingSpeed, _sMaxSpdPress);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PositionGain, _sPosLoop);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PositionFeedForwardGain, _sFFRate);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.SShapeMotionRatio, _sPressRate);
+                    _row_Detail.SetField((int)CondSetFile.enDetails.PrimaryFilterTimeConstant, _dStopRange);
                     // Only the PatternC_CDM04010 motor group defaults to complete stop; every
                     // other group uses full servo.
-                    if (_sIDGrpMotor.Equals(((int)CondSetFile.enGrpMotor.PatternC_CDM04010).ToString()))
-                        _row_Detail.SetField((int)CondSetFile.enDetailsCol.IsStopMode, CondSetFile.enStopMode.CompleteStop.ToString());
+                    if (_sIDGrpMotor.Equals(Const.MotorType.Stepping24V.ToString()))
+                        _row_Detail.SetField((int)CondSetFile.enDetails.StopMode, CondSetFile.enStopMode.CompleteStop.ToString());
                     else
-                        _row_Detail.SetField((int)CondSetFile.enDetailsCol.IsStopMode, CondSetFile.enStopMode.FullServo.ToString());
+                        _row_Detail.SetField((int)CondSetFile.enDetails.StopMode, CondSetFile.enStopMode.FullServo.ToString());
                     ((CALF050_Main)Owner).m_dtblDetails.Rows.Add(_row_Detail);
                 }
             }

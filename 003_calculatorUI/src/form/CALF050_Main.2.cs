@@ -101,10 +101,10 @@ namespace calculatorUI.form
                     this.CALW052_Ribbon.rbPowCapacity.Visibility = Visibility.Visible;
                     this.CALW052_Ribbon.rbPowCapacity.IsEnabled = true;
 
-                    // A result list whose first row has every one of columns 4 to 18 null counts
-                    // as having no power-capacity result. Any single non-null value in that range
+                    // A result list whose first row has every one of columns 4 to 19 (axes 1 to 16)
+                    // null counts as having no power-capacity result. Any single non-null value in that range
                     // enables the button.
-                    if (m_lPowercapacity == null || m_lPowercapacity.Count == 0 || (m_lPowercapacity[0][4] == null && m_lPowercapacity[0][5] == null && m_lPowercapacity[0][6] == null && m_lPowercapacity[0][7] == null && m_lPowercapacity[0][8] == null && m_lPowercapacity[0][9] == null && m_lPowercapacity[0][10] == null && m_lPowercapacity[0][11] == null && m_lPowercapacity[0][12] == null && m_lPowercapacity[0][13] == null && m_lPowercapacity[0][14] == null && m_lPowercapacity[0][15] == null && m_lPowercapacity[0][16] == null && m_lPowercapacity[0][17] == null && m_lPowercapacity[0][18] == null))
+                    if (m_lPowercapacity == null || m_lPowercapacity.Count == 0 || (m_lPowercapacity[0][4] == null && m_lPowercapacity[0][5] == null && m_lPowercapacity[0][6] == null && m_lPowercapacity[0][7] == null && m_lPowercapacity[0][8] == null && m_lPowercapacity[0][9] == null && m_lPowercapacity[0][10] == null && m_lPowercapacity[0][11] == null && m_lPowercapacity[0][12] == null && m_lPowercapacity[0][13] == null && m_lPowercapacity[0][14] == null && m_lPowercapacity[0][15] == null && m_lPowercapacity[0][16] == null && m_lPowercapacity[0][17] == null && m_lPowercapacity[0][18] == null && m_lPowercapacity[0][19] == null))
                     {
                         this.CALW052_Ribbon.rbPowCapacity.IsEnabled = false;
                     }
@@ -427,7 +427,7 @@ namespace calculatorUI.form
                     frm080_Operation[iNo].Show();
                 }
             }
-            else if (iNoForm == LengthCutPatternName)
+            else if (iNoForm == 90)
             {
                 // For forms 90 and 120, sub-number 2 carries the file-read flag. A value of 0
                 // means a fresh calculation, so any result file name left from an earlier file
@@ -840,6 +840,7 @@ namespace calculatorUI.form
         {
             RemoveMdiChildTabpage(form);
             frm111_SignalSelect[iFileReadFLG] = null;
+            setFormGuide();
         }
         /// <summary>
         /// ユニット抵抗値結果フォーム削除処理

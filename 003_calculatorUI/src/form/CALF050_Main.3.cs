@@ -50,7 +50,7 @@ namespace calculatorUI.form
             }
 
             // m_iCALF020_Select ... [CALF020]で選択された処理判定フラグ
-            m_iCALF020_Select = (int)CALF020_CALCULATOR.CALF020_SELECT_NEW;
+            m_iCALF020_Select = (int)Const.CALF020_PrjSelect.NewPrj;
             using (CALF021_NewCreateProject frm = new CALF021_NewCreateProject(102, this, (int)CALF021_NewCreateProject.CREATE_MODE.MODE_NEW))
             {
                 frm.ShowInTaskbar = false;
@@ -980,8 +980,8 @@ namespace calculatorUI.form
             foreach (DataRow dr in m_dtblActuator.Select("", CondSetFile.enActuatorCol.DisplayOrder.ToString()))
             {
                 RibbonSplitMenuItem menuItem = new RibbonSplitMenuItem();
-                menuItem.Name = "MenuPosNormalAxis" + dr[(int)CondSetFile.enActuatorCol.No].ToString();
-                menuItem.Header = dr[(int)CondSetFile.enActuatorCol.AxisName].ToString();
+                menuItem.Name = "MenuPosNormalAxis" + dr[(int)CondSetFile.enActuatorCol.Axis].ToString();
+                menuItem.Header = dr[(int)CondSetFile.enActuatorCol.ActuatorName].ToString();
                 menuItem.Click += new System.Windows.RoutedEventHandler(this.CALW052_Ribbon.OpenPosNormal2_Click);
                 this.CALW052_Ribbon.rsbNormalPosSet.Items.Add(menuItem);
             }

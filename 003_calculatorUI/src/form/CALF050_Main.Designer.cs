@@ -333,5 +333,37 @@ namespace calculatorUI.form
             this.ResumeLayout(false);
         }
         #endregion
+
+        /// <summary>
+        /// 必要なデザイナー変数です。
+        /// </summary>
+        private System.ComponentModel.IContainer components = null;
+        private System.Windows.Forms.Panel pnlRibbon;
+        private System.Windows.Forms.Integration.ElementHost ehMain;
+        private calculatorUI.form.CALW052_Ribbon CALW052_Ribbon;
+        private System.Windows.Forms.SplitContainer splitContainer1;
+        private System.Windows.Forms.Panel pnlGuide;
+        private System.Windows.Forms.RichTextBox rtbGuide;
+        private System.Windows.Forms.Label lblTitle050;
+        private System.Windows.Forms.Panel pnlfrm051;
+        private System.Windows.Forms.Label lblTitle051;
+        private System.Windows.Forms.Panel pnlfrm055;
+        private System.Windows.Forms.Label lblTitle055;
+        private System.Windows.Forms.Splitter splBottom;
+        private System.Windows.Forms.Splitter splLeft;
+        private System.Windows.Forms.Label lblSplitter;
+        private calculatorUI.common.VisualTabControl tcMdiForm;
+        private System.Windows.Forms.Panel pnlMdiClientTop;
+        private System.Windows.Forms.Panel pnlMdiClientLeft;
+        private System.Windows.Forms.Panel pnlMdiClientRight;
+        private System.Windows.Forms.Panel pnlMdiClientBottom;
+        private System.Windows.Forms.ContextMenuStrip cmsTab;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem3;
+        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem4;
+        private calculatorUI.form.Panel1 panel11;
+        private System.Windows.Forms.MenuStrip menuStripForMdi;
+        private System.Windows.Forms.ColorDialog colorDialogForChart;
     }
 }

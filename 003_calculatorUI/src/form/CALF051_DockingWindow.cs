@@ -202,7 +202,7 @@ namespace calculatorUI.form
                         switch (c[i].Name)
                         {
                             case "pbt1ConditionSetting":
-                                idValue = ((int)Step_No.ON).ToString();
+                                idValue = ((int)Const.OnOff.ON).ToString();
                                 break;
                             case "pbt1PositionSetting":
                             case "pbt1OperationPattern":
@@ -216,7 +216,7 @@ namespace calculatorUI.form
                                 }
                                 else
                                 {
-                                    idValue = ((int)Step_No.ON).ToString();
+                                    idValue = ((int)Const.OnOff.ON).ToString();
                                 }
                                 break;
                             case "pbt1Calculation":
@@ -228,28 +228,27 @@ namespace calculatorUI.form
                                 }
                                 else
                                 {
-                                    idValue = ((int)Step_No.ON).ToString();
+                                    idValue = ((int)Const.OnOff.ON).ToString();
                                 }
                                 break;
                             case "pbt1Result":
-                                // && binds tighter than ||, so this is evaluated as: cycle list
-                                // null, or (cycle list empty and timing list null), or timing list
-                                // empty. Any of the three makes the result step OFF.
-                                if (CALF050_MainObj.m_lCycletime == null
-                                    || CALF050_MainObj.m_lCycletime.Count == 0
-                                    && CALF050_MainObj.m_lTimingchart == null
-                                    || CALF050_MainObj.m_lTimingchart.Count == 0)
+                                // The result step is OFF when neither the cycle-time nor the
+                                // timing-chart list holds a result.
+                                if ((CALF050_MainObj.m_lCycletime == null
+                                    || CALF050_MainObj.m_lCycletime.Count == 0)
+                                    && (CALF050_MainObj.m_lTimingchart == null
+                                    || CALF050_MainObj.m_lTimingchart.Count == 0))
                                 {
-                                    idValue = ((int)Step_No.OFF).ToString();
+                                    idValue = ((int)Const.OnOff.OFF).ToString();
                                 }
                                 else
                                 {
-                                    idValue = ((int)Step_No.ON).ToString();
+                                    idValue = ((int)Const.OnOff.ON).ToString();
                                 }
                                 break;
                             // Any other PictureBox named in the table is always treated as OFF.
                             default:
-                                idValue = ((int)Step_No.OFF).ToString();
+                                idValue = ((int)Const.OnOff.OFF).ToString();
                                 break;
                         }
 
@@ -298,23 +297,23 @@ namespace calculatorUI.form
             // enables it. The double-click handler applies the same test before opening the form.
             if (CALF050_MainObj.m_lPowercapacity == null
                 || CALF050_MainObj.m_lPowercapacity.Count == 0
-                || CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.PCValue] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.ACCRUSH] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.Voltage] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.CurrentE] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.RmsTorque] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.MaxRate] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.BURATE] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.CurrentPE] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.RUSH] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.CPERATE] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.OverTorque] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.IdealTorque] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.tOVER] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.ACCC] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.CRUISEC] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.DECC] == null
-                && CALF050_MainObj.m_lPowercapacity[0][(int)CondSetFile.enPowerConsumptionCol.STOPC] == null)
+                || CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.Power] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State1] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State2] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State3] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State4] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State5] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State6] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State7] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State8] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State9] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State10] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State11] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State12] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State13] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State14] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State15] == null
+                && CALF050_MainObj.m_lPowercapacity[0][(int)CalcResult.enResult_PowerCapacity.State16] == null)
             {
                 pbt2PowerCapacity.Enabled = false;
             }
@@ -597,8 +596,8 @@ namespace calculatorUI.form
             {
                 TreeNode trnPosAxis = new TreeNode();
                 trnPosAxis.Name = "treNodePositionAxis" + trnPosCnt;
-                trnPosAxis.Text = drActuator[(int)CondSetFile.enActuatorCol.AxisNameDisp].ToString();
-                trnPosAxis.Tag = drActuator[(int)CondSetFile.enActuatorCol.AxisNo].ToString();
+                trnPosAxis.Text = drActuator[(int)CondSetFile.enActuatorCol.ActuatorName].ToString();
+                trnPosAxis.Tag = drActuator[(int)CondSetFile.enActuatorCol.Axis].ToString();
 
                 //ContextMenu作成
                 ContextMenuStrip posSet = new ContextMenuStrip();
@@ -608,13 +607,13 @@ namespace calculatorUI.form
                 tsmi2_0.Click += new System.EventHandler(this.OpenPosNormal_Click);
                 // Each menu item carries the axis number in its own Tag because the click handlers
                 // see only the sender, not the node.
-                tsmi2_0.Tag = drActuator[(int)CondSetFile.enActuatorCol.AxisNo].ToString();
+                tsmi2_0.Tag = drActuator[(int)CondSetFile.enActuatorCol.Axis].ToString();
 
                 posSet.Items.AddRange((new ToolStripItem[] { tsmi2_0 }));
 
                 //条件設定すべてを追加
                 ToolStripMenuItem tsmi2_1 = new ToolStripMenuItem(libUI.CALF051.CONDITION_ALL[int.Parse(this.m_sLanguage)]);
-                tsmi2_1.Tag = drActuator[(int)CondSetFile.enActuatorCol.AxisNo].ToString();
+                tsmi2_1.Tag = drActuator[(int)CondSetFile.enActuatorCol.Axis].ToString();
                 tsmi2_1.Click += new System.EventHandler(this.OpenPosTable_Click);
 
                 posSet.Items.AddRange((new ToolStripItem[] { tsmi2_1 }));
@@ -733,7 +732,7 @@ namespace calculatorUI.form
                             foreach (List<String> aryCycTimeGrp in CALF050_MainObj.m_lCycletime)
                             {
                                 //サイクルタイムリストから一致したらTrue
-                                if (aryCycTimeGrp[(int)CondSetFile.enCycleTimeCol.GroupNo].Equals(drActuator[(int)CondSetFile.enActuatorCol.AxisNo].ToString()))
+                                if (aryCycTimeGrp[(int)CalcResult.enResult_CycleTime.Axis].Equals(drActuator[(int)CondSetFile.enActuatorCol.Axis].ToString()))
                                 {
                                     // An axis is listed only if some cycle-time row's GroupNo
                                     // equals its AxisNo as text. string.Equals compares ordinally,
@@ -757,8 +756,8 @@ namespace calculatorUI.form
                                 // matches the parent. The parent has no Tag, and the Tag check
                                 // there keeps it from opening anything.
                                 trnCycAxis.Name = "treNodeCycleTime" + drActuator[CondSetFile.enActuatorCol.DisplayOrder.ToString()].ToString();
-                                trnCycAxis.Text = drActuator[(int)CondSetFile.enActuatorCol.AxisNameDisp].ToString();
-                                trnCycAxis.Tag = drActuator[(int)CondSetFile.enActuatorCol.AxisNo].ToString();
+                                trnCycAxis.Text = drActuator[(int)CondSetFile.enActuatorCol.ActuatorName].ToString();
+                                trnCycAxis.Tag = drActuator[(int)CondSetFile.enActuatorCol.Axis].ToString();
                                 trnCyc.Nodes.Add(trnCycAxis);
                             }
                         }
@@ -835,7 +834,7 @@ namespace calculatorUI.form
                                         // There is no break, so the scan continues after a match;
                                         // blAdd only ever moves from false to true, so the outcome
                                         // is the same.
-                                        if (aryCycTimeGrp[(int)CondSetFile.enCycleTimeCol.GroupNo].Equals(drCalcAxis[(int)CondSetFile.enController_AxisCol.Axis].ToString()))
+                                        if (aryCycTimeGrp[(int)CalcResult.enResult_CycleTime.Axis].Equals(drCalcAxis[(int)CondSetFile.enControllerColAxis.Axis].ToString()))
                                         {
                                             blAdd = true;
                                         }
@@ -851,9 +850,9 @@ namespace calculatorUI.form
                             // Name and Tag carry DataTableNo, which the double-click handler
                             // passes on as the result index. The parent "treNodeUnitResist" has no
                             // Tag, so it is filtered out there.
-                            cnCalcunitResist.Name = "treNodeUnitResist" + drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.DataTableNo].ToString();
-                            cnCalcunitResist.Text = drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.Name].ToString();
-                            cnCalcunitResist.Tag = drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.DataTableNo].ToString();
+                            cnCalcunitResist.Name = "treNodeUnitResist" + drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.DisplayOrder].ToString();
+                            cnCalcunitResist.Text = drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.ControllerName].ToString();
+                            cnCalcunitResist.Tag = drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.DisplayOrder].ToString();
                             //作成した回生電力情報を親要素に追加
                             trnUnitResist.Nodes.Add(cnCalcunitResist);
                         }
@@ -917,7 +916,7 @@ namespace calculatorUI.form
                             foreach (List<string> sPatternCycleTime in CALF050_MainObj.m_lCycletime)
                             {
                                 //計算実行パターン名比較
-                                if (sPatternCycleTime[(int)CondSetFile.enCycleTimeCol.GroupNo].Equals(dr2[(int)CondSetFile.enActuatorCol.AxisNo].ToString()))
+                                if (sPatternCycleTime[(int)CalcResult.enResult_CycleTime.Axis].Equals(dr2[(int)CondSetFile.enActuatorCol.Axis].ToString()))
                                 {
                                     //所属軸フラグの変更
                                     blExist = true;
@@ -932,7 +931,7 @@ namespace calculatorUI.form
                             //計算実行パターン名が一致したら、コンボボックスに追加
                             if (blExist)
                             {
-                                cboItem = new MyComboBoxItem(dr2[(int)CondSetFile.enActuatorCol.AxisNo].ToString(), dr2[(int)CondSetFile.enActuatorCol.AxisNameDisp].ToString());
+                                cboItem = new MyComboBoxItem(dr2[(int)CondSetFile.enActuatorCol.Axis].ToString(), dr2[(int)CondSetFile.enActuatorCol.ActuatorName].ToString());
                                 cmbTarget.Items.Add(cboItem);
                             }
                         }
@@ -968,7 +967,7 @@ namespace calculatorUI.form
                                         // m_blUnitResist is set.
                                         foreach (List<string> aryCycTimeGrp in CALF050_MainObj.m_lCycletime)
                                         {
-                                            if (aryCycTimeGrp[(int)CondSetFile.enCycleTimeCol.GroupNo].Equals(drCalcAxis[(int)CondSetFile.enController_AxisCol.Axis].ToString()))
+                                            if (aryCycTimeGrp[(int)CalcResult.enResult_CycleTime.Axis].Equals(drCalcAxis[(int)CondSetFile.enControllerColAxis.Axis].ToString()))
                                             {
                                                 blAdd = true;
                                             }
@@ -979,7 +978,7 @@ namespace calculatorUI.form
                             //回生電力名をコンボボックスに追加し、表示順と項目番号を対応付ける
                             if (blAdd)
                             {
-                                cboItem = new MyComboBoxItem(drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.DataTableNo].ToString(), drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.Name].ToString());
+                                cboItem = new MyComboBoxItem(drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.DisplayOrder].ToString(), drUnitResist[(int)CondSetFile.enCalculateUnitResistCol.ControllerName].ToString());
                                 cmbTarget.Items.Add(cboItem);
                                 // Maps the entry's DisplayOrder to its position in the combo.
                                 // Example: three entries with DisplayOrder 0, 1 and 2, where only
@@ -999,7 +998,7 @@ namespace calculatorUI.form
                     {
                         // Every actuator is offered here, in display order, whether or not it has
                         // results.
-                        cboItem = new MyComboBoxItem(dr2[(int)CondSetFile.enActuatorCol.AxisNo].ToString(), dr2[(int)CondSetFile.enActuatorCol.AxisNameDisp].ToString());
+                        cboItem = new MyComboBoxItem(dr2[(int)CondSetFile.enActuatorCol.Axis].ToString(), dr2[(int)CondSetFile.enActuatorCol.ActuatorName].ToString());
                         cmbTarget.Items.Add(cboItem);
                     }
                     break;
@@ -1294,23 +1293,23 @@ namespace calculatorUI.form
                         // pbt2PowerCapacity.
                         if (CALF050_MainObj.m_lPowercapacity.Count > 0)
                         {
-                            if (CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.PCValue)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.ACCRUSH)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.Voltage)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.CurrentE)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.RmsTorque)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.MaxRate)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.BURATE)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.CurrentPE)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.RUSH)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.CPERATE)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.OverTorque)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.IdealTorque)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.tOVER)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.ACCC)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.CRUISEC)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.DECC)] != null
-                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CondSetFile.enPowerConsumptionCol.STOPC)] != null)
+                            if (CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.Power)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State1)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State2)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State3)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State4)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State5)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State6)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State7)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State8)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State9)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State10)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State11)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State12)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State13)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State14)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State15)] != null
+                                || CALF050_MainObj.m_lPowercapacity[0][(Int32)(CalcResult.enResult_PowerCapacity.State16)] != null)
                             {
                                 OpenChildForm1.Invoke((int)CALF050_Main.FORM_No.CALF100_Result_PowerConsumption);
                             }
@@ -2438,15 +2437,14 @@ namespace calculatorUI.form
             else
             {
                 //ステップ5の結果表示は結果が無い場合は無効化する
-                if (CALF050_MainObj.m_lCycletime == null
-                    || CALF050_MainObj.m_lCycletime.Count == 0 && CALF050_MainObj.m_lPowercapacity == null
-                    || CALF050_MainObj.m_lPowercapacity.Count == 0 && CALF050_MainObj.m_lTimingchart == null
-                    || CALF050_MainObj.m_lTimingchart.Count == 0)
+                if ((CALF050_MainObj.m_lCycletime == null
+                    || CALF050_MainObj.m_lCycletime.Count == 0) && (CALF050_MainObj.m_lPowercapacity == null
+                    || CALF050_MainObj.m_lPowercapacity.Count == 0) && (CALF050_MainObj.m_lTimingchart == null
+                    || CALF050_MainObj.m_lTimingchart.Count == 0))
                 {
-                    // && binds tighter than ||, so this branch is taken when the cycle list is
-                    // null, or (it is empty and the power-capacity list is null), or (that list is
-                    // empty and the timing list is null), or the timing list is empty. The grey
-                    // image then replaces whichever image type was asked for.
+                    // This branch is taken when the cycle-time, power-capacity and timing lists
+                    // all hold no result. The grey image then replaces whichever image type was
+                    // asked for.
                     pbStep[(int)noTargetStep].Enabled = false;
                     pbStep[(int)noTargetStep].Image = (Bitmap)this.rm.GetObject(imstrGray[noColor]);
                 }

@@ -308,7 +308,7 @@ namespace calculatorUI.form
             // This sort works on the copy, not the main form's table. List items are added in
             // m_dtblList order, so a list index is also the row index into m_dtblList, not into
             // m_dtblActuator.
-            dv.Sort = enActuatorSetting.DisplayOrder.ToString();
+            dv.Sort = CondSetFile.enActuatorCol.DisplayOrder.ToString();
 
             // DataViewからDataTableに変換
             m_dtblList = dv.ToTable();
@@ -317,41 +317,41 @@ namespace calculatorUI.form
             foreach (DataRow row in m_dtblList.Rows)
             {
                 // アクチュエータ名前
-                if (row[(int)enActuatorSetting.ActuatorName].ToString().Length > 6)
+                if (row[(int)CondSetFile.enActuatorCol.ActuatorName].ToString().Length > 6)
                 {
                     // 7文字目以上は表示しない
-                    displayAcctuatorName = row[(int)enActuatorSetting.ActuatorName].ToString().Substring(0, 6) + "...";
+                    displayAcctuatorName = row[(int)CondSetFile.enActuatorCol.ActuatorName].ToString().Substring(0, 6) + "...";
                 }
                 else
                 {
                     // Names over 6 characters are cut to 6 plus "...", e.g. "ABCDEFGH" becomes
                     // "ABCDEF...".
-                    displayAcctuatorName = row[(int)enActuatorSetting.ActuatorName].ToString();
+                    displayAcctuatorName = row[(int)CondSetFile.enActuatorCol.ActuatorName].ToString();
                 }
 
                 // 表示アイテム編集
-                string sActuator = displayAcctuatorName + " : " + row[(int)enActuatorSetting.Direction].ToString();
+                string sActuator = displayAcctuatorName + " : " + row[(int)CondSetFile.enActuatorCol.Series].ToString();
                 // Each code is appended only when not blank after trimming. For example, name
                 // "AB", direction "X" and codes "G1" and "C2" give "AB : X-G1-C2".
-                if (!row[(int)enActuatorSetting.GuideTypeCode].ToString().Trim().Equals(""))
+                if (!row[(int)CondSetFile.enActuatorCol.Type].ToString().Trim().Equals(""))
                 {
-                    sActuator = sActuator + "-" + row[(int)enActuatorSetting.GuideTypeCode].ToString();
+                    sActuator = sActuator + "-" + row[(int)CondSetFile.enActuatorCol.Type].ToString();
                 }
-                if (!row[(int)enActuatorSetting.GuideTypeCode2].ToString().Trim().Equals(""))
+                if (!row[(int)CondSetFile.enActuatorCol.Encoder].ToString().Trim().Equals(""))
                 {
-                    sActuator = sActuator + "-" + row[(int)enActuatorSetting.GuideTypeCode2].ToString();
+                    sActuator = sActuator + "-" + row[(int)CondSetFile.enActuatorCol.Encoder].ToString();
                 }
-                if (!row[(int)enActuatorSetting.OptionAxisCode5].ToString().Trim().Equals(""))
+                if (!row[(int)CondSetFile.enActuatorCol.Motor].ToString().Trim().Equals(""))
                 {
-                    sActuator = sActuator + "-" + row[(int)enActuatorSetting.OptionAxisCode5].ToString();
+                    sActuator = sActuator + "-" + row[(int)CondSetFile.enActuatorCol.Motor].ToString();
                 }
-                if (!row[(int)enActuatorSetting.ChosenAxisSupportCode].ToString().Trim().Equals(""))
+                if (!row[(int)CondSetFile.enActuatorCol.Lead].ToString().Trim().Equals(""))
                 {
-                    sActuator = sActuator + "-" + row[(int)enActuatorSetting.ChosenAxisSupportCode].ToString();
+                    sActuator = sActuator + "-" + row[(int)CondSetFile.enActuatorCol.Lead].ToString();
                 }
-                if (!row[(int)enActuatorSetting.CabinetTypeCode].ToString().Trim().Equals(""))
+                if (!row[(int)CondSetFile.enActuatorCol.Stroke].ToString().Trim().Equals(""))
                 {
-                    sActuator = sActuator + "-" + row[(int)enActuatorSetting.CabinetTypeCode].ToString();
+                    sActuator = sActuator + "-" + row[(int)CondSetFile.enActuatorCol.Stroke].ToString();
                 }
 
                 lstActuator.Items.Add(sActuator);

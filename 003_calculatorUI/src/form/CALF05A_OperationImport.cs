@@ -552,7 +552,7 @@ namespace calculatorUI.form
                     // A non-numeric type field throws and is caught below as a failed read.
                     switch (int.Parse(strCommand[0].ToString()))
                     {
-                        case (int)enResultType.Case1:
+                        case (int)ImportExport.enImpExpOpeRecordID.Operation:
                             // A record holds the type in field 0, then one field per column, then
                             // one more field that is not copied. Example: a 4-column table needs 6
                             // fields; fields 1 to 4 are copied.
@@ -572,7 +572,7 @@ namespace calculatorUI.form
                             }
                             m_dtblOperationSetting_FR.Rows.Add(drOperationSetting);
                             break;
-                        case (int)enResultType.Case2:
+                        case (int)ImportExport.enImpExpOpeRecordID.Operation_Axis:
                             if (!strCommand.Length.Equals(m_dtblOperationSetting_Axis_FR.Columns.Count + 2))
                             {
                                 blRtn = false;
@@ -585,7 +585,7 @@ namespace calculatorUI.form
                             }
                             m_dtblOperationSetting_Axis_FR.Rows.Add(drOperationSetting_Axis);
                             break;
-                        case (int)enResultType.Case3:
+                        case (int)ImportExport.enImpExpOpeRecordID.Operation_Step:
                             if (!strCommand.Length.Equals(m_dtblOperationSetting_Ope_FR.Columns.Count + 2))
                             {
                                 blRtn = false;

@@ -58,28 +58,28 @@ namespace calculatorUI.form
                 {
                     // dispOrdNum is parsed here, so a DisplayOrder that is not an integer throws
                     // even though the value is not used later.
-                    int dispOrdNum = int.Parse(drDetailsData[0][(int)enDetailsTableCol.DisplayOrder].ToString());
-                    categorynum = drDetailsData[0][(int)enDetailsTableCol.CategoryNum].ToString();
-                    creepnum = drDetailsData[0][(int)enDetailsTableCol.CreepNum].ToString();
-                    homereturn = drDetailsData[0][(int)enDetailsTableCol.HomeReturn].ToString();
-                    stop = drDetailsData[0][(int)enDetailsTableCol.Stop].ToString();
-                    numMotorCondition = drDetailsData[0][(int)enDetailsTableCol.NumMotorCondition].ToString();
-                    servoondelay = drDetailsData[0][(int)enDetailsTableCol.ServoOnDelay].ToString();
-                    presstrans = drDetailsData[0][(int)enDetailsTableCol.PressTrans].ToString();
-                    positionratio = drDetailsData[0][(int)enDetailsTableCol.PositionRatio].ToString();
-                    positionspratio = drDetailsData[0][(int)enDetailsTableCol.PositionSpRatio].ToString();
-                    Sshapeadjust = drDetailsData[0][(int)enDetailsTableCol.SshapeAdjust].ToString();
+                    int dispOrdNum = int.Parse(drDetailsData[0][(int)enDetails.DisplayOrder].ToString());
+                    categorynum = drDetailsData[0][(int)enDetails.HomeType].ToString();
+                    creepnum = drDetailsData[0][(int)enDetails.Creep].ToString();
+                    homereturn = drDetailsData[0][(int)enDetails.HomeReturnCurrentLimit].ToString();
+                    stop = drDetailsData[0][(int)enDetails.StopCurrentLimit].ToString();
+                    numMotorCondition = drDetailsData[0][(int)enDetails.OperationMethod].ToString();
+                    servoondelay = drDetailsData[0][(int)enDetails.ServoOnDelayTimeAdjustment].ToString();
+                    presstrans = drDetailsData[0][(int)enDetails.PressingSpeed].ToString();
+                    positionratio = drDetailsData[0][(int)enDetails.PositionGain].ToString();
+                    positionspratio = drDetailsData[0][(int)enDetails.PositionFeedForwardGain].ToString();
+                    Sshapeadjust = drDetailsData[0][(int)enDetails.SShapeMotionRatio].ToString();
                     // An empty TofTime stays empty instead of being parsed. Any other value is
                     // shown with one decimal place, so "2" becomes "2.0" and "0.37" becomes "0.4".
-                    if (drDetailsData[0][(int)enDetailsTableCol.TofTime].ToString().Equals(""))
+                    if (drDetailsData[0][(int)enDetails.PrimaryFilterTimeConstant].ToString().Equals(""))
                     {
-                        primfilterconst = drDetailsData[0][(int)enDetailsTableCol.TofTime].ToString();
+                        primfilterconst = drDetailsData[0][(int)enDetails.PrimaryFilterTimeConstant].ToString();
                     }
                     else
                     {
-                        primfilterconst = double.Parse(drDetailsData[0][(int)enDetailsTableCol.TofTime].ToString()).ToString("0.0");
+                        primfilterconst = double.Parse(drDetailsData[0][(int)enDetails.PrimaryFilterTimeConstant].ToString()).ToString("0.0");
                     }
-                    stopsavingenergy = drDetailsData[0][(int)enDetailsTableCol.StopMode].ToString();
+                    stopsavingenergy = drDetailsData[0][(int)enDetails.StopMode].ToString();
                 }
             }
 
@@ -222,7 +222,7 @@ namespace calculatorUI.form
                 DataRow[] drCtrl = m_dtblController_tmp.Select(enControllerCol.Controller.ToString() + " = " + controllerConnected);
                 if (drCtrl.Length > 0)
                 {
-                    cds = drCtrl[0][(int)enControllerCol.CreateDataStatus].ToString();
+                    cds = drCtrl[0][(int)enControllerCol.ControllerID].ToString();
                 }
             }
             // Unlike the other fields, the servo-on delay keeps its loaded text when disabled,
@@ -274,9 +274,9 @@ namespace calculatorUI.form
             }
             // Select(...)[0] throws if no actuator row has this DisplayOrder.
             DataRow drVisible = m_dtblActuator_tmp.Select(enActuatorCol.DisplayOrder.ToString() + " = " + iTabNo)[0];
-            string lngContNo = drVisible[(int)enActuatorCol.LngMaker].ToString();
-            string encType = drVisible[(int)enActuatorCol.EncType].ToString();
-            string encRes = drVisible[(int)enActuatorCol.EncRes].ToString();
+            string lngContNo = drVisible[(int)enActuatorCol.Series].ToString();
+            string encType = drVisible[(int)enActuatorCol.Type].ToString();
+            string encRes = drVisible[(int)enActuatorCol.Motor].ToString();
             DataTable dtbMotor = DBFunc.GetMotorData(lngContNo, encType, encRes);
 
             // When no motor data is found, none of the visibility below changes, so the controls
@@ -354,7 +354,7 @@ namespace calculatorUI.form
 
             if (m_dtblOther_tmp.Rows.Count >= 1)
             {
-                usenumber = m_dtblOther_tmp.Rows[0][(int)enOtherTableCol.UsingNum].ToString();
+                usenumber = m_dtblOther_tmp.Rows[0][(int)enOther.Simultaneous].ToString();
             }
             if (!usenumber.Equals(""))
             {

@@ -147,33 +147,33 @@ namespace calculatorUI.form
             {
                 // The combo path takes Text, which can be an empty string. The later code converts
                 // empty strings to a space where a query needs it.
-                strSeries = objActuator[(int)enActuatorObject.cmbSeries].Text;
-                if (objActuator[(int)enActuatorObject.cmbSeries].SelectedValue != null)
+                strSeries = objActuator[(int)libUI.Const.enActuatorCmbName.Series].Text;
+                if (objActuator[(int)libUI.Const.enActuatorCmbName.Series].SelectedValue != null)
                 {
-                    var strIdSeries = objActuator[(int)enActuatorObject.cmbSeries].SelectedValue.ToString();
+                    var strIdSeries = objActuator[(int)libUI.Const.enActuatorCmbName.Series].SelectedValue.ToString();
                 }
-                strType = objActuator[(int)enActuatorObject.cmbType].Text;
-                strEncoder = objActuator[(int)enActuatorObject.cmbEncoder].Text;
-                strMotor = objActuator[(int)enActuatorObject.cmbMotor].Text;
-                if (objActuator[(int)enActuatorObject.cmbMotorType].SelectedValue == null)
+                strType = objActuator[(int)libUI.Const.enActuatorCmbName.Type].Text;
+                strEncoder = objActuator[(int)libUI.Const.enActuatorCmbName.Encoder].Text;
+                strMotor = objActuator[(int)libUI.Const.enActuatorCmbName.Motor].Text;
+                if (objActuator[(int)libUI.Const.enActuatorCmbName.MotorType].SelectedValue == null)
                 {
                     strGrpMotor = "";
                 }
                 else
                 {
-                    strGrpMotor = objActuator[(int)enActuatorObject.cmbMotorType].SelectedValue.ToString();
+                    strGrpMotor = objActuator[(int)libUI.Const.enActuatorCmbName.MotorType].SelectedValue.ToString();
                 }
-                strLead = objActuator[(int)enActuatorObject.cmbLead].Text;
-                strStroke = objActuator[(int)enActuatorObject.cmbStroke].Text;
+                strLead = objActuator[(int)libUI.Const.enActuatorCmbName.Lead].Text;
+                strStroke = objActuator[(int)libUI.Const.enActuatorCmbName.Stroke].Text;
                 // SelectedIndex is -1 when nothing is selected, which matches the grid path's
                 // no-stroke marker.
-                iStroke = objActuator[(int)enActuatorObject.cmbStroke].SelectedIndex;
+                iStroke = objActuator[(int)libUI.Const.enActuatorCmbName.Stroke].SelectedIndex;
                 // These four combo boxes must have a selection, because SelectedValue is converted
                 // without a null check.
-                boostID = objActuator[(int)enActuatorObject.cmbBoost].SelectedValue.ToString();
-                id_ha_laID = objActuator[(int)enActuatorObject.cmbHALA].SelectedValue.ToString();
-                posture = objActuator[(int)enActuatorObject.cmbPosture].SelectedValue.ToString();
-                strlBrake = objActuator[(int)enActuatorObject.cmbBrake].SelectedValue.ToString();
+                boostID = objActuator[(int)libUI.Const.enActuatorCmbName.Boost].SelectedValue.ToString();
+                id_ha_laID = objActuator[(int)libUI.Const.enActuatorCmbName.AccelerationDeceleration].SelectedValue.ToString();
+                posture = objActuator[(int)libUI.Const.enActuatorCmbName.Postural].SelectedValue.ToString();
+                strlBrake = objActuator[(int)libUI.Const.enActuatorCmbName.Brake].SelectedValue.ToString();
             }
 
             var strModelId = "";
@@ -191,41 +191,41 @@ namespace calculatorUI.form
                 {
                     if (bTable)
                     {
-                        m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorTypeId] = strGrpMotor;
+                        m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = strGrpMotor;
                     }
                     else
                     {
                         // With a motor type explicitly chosen (index above 0), its value is used
                         // directly. Otherwise the group is derived from motor data, and a motor
                         // name is used only when its box is visible.
-                        if (objActuator[(int)enActuatorObject.cmbMotorType].SelectedIndex > 0)
+                        if (objActuator[(int)libUI.Const.enActuatorCmbName.MotorType].SelectedIndex > 0)
                         {
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorTypeId] = strGrpMotor;
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = strGrpMotor;
                         }
-                        else if (objActuator[(int)enActuatorObject.cmbMotor].Visible && !strMotor.Equals(""))
+                        else if (objActuator[(int)libUI.Const.enActuatorCmbName.Motor].Visible && !strMotor.Equals(""))
                         {
                             DataTable dt = DBFunc.GetMotorData(strSeries, strType, strMotor);
                             // The group comes from the first row the motor lookup returns for this
                             // series, type and motor.
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorTypeId] = dt.Rows[0]["ID_GRP_MOTOR"].ToString();
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = dt.Rows[0]["ID_GRP_MOTOR"].ToString();
                         }
-                        else if (!objActuator[(int)enActuatorObject.cmbMotor].Visible && !strType.Equals(""))
+                        else if (!objActuator[(int)libUI.Const.enActuatorCmbName.Motor].Visible && !strType.Equals(""))
                         {
                             // With the motor box hidden, the lookup is keyed by a single space in
                             // place of a motor name. An empty result clears the group.
                             DataTable dt = DBFunc.GetMotorData(strSeries, strType, " ");
                             if (dt.Rows.Count > 0)
                             {
-                                m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorTypeId] = dt.Rows[0]["ID_GRP_MOTOR"].ToString();
+                                m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = dt.Rows[0]["ID_GRP_MOTOR"].ToString();
                             }
                             else
                             {
-                                m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorTypeId] = "";
+                                m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = "";
                             }
                         }
                         else
                         {
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorTypeId] = "";
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = "";
                         }
                     }
                     m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Series] = strSeries;
@@ -260,10 +260,10 @@ namespace calculatorUI.form
                     m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Stroke] = strStroke;
                     if (bTable)
                     {
-                        if (m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Name].ToString() == null ||
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Name].ToString() == "")
+                        if (m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ActuatorName].ToString() == null ||
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ActuatorName].ToString() == "")
                         {
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Name] = "Axis" + iDisplayOrder;
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ActuatorName] = "Axis" + iDisplayOrder;
                         }
                     }
                     else
@@ -273,21 +273,21 @@ namespace calculatorUI.form
                         txtWk = getRTxtName("txtActuator_", iDisplayOrder);
                         if (txtWk == null)
                         {
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Name] = "Axis" + iDisplayOrder;
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ActuatorName] = "Axis" + iDisplayOrder;
                         }
                         else if (txtWk.Text.Equals(""))
                         {
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Name] = "Axis" + iDisplayOrder;
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ActuatorName] = "Axis" + iDisplayOrder;
                         }
                         else
                         {
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Name] = txtWk.Text;
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ActuatorName] = txtWk.Text;
                         }
                     }
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.InstallPosture] = posture;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Postural] = posture;
                     m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Brake] = strlBrake;
                     m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Boost] = boostID;
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.HALA] = id_ha_laID;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.AccelerationDeceleration] = id_ha_laID;
                     // Controller lookup (query 18). Empty encoder and motor are passed as a single
                     // space to match stored keys.
                     Dictionary<string, string> wkP = new Dictionary<string, string>(); //Newmodel
@@ -321,9 +321,9 @@ namespace calculatorUI.form
                         strController = dtblWk.Rows[0]["ID_CONTROLLER"].ToString();
                     }
 
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Controller] = strController;
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ControllerSeries] = strSeriesController;
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.ControllerType] = strTypeController;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.DefaultControllerID] = strController;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.DefaultControllerSeries] = strSeriesController;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.DefaultControllerType] = strTypeController;
                     //ModelID取得 新形式
                     if (iStroke >= 0)
                     {
@@ -382,11 +382,11 @@ namespace calculatorUI.form
 
                     // Model fields are always rewritten, so a changed selection with no fitting
                     // model clears the earlier model.
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.IdModel] = strModelId;
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.IdModelDetail] = strModelDetailId;
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.IdModelDtlLead] = strModelDtlLeadId;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.IDModel] = strModelId;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.IDModelDetail] = strModelDetailId;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.IDModelDetailLead] = strModelDtlLeadId;
                     //newmodelの時のみの追加
-                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.Max_stroke_mm] = strMAX_STROKE_SPTED__MM;
+                    m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.SupportStroke] = strMAX_STROKE_SPTED__MM;
                 }
             }
         }
@@ -430,11 +430,11 @@ namespace calculatorUI.form
                     // The motor type cell holds display text, which is mapped back to an id for
                     // the current language.
                     strMotorType_Id = comFuncUI.getMotorType_Id(cmbMotorType.Value.ToString(), m_sLanguage);
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.MotorTypeId] = strMotorType_Id;
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.MotorType] = strMotorType_Id;
                 }
                 else
                 {
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.MotorTypeId] = "";
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.MotorType] = "";
                 }
                 if (cmbSeries.Value != null)
                 {
@@ -500,14 +500,14 @@ namespace calculatorUI.form
                 if (cmbPosture.Value != null)
                 {
                     strPosture_Id = comFuncUI.getPosture_Id(cmbPosture.Value.ToString(), m_sLanguage);
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.InstallPosture] = strPosture_Id;
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Postural] = strPosture_Id;
                 }
                 else
                 {
                     // Unset cells get defaults: posture "0", no brake, single boost and standard
                     // acceleration/deceleration. Those ids also feed the lookups below.
                     strPosture_Id = "0";
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.InstallPosture] = "0";
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Postural] = "0";
                 }
                 string strBrake_Id = "";
                 if (cmbBrake.Value != null)
@@ -517,8 +517,8 @@ namespace calculatorUI.form
                 }
                 else
                 {
-                    strBrake_Id = ((int)enBrake.NoBrake).ToString();
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Brake] = (int)enBrake.NoBrake;
+                    strBrake_Id = ((int)comFuncUI.enBrake.NonBrake).ToString();
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Brake] = (int)comFuncUI.enBrake.NonBrake;
                 }
                 string strBoost_Id = "";
                 if (cmbBoost.Value != null)
@@ -528,19 +528,19 @@ namespace calculatorUI.form
                 }
                 else
                 {
-                    strBoost_Id = ((int)enBoost.SingleBoost).ToString();
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Boost] = (int)enBoost.SingleBoost;
+                    strBoost_Id = libUI.Const.Boost.ON.ToString();
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Boost] = libUI.Const.Boost.ON;
                 }
                 string strHALA_Id = "";
                 if (cmbHALA.Value != null)
                 {
                     strHALA_Id = comFuncUI.getHALA_Id(cmbHALA.Value.ToString(), m_sLanguage);
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.HALA] = strHALA_Id;
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.AccelerationDeceleration] = strHALA_Id;
                 }
                 else
                 {
-                    strHALA_Id = ((int)enAccDec.Standard).ToString();
-                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.HALA] = (int)enAccDec.Standard;
+                    strHALA_Id = libUI.Const.HALA.Normal.ToString();
+                    m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.AccelerationDeceleration] = libUI.Const.HALA.Normal;
                 }
                 // Controller and model are looked up only for rows with a stroke. Other rows get
                 // empty controller and model ids.
@@ -591,9 +591,9 @@ namespace calculatorUI.form
                         strTypeController = dtbTmp.Rows[0]["ID_TYPE_CONTROLLER"].ToString();
                     }
                 }
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Controller] = strControllerId;
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.ControllerSeries] = strSeriesController;
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.ControllerType] = strTypeController;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.DefaultControllerID] = strControllerId;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.DefaultControllerSeries] = strSeriesController;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.DefaultControllerType] = strTypeController;
                 //モデルIDをセットする(nemmodelverに変更)
                 if (cmbStroke.Value != null)
                 {
@@ -665,10 +665,10 @@ namespace calculatorUI.form
                 }
 
                 // Written unconditionally, so rows without a fitting model are cleared.
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.IdModel] = strModelId;
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.IdModelDetail] = strModelDetailId;
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.IdModelDtlLead] = strModelDtlLeadId;
-                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.Max_stroke_mm] = strMAX_STROKE_SPTED__MM;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.IDModel] = strModelId;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.IDModelDetail] = strModelDetailId;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.IDModelDetailLead] = strModelDtlLeadId;
+                m_dtblActuator_tmp.Rows[iRow][(int)enActuatorCol.SupportStroke] = strMAX_STROKE_SPTED__MM;
             }
         }
         /// <summary>
@@ -692,21 +692,21 @@ namespace calculatorUI.form
                     {
                         strIdSeriesController = getIdSeriesController(cmbSeries.Value.ToString(), iRow);
 
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdSeriesController] = strIdSeriesController;
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerSeries] = strIdSeriesController;
                     }
                     else
                     {
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdSeriesController] = "";
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerSeries] = "";
                     }
                     string strIdTypeController = "";
                     if (cmbType.Value != null)
                     {
                         strIdTypeController = getIdTypeController(cmbType.Value.ToString(), iRow);
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdTypeController] = strIdTypeController;
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerType] = strIdTypeController;
                     }
                     else
                     {
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdTypeController] = "";
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerType] = "";
                     }
                     // A controller id is looked up only when both series and type ids resolved. If
                     // either is missing, or nothing matches, the id is cleared.
@@ -718,16 +718,16 @@ namespace calculatorUI.form
                         DataTable dtblController = DBFunc.GetDataTable(24, dicControlelr);
                         if (dtblController.Rows.Count >= 1)
                         {
-                            m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdController] = dtblController.Rows[0]["ID_CONTROLLER"].ToString();
+                            m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerID] = dtblController.Rows[0]["ID_CONTROLLER"].ToString();
                         }
                         else
                         {
-                            m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdController] = "";
+                            m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerID] = "";
                         }
                     }
                     else
                     {
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.IdController] = "";
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerID] = "";
                     }
                     if (cmbIoType.Value != null)
                     {
@@ -752,11 +752,11 @@ namespace calculatorUI.form
                         // must match a row, because row[0] is read unconditionally.
                         strPowerSupplyVoltage = strPowerSupplyVoltage.Substring(0, strPowerSupplyVoltage.IndexOf(":"));
                         DataRow[] row = dtbl.Select("TYPE = '" + strPowerSupplyVoltage + "'");
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.VoltageMotorPower] = row[0]["VOLTAGE_PWR_MOTOR__V"].ToString();
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.PowerVoltage] = row[0]["VOLTAGE_PWR_MOTOR__V"].ToString();
                     }
                     else
                     {
-                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.VoltageMotorPower] = "";
+                        m_dtblController_tmp.Rows[iRow][(int)enControllerCol.PowerVoltage] = "";
                     }
                 }
             }
@@ -788,36 +788,36 @@ namespace calculatorUI.form
             }
             for (int i = 0; i < this.m_dtblDetails_tmp.Rows.Count; i++)
             {
-                if (int.Parse(m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.DisplayOrder].ToString()) == iDisplayOrder)
+                if (int.Parse(m_dtblDetails_tmp.Rows[i][(int)enDetails.DisplayOrder].ToString()) == iDisplayOrder)
                 {
                     TextBox txtWk;
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.HomeReturnDirection] = objDetails[(int)enDetailsObject.cmbHomeReturnDirection].SelectedValue;
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.OriginSensor02Signal] = objDetails[(int)enDetailsObject.cmbOriginSensor02Signal].SelectedValue;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.HomeType] = objDetails[(int)libUI.Const.enDetailsCmbName.HomeType].SelectedValue;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.Creep] = objDetails[(int)libUI.Const.enDetailsCmbName.Creep].SelectedValue;
                     txtWk = getTxtName("txtHomeReturnCurrentLimit_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.HomeReturnCurrentLimit] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.HomeReturnCurrentLimit] = txtWk.Text;
                     txtWk = getTxtName("txtStopCurrentLimit_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.StopCurrentLimit] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.StopCurrentLimit] = txtWk.Text;
                     // With nothing selected, "" is stored instead of a null SelectedValue.
-                    if (objDetails[(int)enDetailsObject.cmbCurrentLimitWhenMovingStopSelection].SelectedIndex == -1)
+                    if (objDetails[(int)libUI.Const.enDetailsCmbName.OperationMethod].SelectedIndex == -1)
                     {
-                        this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.CurrentLimitWhenMovingStopSelection] = "";
+                        this.m_dtblDetails_tmp.Rows[i][(int)enDetails.OperationMethod] = "";
                     }
                     else
                     {
-                        this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.CurrentLimitWhenMovingStopSelection] = objDetails[(int)enDetailsObject.cmbCurrentLimitWhenMovingStopSelection].SelectedValue;
+                        this.m_dtblDetails_tmp.Rows[i][(int)enDetails.OperationMethod] = objDetails[(int)libUI.Const.enDetailsCmbName.OperationMethod].SelectedValue;
                     }
                     txtWk = getTxtName("txtServoOnDelayTimeAdjustment_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.ServoOnDelayTimeAdjustment] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.ServoOnDelayTimeAdjustment] = txtWk.Text;
                     txtWk = getTxtName("txtPressingSpeed_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.PressingSpeed] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.PressingSpeed] = txtWk.Text;
                     txtWk = getTxtName("txtPositionGain_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.PositionGain] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.PositionGain] = txtWk.Text;
                     txtWk = getTxtName("txtPositionFeedForwardGain_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.PositionFeedForwardGain] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.PositionFeedForwardGain] = txtWk.Text;
                     txtWk = getTxtName("txtSShapeMotionRatio_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.SShapeMotionRatio] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.SShapeMotionRatio] = txtWk.Text;
                     txtWk = getTxtName("txtPrimaryFilterTimeConstant_", iDisplayOrder);
-                    this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.PrimaryFilterTimeConstant] = txtWk.Text;
+                    this.m_dtblDetails_tmp.Rows[i][(int)enDetails.PrimaryFilterTimeConstant] = txtWk.Text;
                     CheckBox cbkWk = getCheckName("chkStopSavingEnergy_", iDisplayOrder);
                     //ドライバのモータ情報からストップ情報を設定する
                     DataRow[] m_dtblActuator_rows = m_dtblActuator_tmp.Select(enActuatorCol.DisplayOrder.ToString() + " = " + iDisplayOrder);
@@ -836,20 +836,20 @@ namespace calculatorUI.form
                         {
                             if (cbkWk.Checked)
                             {
-                                this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.StopMode] = enStopMode.FullServo.ToString();
+                                this.m_dtblDetails_tmp.Rows[i][(int)enDetails.StopMode] = enStopMode.FullServo.ToString();
                             }
                             else
                             {
-                                this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.StopMode] = enStopMode.CompleteStop.ToString();
+                                this.m_dtblDetails_tmp.Rows[i][(int)enDetails.StopMode] = enStopMode.CompleteStop.ToString();
                             }
                         }
-                        else if (strGrp.Equals(((int)enMotorGrp.Ball).ToString()))
+                        else if (strGrp.Equals(((int)comFuncUI.GroupMotor.AC).ToString()))
                         {
-                            this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.StopMode] = enStopMode.CompleteStop.ToString();
+                            this.m_dtblDetails_tmp.Rows[i][(int)enDetails.StopMode] = enStopMode.CompleteStop.ToString();
                         }
                         else
                         {
-                            this.m_dtblDetails_tmp.Rows[i][(int)enDetailsCol.StopMode] = enStopMode.FullServo.ToString();
+                            this.m_dtblDetails_tmp.Rows[i][(int)enDetails.StopMode] = enStopMode.FullServo.ToString();
                         }
                     }
                 }

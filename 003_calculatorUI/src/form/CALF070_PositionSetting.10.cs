@@ -664,7 +664,7 @@ namespace calculatorUI.form
 				}
 				// Any exception from building or setting the clipboard is swallowed below. The
 				// copy marking stays drawn even if the clipboard was not updated.
-				System.Windows.Clipboard.SetDataObject(new DataObject(DataFormats.UnicodeText, dataString));
+				Clipboard.SetDataObject(new DataObject(DataFormats.UnicodeText, dataString));
 			}
 			catch
 			{

@@ -68,7 +68,7 @@ namespace calculatorUI.form
             m_blSaveChkError = false;
             switch (iColumn)
             {
-                case (int)enPositionCol.ActionMode:   // アクションモード
+                case (int)m_endgvPosition.ActionMode:   // アクションモード
                     // A mode is valid only if its display text matches a NAME row of the action
                     // mode table exactly. Zero matches means the entry is rejected.
                     if (m_dtblActionMode.Select("NAME = '" + sCellValue + "'").Length.Equals(0))
@@ -85,7 +85,7 @@ namespace calculatorUI.form
                         return false;
                     }
                     break;
-                case (int)enPositionCol.AccelerationMode:   // アクセラレーション
+                case (int)m_endgvPosition.AccelerationMode:   // アクセラレーション
                     if (m_dtblAccelarationMode.Select("NAME = '" + sCellValue + "'").Length.Equals(0))
                     {
                         if (!timer.Enabled)
@@ -97,8 +97,8 @@ namespace calculatorUI.form
                         return false;
                     }
                     break;
-                case (int)enPositionCol.MaxAccCoeff:
-                case (int)enPositionCol.MaxDecCoeff:
+                case (int)m_endgvPosition.Acceleration:
+                case (int)m_endgvPosition.Deceleration:
                     // An empty value passes, so a cleared cell is accepted here and filled in
                     // later.
                     if (!sCellValue.Equals(""))
@@ -116,11 +116,11 @@ namespace calculatorUI.form
                         }
                     }
                     break;
-                case (int)enPositionCol.LoadCapacity:
-                case (int)enPositionCol.LoadMoment:
-                case (int)enPositionCol.WorkMaxSpeed:
-                case (int)enPositionCol.PosTolerance:
-                case (int)enPositionCol.HammerPosTriggerSpeed:
+                case (int)m_endgvPosition.Weight:
+                case (int)m_endgvPosition.Position:
+                case (int)m_endgvPosition.Speed:
+                case (int)m_endgvPosition.Width:
+                case (int)m_endgvPosition.PressingTime:
                     if (!sCellValue.Equals(""))
                     {
                         double dblMin = (double)GetMinValue(dgvPosition01.Columns[iColumn].Name);
@@ -155,9 +155,9 @@ namespace calculatorUI.form
                         }
                     }
                     break;
-                case (int)enPositionCol.HammerCurrent:
-                case (int)enPositionCol.PosClampTime:
-                case (int)enPositionCol.MovingReqPosPermissionTime:
+                case (int)m_endgvPosition.PushingForce:
+                case (int)m_endgvPosition.PositionGain:
+                case (int)m_endgvPosition.FFGain:
                     if (!sCellValue.Equals(""))
                     {
                         int iVal = 0;
@@ -230,27 +230,27 @@ namespace calculatorUI.form
             }
             // The non-short-circuit | evaluates both sides. Defaults are filled when the row has
             // no action mode yet, or when this is the first edit.
-            if (dgvPosition01[(int)enPositionCol.ActionMode, iRowIndex].Value == null | flgFrstEdit)
+            if (dgvPosition01[(int)m_endgvPosition.ActionMode, iRowIndex].Value == null | flgFrstEdit)
             {
                 //operationModeのnullだった場合は初期データを入れる
-                if (dgvPosition01[(int)enPositionCol.ActionMode, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.ActionMode, iRowIndex].Value == null)
                 {
                     // A hammering column edited on a new row forces the push mode, provided
                     // pressing is supported. sTargetValue is swapped too, so the read-only update
                     // at the end uses the push mode.
-                    if ((iColIndex.Equals((int)enPositionCol.HammerCurrent) || iColIndex.Equals((int)enPositionCol.HammerPosTriggerSpeed)) && m_IsSupportPress)
+                    if ((iColIndex.Equals((int)m_endgvPosition.PushingForce) || iColIndex.Equals((int)m_endgvPosition.PressingTime)) && m_IsSupportPress)
                     {
-                        dgvPosition01[(int)enPositionCol.ActionMode, iRowIndex].Value = m_sActionMode_Push;
+                        dgvPosition01[(int)m_endgvPosition.ActionMode, iRowIndex].Value = m_sActionMode_Push;
                         sTargetValue = m_sActionMode_Push;
                     }
-                    else if (iColIndex.Equals((int)enPositionCol.ActionMode))
+                    else if (iColIndex.Equals((int)m_endgvPosition.ActionMode))
                     {
                         //編集値
-                        dgvPosition01[(int)enPositionCol.ActionMode, iRowIndex].Value = sTargetValue;
+                        dgvPosition01[(int)m_endgvPosition.ActionMode, iRowIndex].Value = sTargetValue;
                     }
                     else
                     {
-                        dgvPosition01[(int)enPositionCol.ActionMode, iRowIndex].Value = m_sActionModeDef;
+                        dgvPosition01[(int)m_endgvPosition.ActionMode, iRowIndex].Value = m_sActionModeDef;
                     }
                 }
 
@@ -259,30 +259,30 @@ namespace calculatorUI.form
                 // given.
                 if (flgPaste)
                 {
-                    if (dgvPosition01[(int)enPositionCol.MaxAccCoeff, iRowIndex].Value != null)
+                    if (dgvPosition01[(int)m_endgvPosition.Acceleration, iRowIndex].Value != null)
                     {
-                        dblMaxVerticalacceleration = double.Parse(dgvPosition01[(int)enPositionCol.MaxAccCoeff, iRowIndex].Value.ToString());
+                        dblMaxVerticalacceleration = double.Parse(dgvPosition01[(int)m_endgvPosition.Acceleration, iRowIndex].Value.ToString());
                     }
-                    if (dgvPosition01[(int)enPositionCol.MaxDecCoeff, iRowIndex].Value != null)
+                    if (dgvPosition01[(int)m_endgvPosition.Deceleration, iRowIndex].Value != null)
                     {
-                        dblMaxHorizontalacceleration = double.Parse(dgvPosition01[(int)enPositionCol.MaxDecCoeff, iRowIndex].Value.ToString());
+                        dblMaxHorizontalacceleration = double.Parse(dgvPosition01[(int)m_endgvPosition.Deceleration, iRowIndex].Value.ToString());
                     }
-                    if (dgvPosition01[(int)enPositionCol.WorkMaxSpeed, iRowIndex].Value != null)
+                    if (dgvPosition01[(int)m_endgvPosition.Speed, iRowIndex].Value != null)
                     {
-                        dblMaxVelocity = double.Parse(dgvPosition01[(int)enPositionCol.WorkMaxSpeed, iRowIndex].Value.ToString());
+                        dblMaxVelocity = double.Parse(dgvPosition01[(int)m_endgvPosition.Speed, iRowIndex].Value.ToString());
                     }
                 }
                 else
                 {
-                    if (iColIndex.Equals((int)enPositionCol.MaxAccCoeff))
+                    if (iColIndex.Equals((int)m_endgvPosition.Acceleration))
                     {
                         dblMaxVerticalacceleration = double.Parse(sTargetValue);
                     }
-                    else if (iColIndex.Equals((int)enPositionCol.MaxDecCoeff))
+                    else if (iColIndex.Equals((int)m_endgvPosition.Deceleration))
                     {
                         dblMaxHorizontalacceleration = double.Parse(sTargetValue);
                     }
-                    else if (iColIndex.Equals((int)enPositionCol.WorkMaxSpeed))
+                    else if (iColIndex.Equals((int)m_endgvPosition.Speed))
                     {
                         dblMaxVelocity = double.Parse(sTargetValue);
                     }
@@ -383,58 +383,58 @@ namespace calculatorUI.form
                 }
 
                 // Only empty cells are filled, so values the user already entered are kept.
-                if (dgvPosition01[(int)enPositionCol.PosTolerance, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Width, iRowIndex].Value == null)
                 {
                     //位置決め幅
-                    dgvPosition01[(int)enPositionCol.PosTolerance, iRowIndex].Value = m_dblDefPosWidth;
+                    dgvPosition01[(int)m_endgvPosition.Width, iRowIndex].Value = m_dblDefPosWidth;
                 }
 
-                if (dgvPosition01[(int)enPositionCol.LoadCapacity, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Weight, iRowIndex].Value == null)
                 {
                     // 負荷容量(kg)
-                    dgvPosition01[(int)enPositionCol.LoadCapacity, iRowIndex].Value = dblLoadCapacity;
+                    dgvPosition01[(int)m_endgvPosition.Weight, iRowIndex].Value = dblLoadCapacity;
                 }
 
-                if (dgvPosition01[(int)enPositionCol.HammerCurrent, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.PushingForce, iRowIndex].Value == null)
                 {
                     // ハンマリング電流
-                    dgvPosition01[(int)enPositionCol.HammerCurrent, iRowIndex].Value = m_iMaxCurRatePress;
+                    dgvPosition01[(int)m_endgvPosition.PushingForce, iRowIndex].Value = m_iMaxCurRatePress;
                 }
 
-                if (dgvPosition01[(int)enPositionCol.HammerPosTriggerSpeed, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.PressingTime, iRowIndex].Value == null)
                 {
                     // ハンマリング速度到達判定位置
-                    dgvPosition01[(int)enPositionCol.HammerPosTriggerSpeed, iRowIndex].Value = 0d;
+                    dgvPosition01[(int)m_endgvPosition.PressingTime, iRowIndex].Value = 0d;
                 }
 
                 // 負荷モーメント(Nm)
-                if (dgvPosition01[(int)enPositionCol.LoadMoment, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Position, iRowIndex].Value == null)
                 {
-                    dgvPosition01[(int)enPositionCol.LoadMoment, iRowIndex].Value = 0d;
+                    dgvPosition01[(int)m_endgvPosition.Position, iRowIndex].Value = 0d;
                 }
 
-                if (dgvPosition01[(int)enPositionCol.WorkMaxSpeed, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Speed, iRowIndex].Value == null)
                 {
-                    dgvPosition01[(int)enPositionCol.WorkMaxSpeed, iRowIndex].Value = dblMaxVelocity;
+                    dgvPosition01[(int)m_endgvPosition.Speed, iRowIndex].Value = dblMaxVelocity;
                 }
 
-                if (dgvPosition01[(int)enPositionCol.MaxAccCoeff, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Acceleration, iRowIndex].Value == null)
                 {
-                    dgvPosition01[(int)enPositionCol.MaxAccCoeff, iRowIndex].Value = dblMaxVerticalacceleration;
+                    dgvPosition01[(int)m_endgvPosition.Acceleration, iRowIndex].Value = dblMaxVerticalacceleration;
                 }
-                if (dgvPosition01[(int)enPositionCol.MaxDecCoeff, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Deceleration, iRowIndex].Value == null)
                 {
-                    dgvPosition01[(int)enPositionCol.MaxDecCoeff, iRowIndex].Value = dblMaxHorizontalacceleration;
+                    dgvPosition01[(int)m_endgvPosition.Deceleration, iRowIndex].Value = dblMaxHorizontalacceleration;
                 }
-                if (dgvPosition01[(int)enPositionCol.AccelerationMode, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.AccelerationMode, iRowIndex].Value == null)
                 {
-                    if (iColIndex.Equals((int)enPositionCol.AccelerationMode))
+                    if (iColIndex.Equals((int)m_endgvPosition.AccelerationMode))
                     {
-                        dgvPosition01[(int)enPositionCol.AccelerationMode, iRowIndex].Value = sTargetValue;
+                        dgvPosition01[(int)m_endgvPosition.AccelerationMode, iRowIndex].Value = sTargetValue;
                     }
                     else
                     {
-                        dgvPosition01[(int)enPositionCol.AccelerationMode, iRowIndex].Value = m_sAccelerationMode;
+                        dgvPosition01[(int)m_endgvPosition.AccelerationMode, iRowIndex].Value = m_sAccelerationMode;
                     }
                 }
                 // Clamp times come from this axis's row in the actuator details. If that row is
@@ -442,22 +442,22 @@ namespace calculatorUI.form
                 DataRow[] foundRow = MainForm.m_dtblDetails.Select(enActuatorCol.Axis.ToString() + " ='" + m_iNoAxis + "'");
                 if (foundRow.Length != 0)
                 {
-                    if (dgvPosition01[(int)enPositionCol.PosClampTime, iRowIndex].Value == null)
+                    if (dgvPosition01[(int)m_endgvPosition.PositionGain, iRowIndex].Value == null)
                     {
                         //加工位置クランプ時間
-                        dgvPosition01[(int)enPositionCol.PosClampTime, iRowIndex].Value = foundRow[0][(int)enActuatorCol.PositioningClampTime].ToString();
+                        dgvPosition01[(int)m_endgvPosition.PositionGain, iRowIndex].Value = foundRow[0][(int)enDetails.PositionGain].ToString();
                     }
-                    if (dgvPosition01[(int)enPositionCol.MovingReqPosPermissionTime, iRowIndex].Value == null)
+                    if (dgvPosition01[(int)m_endgvPosition.FFGain, iRowIndex].Value == null)
                     {
                         //移動位置クランプ時間
-                        dgvPosition01[(int)enPositionCol.MovingReqPosPermissionTime, iRowIndex].Value = foundRow[0][(int)enActuatorCol.PositionWithstandCurrentTime].ToString();
+                        dgvPosition01[(int)m_endgvPosition.FFGain, iRowIndex].Value = foundRow[0][(int)enDetails.PositionFeedForwardGain].ToString();
                     }
                 }
-                if (dgvPosition01[(int)enPositionCol.IOControl, iRowIndex].Value == null)
+                if (dgvPosition01[(int)m_endgvPosition.Comment, iRowIndex].Value == null)
                 {
                     // I/O control defaults to an empty string, not 0, because it is the one column
                     // allowed to be blank.
-                    dgvPosition01[(int)enPositionCol.IOControl, iRowIndex].Value = "";
+                    dgvPosition01[(int)m_endgvPosition.Comment, iRowIndex].Value = "";
                 }
 
                 flgRes = true;
@@ -538,7 +538,7 @@ namespace calculatorUI.form
             }
 
             // 負荷容量計算ボタン
-            if (e.ColumnIndex == (int)enPositionCol.LoadCapacity && ((DataGridView)sender)[(int)enPositionCol.ActionMode, e.RowIndex].Value != null && !isEscFlg)
+            if (e.ColumnIndex == (int)m_endgvPosition.Weight && ((DataGridView)sender)[(int)m_endgvPosition.ActionMode, e.RowIndex].Value != null && !isEscFlg)
             {
                 string sFormat = "{0:" + GetDispFormat(((DataGridView)sender).Columns[e.ColumnIndex].Name) + "}";
                 string strVal = null;
@@ -574,9 +574,9 @@ namespace calculatorUI.form
 
                 CALF071_LoadCapacity CALF071_LC = new CALF071_LoadCapacity(
                     this,
-                    dgvPosition01[PositionTableData.strUnitName[(int)enPositionCol.LoadCapacity], e.RowIndex].Value == null ? "" : dgvPosition01[PositionTableData.strUnitName[(int)enPositionCol.LoadCapacity], e.RowIndex].Value.ToString(),
-                    dgvPosition01[PositionTableData.strUnitName[(int)enPositionCol.WorkMaxSpeed], e.RowIndex].Value == null ? "" : dgvPosition01[PositionTableData.strUnitName[(int)enPositionCol.WorkMaxSpeed], e.RowIndex].Value.ToString(),
-                    dgvPosition01[PositionTableData.strUnitName[(int)enPositionCol.MaxAccCoeff], e.RowIndex].Value == null ? "" : dgvPosition01[PositionTableData.strUnitName[(int)enPositionCol.MaxAccCoeff], e.RowIndex].Value.ToString(),
+                    dgvPosition01[PositionTableData.strUnitName[(int)m_endgvPosition.Weight], e.RowIndex].Value == null ? "" : dgvPosition01[PositionTableData.strUnitName[(int)m_endgvPosition.Weight], e.RowIndex].Value.ToString(),
+                    dgvPosition01[PositionTableData.strUnitName[(int)m_endgvPosition.Speed], e.RowIndex].Value == null ? "" : dgvPosition01[PositionTableData.strUnitName[(int)m_endgvPosition.Speed], e.RowIndex].Value.ToString(),
+                    dgvPosition01[PositionTableData.strUnitName[(int)m_endgvPosition.Acceleration], e.RowIndex].Value == null ? "" : dgvPosition01[PositionTableData.strUnitName[(int)m_endgvPosition.Acceleration], e.RowIndex].Value.ToString(),
                     m_dblMaxTransportLoad,
                     m_dblMaxG);
                 {
@@ -592,14 +592,14 @@ namespace calculatorUI.form
             AddUndoOfDgv(e.RowIndex, e.ColumnIndex);
 
             // セルの値がNULLの場合は"0"を設定する。
-            if (dgvPosition01[(int)enPositionCol.ActionMode, e.RowIndex].Value != null)
+            if (dgvPosition01[(int)m_endgvPosition.ActionMode, e.RowIndex].Value != null)
             {
                 // A cleared cell in a row that has an action mode becomes 0, except for I/O
                 // control, which may stay empty.
                 if (dgvPosition01[e.ColumnIndex, e.RowIndex].Value == null)
                 {
                     //備考欄のみはnullを許可するのでそうじゃないパターンのみ記入
-                    if (!e.ColumnIndex.Equals((int)enPositionCol.IOControl))
+                    if (!e.ColumnIndex.Equals((int)m_endgvPosition.Comment))
                     {
                         dgvPosition01[e.ColumnIndex, e.RowIndex].Value = 0;
                     }
@@ -686,13 +686,13 @@ namespace calculatorUI.form
                 if (((DataGridView)sender).EditingControl != null)
                 {
 
-                    if (dgvPosition01[(int)enPositionCol.ActionMode, e.RowIndex].Value != null)
+                    if (dgvPosition01[(int)m_endgvPosition.ActionMode, e.RowIndex].Value != null)
                     {
                         // An empty entry counts as "0" in a row that has an action mode, except
                         // for I/O control.
                         if (((DataGridView)sender).EditingControl.Text == "")
                         {
-                            if (!e.ColumnIndex.Equals((int)enPositionCol.IOControl))
+                            if (!e.ColumnIndex.Equals((int)m_endgvPosition.Comment))
                             {
                                 dblUndo = "0";
                             }
@@ -741,7 +741,7 @@ namespace calculatorUI.form
 
                     ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].Value = ((DataGridView)sender).Rows[e.RowIndex].Cells[e.ColumnIndex].EditedFormattedValue;
 
-                    if (e.ColumnIndex.Equals((int)enPositionCol.ActionMode))
+                    if (e.ColumnIndex.Equals((int)m_endgvPosition.ActionMode))
                     {
                         dgvPosition01["dgvcmbActionMode", e.RowIndex].Value = e.FormattedValue.ToString();
                     }
@@ -802,9 +802,9 @@ namespace calculatorUI.form
                     {
                         // Inserts always open a new undo group. RowNumber is 1-based.
                         drmUndo[(int)enPosRedoUndo.RedoUndoNo] = iNo + 1;
-                        drmUndo[(int)enPosRedoUndo.SubNo] = iSubNo;
-                        drmUndo[(int)enPosRedoUndo.RowNumber] = iRow + 1;
-                        drmUndo[(int)enPosRedoUndo.ColumnNo] = 0;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoSubNo] = iSubNo;
+                        drmUndo[(int)enPosRedoUndo.PositionID] = iRow + 1;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoCol] = 0;
                     }
                     else if (operationType == enOperationType.OPERATION_TYPE_DELETE ||
                         operationType == enOperationType.OPERATION_TYPE_DELETE_ROW)
@@ -817,22 +817,22 @@ namespace calculatorUI.form
                         else
                             drmUndo[(int)enPosRedoUndo.RedoUndoNo] = iNo;
 
-                        drmUndo[(int)enPosRedoUndo.SubNo] = iSubNo;
-                        drmUndo[(int)enPosRedoUndo.RowNumber] = iRow + 1;
-                        drmUndo[(int)enPosRedoUndo.ColumnNo] = 0;
-                        drmUndo[(int)enPosRedoUndo.PositionNo] = dgvPosition01[(int)enPositionCol.ActionMode, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxStrokeMm] = dgvPosition01[(int)enPositionCol.LoadCapacity, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.LoadCapacityKg] = dgvPosition01[(int)enPositionCol.LoadMoment, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.LoadMomentNm] = dgvPosition01[(int)enPositionCol.WorkMaxSpeed, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxVelocityMMs] = dgvPosition01[(int)enPositionCol.MaxAccCoeff, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxAccG] = dgvPosition01[(int)enPositionCol.MaxDecCoeff, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxDecG] = dgvPosition01[(int)enPositionCol.PosTolerance, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.PositionMovingCondition] = dgvPosition01[(int)enPositionCol.HammerCurrent, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.ActiveIOControl] = dgvPosition01[(int)enPositionCol.HammerPosTriggerSpeed, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.PassiveIOControl] = dgvPosition01[(int)enPositionCol.AccelerationMode, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MinSettablePosition] = dgvPosition01[(int)enPositionCol.PosClampTime, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxSettablePosition] = dgvPosition01[(int)enPositionCol.MovingReqPosPermissionTime, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.PositioningAccDec] = dgvPosition01[(int)enPositionCol.IOControl, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoSubNo] = iSubNo;
+                        drmUndo[(int)enPosRedoUndo.PositionID] = iRow + 1;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoCol] = 0;
+                        drmUndo[(int)enPosRedoUndo.ActionMode] = dgvPosition01[(int)m_endgvPosition.ActionMode, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Weight] = dgvPosition01[(int)m_endgvPosition.Weight, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Position] = dgvPosition01[(int)m_endgvPosition.Position, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Speed] = dgvPosition01[(int)m_endgvPosition.Speed, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Acceleration] = dgvPosition01[(int)m_endgvPosition.Acceleration, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Deceleration] = dgvPosition01[(int)m_endgvPosition.Deceleration, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Width] = dgvPosition01[(int)m_endgvPosition.Width, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PushingForce] = dgvPosition01[(int)m_endgvPosition.PushingForce, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PressingTime] = dgvPosition01[(int)m_endgvPosition.PressingTime, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.AccelerationMode] = dgvPosition01[(int)m_endgvPosition.AccelerationMode, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PositionGain] = dgvPosition01[(int)m_endgvPosition.PositionGain, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.FFGain] = dgvPosition01[(int)m_endgvPosition.FFGain, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Comment] = dgvPosition01[(int)m_endgvPosition.Comment, iRow].Value;
                     }
                     else
                     {
@@ -863,16 +863,16 @@ namespace calculatorUI.form
 
                         switch (iCol)
                         {
-                            case (int)enPositionCol.LoadCapacity:
-                            case (int)enPositionCol.LoadMoment:
-                            case (int)enPositionCol.WorkMaxSpeed:
-                            case (int)enPositionCol.MaxAccCoeff:
-                            case (int)enPositionCol.MaxDecCoeff:
-                            case (int)enPositionCol.PosTolerance:
-                            case (int)enPositionCol.HammerCurrent:
-                            case (int)enPositionCol.HammerPosTriggerSpeed:
-                            case (int)enPositionCol.PosClampTime:
-                            case (int)enPositionCol.MovingReqPosPermissionTime:
+                            case (int)m_endgvPosition.Weight:
+                            case (int)m_endgvPosition.Position:
+                            case (int)m_endgvPosition.Speed:
+                            case (int)m_endgvPosition.Acceleration:
+                            case (int)m_endgvPosition.Deceleration:
+                            case (int)m_endgvPosition.Width:
+                            case (int)m_endgvPosition.PushingForce:
+                            case (int)m_endgvPosition.PressingTime:
+                            case (int)m_endgvPosition.PositionGain:
+                            case (int)m_endgvPosition.FFGain:
                                 // Numbers are normalized through double.Parse, so "1.50" and "1.5"
                                 // compare as equal and do not create an entry.
                                 if (!dgvPosition01[iCol, iRow].EditedFormattedValue.ToString().Equals(
@@ -905,9 +905,9 @@ namespace calculatorUI.form
                                 }
 
                                 break;
-                            case (int)enPositionCol.ActionMode:
-                            case (int)enPositionCol.AccelerationMode:
-                            case (int)enPositionCol.IOControl:
+                            case (int)m_endgvPosition.ActionMode:
+                            case (int)m_endgvPosition.AccelerationMode:
+                            case (int)m_endgvPosition.Comment:
 
                                 sNowValue = dgvPosition01[iCol, iRow].EditedFormattedValue.ToString();
                                 break;
@@ -916,23 +916,23 @@ namespace calculatorUI.form
                         // An input whose before-value and current value match records nothing.
                         if (sBeforeValue.Equals(sNowValue) && operationType == 0)
                         { return; }
-                        drmUndo[(int)enPosRedoUndo.SubNo] = iSubNo;
-                        drmUndo[(int)enPosRedoUndo.ColumnNo] = iCol;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoSubNo] = iSubNo;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoCol] = iCol;
                         // The row header value is stored, not the grid index.
-                        drmUndo[(int)enPosRedoUndo.RowNumber] = dgvPosition01.Rows[iRow].HeaderCell.Value;
-                        drmUndo[(int)enPosRedoUndo.PositionNo] = dgvPosition01[(int)enPositionCol.ActionMode, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxStrokeMm] = dgvPosition01[(int)enPositionCol.LoadCapacity, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.LoadCapacityKg] = dgvPosition01[(int)enPositionCol.LoadMoment, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.LoadMomentNm] = dgvPosition01[(int)enPositionCol.WorkMaxSpeed, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxVelocityMMs] = dgvPosition01[(int)enPositionCol.MaxAccCoeff, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxAccG] = dgvPosition01[(int)enPositionCol.MaxDecCoeff, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxDecG] = dgvPosition01[(int)enPositionCol.PosTolerance, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.PositionMovingCondition] = dgvPosition01[(int)enPositionCol.HammerCurrent, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.ActiveIOControl] = dgvPosition01[(int)enPositionCol.HammerPosTriggerSpeed, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.PassiveIOControl] = dgvPosition01[(int)enPositionCol.AccelerationMode, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MinSettablePosition] = dgvPosition01[(int)enPositionCol.PosClampTime, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.MaxSettablePosition] = dgvPosition01[(int)enPositionCol.MovingReqPosPermissionTime, iRow].Value;
-                        drmUndo[(int)enPosRedoUndo.PositioningAccDec] = dgvPosition01[(int)enPositionCol.IOControl, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PositionID] = dgvPosition01.Rows[iRow].HeaderCell.Value;
+                        drmUndo[(int)enPosRedoUndo.ActionMode] = dgvPosition01[(int)m_endgvPosition.ActionMode, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Weight] = dgvPosition01[(int)m_endgvPosition.Weight, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Position] = dgvPosition01[(int)m_endgvPosition.Position, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Speed] = dgvPosition01[(int)m_endgvPosition.Speed, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Acceleration] = dgvPosition01[(int)m_endgvPosition.Acceleration, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Deceleration] = dgvPosition01[(int)m_endgvPosition.Deceleration, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Width] = dgvPosition01[(int)m_endgvPosition.Width, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PushingForce] = dgvPosition01[(int)m_endgvPosition.PushingForce, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PressingTime] = dgvPosition01[(int)m_endgvPosition.PressingTime, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.AccelerationMode] = dgvPosition01[(int)m_endgvPosition.AccelerationMode, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.PositionGain] = dgvPosition01[(int)m_endgvPosition.PositionGain, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.FFGain] = dgvPosition01[(int)m_endgvPosition.FFGain, iRow].Value;
+                        drmUndo[(int)enPosRedoUndo.Comment] = dgvPosition01[(int)m_endgvPosition.Comment, iRow].Value;
                     }
                 }
                 // Any new undo entry drops all redo entries, then the history is trimmed and the
@@ -987,29 +987,29 @@ namespace calculatorUI.form
                     {
                         // Add and duplicate always open a new undo group, keyed by position ID.
                         drmUndo[(int)enPosRedoUndo.RedoUndoNo] = iNo + 1;
-                        drmUndo[(int)enPosRedoUndo.SubNo] = iTabNo;
-                        drmUndo[(int)enPosRedoUndo.RowNumber] = iPosID;
-                        drmUndo[(int)enPosRedoUndo.ColumnNo] = 0;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoSubNo] = iTabNo;
+                        drmUndo[(int)enPosRedoUndo.PositionID] = iPosID;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoCol] = 0;
                     }
                     else if (operationType == enOperationType.OPERATION_TYPE_DELETE)
                     {
                         drmUndo[(int)enPosRedoUndo.RedoUndoNo] = iNo + 1;
-                        drmUndo[(int)enPosRedoUndo.SubNo] = iTabNo;
-                        drmUndo[(int)enPosRedoUndo.RowNumber] = iPosID;
-                        drmUndo[(int)enPosRedoUndo.ColumnNo] = 0;
-                        drmUndo[(int)enPosRedoUndo.PositionNo] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PositionNo];
-                        drmUndo[(int)enPosRedoUndo.MaxStrokeMm] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxStrokeMm];
-                        drmUndo[(int)enPosRedoUndo.LoadCapacityKg] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.LoadCapacityKg];
-                        drmUndo[(int)enPosRedoUndo.LoadMomentNm] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.LoadMomentNm];
-                        drmUndo[(int)enPosRedoUndo.MaxVelocityMMs] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxVelocityMMs];
-                        drmUndo[(int)enPosRedoUndo.MaxAccG] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxAccG];
-                        drmUndo[(int)enPosRedoUndo.MaxDecG] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxDecG];
-                        drmUndo[(int)enPosRedoUndo.PositionMovingCondition] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PositionMovingCondition];
-                        drmUndo[(int)enPosRedoUndo.ActiveIOControl] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.ActiveIOControl];
-                        drmUndo[(int)enPosRedoUndo.PassiveIOControl] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PassiveIOControl];
-                        drmUndo[(int)enPosRedoUndo.MinSettablePosition] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MinSettablePosition];
-                        drmUndo[(int)enPosRedoUndo.MaxSettablePosition] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxSettablePosition];
-                        drmUndo[(int)enPosRedoUndo.PositioningAccDec] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PositioningAccDec];
+                        drmUndo[(int)enPosRedoUndo.RedoUndoSubNo] = iTabNo;
+                        drmUndo[(int)enPosRedoUndo.PositionID] = iPosID;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoCol] = 0;
+                        drmUndo[(int)enPosRedoUndo.ActionMode] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.ActionMode];
+                        drmUndo[(int)enPosRedoUndo.Weight] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Weight];
+                        drmUndo[(int)enPosRedoUndo.Position] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Position];
+                        drmUndo[(int)enPosRedoUndo.Speed] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Speed];
+                        drmUndo[(int)enPosRedoUndo.Acceleration] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Acceleration];
+                        drmUndo[(int)enPosRedoUndo.Deceleration] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Deceleration];
+                        drmUndo[(int)enPosRedoUndo.Width] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Width];
+                        drmUndo[(int)enPosRedoUndo.PushingForce] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.PushingForce];
+                        drmUndo[(int)enPosRedoUndo.PressingTime] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.PressingTime];
+                        drmUndo[(int)enPosRedoUndo.AccelerationMode] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.AccelerationMode];
+                        drmUndo[(int)enPosRedoUndo.PositionGain] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.PositionGain];
+                        drmUndo[(int)enPosRedoUndo.FFGain] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.FFGain];
+                        drmUndo[(int)enPosRedoUndo.Comment] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Comment];
                     }
                     else
                     {
@@ -1019,22 +1019,22 @@ namespace calculatorUI.form
 
                         if (sBeforeValue.Equals(sNowValue) && operationType == 0)
                         { return; }
-                        drmUndo[(int)enPosRedoUndo.SubNo] = iTabNo;
-                        drmUndo[(int)enPosRedoUndo.ColumnNo] = iCol;
-                        drmUndo[(int)enPosRedoUndo.RowNumber] = iPosID;
-                        drmUndo[(int)enPosRedoUndo.PositionNo] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PositionNo];
-                        drmUndo[(int)enPosRedoUndo.MaxStrokeMm] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxStrokeMm];
-                        drmUndo[(int)enPosRedoUndo.LoadCapacityKg] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.LoadCapacityKg];
-                        drmUndo[(int)enPosRedoUndo.LoadMomentNm] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.LoadMomentNm];
-                        drmUndo[(int)enPosRedoUndo.MaxVelocityMMs] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxVelocityMMs];
-                        drmUndo[(int)enPosRedoUndo.MaxAccG] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxAccG];
-                        drmUndo[(int)enPosRedoUndo.MaxDecG] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxDecG];
-                        drmUndo[(int)enPosRedoUndo.PositionMovingCondition] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PositionMovingCondition];
-                        drmUndo[(int)enPosRedoUndo.ActiveIOControl] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.ActiveIOControl];
-                        drmUndo[(int)enPosRedoUndo.PassiveIOControl] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PassiveIOControl];
-                        drmUndo[(int)enPosRedoUndo.MinSettablePosition] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MinSettablePosition];
-                        drmUndo[(int)enPosRedoUndo.MaxSettablePosition] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.MaxSettablePosition];
-                        drmUndo[(int)enPosRedoUndo.PositioningAccDec] = m_drmPositionData_tmp[iTabNo][(int)PositionTableData.enPositionTableCol.PositioningAccDec];
+                        drmUndo[(int)enPosRedoUndo.RedoUndoSubNo] = iTabNo;
+                        drmUndo[(int)enPosRedoUndo.RedoUndoCol] = iCol;
+                        drmUndo[(int)enPosRedoUndo.PositionID] = iPosID;
+                        drmUndo[(int)enPosRedoUndo.ActionMode] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.ActionMode];
+                        drmUndo[(int)enPosRedoUndo.Weight] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Weight];
+                        drmUndo[(int)enPosRedoUndo.Position] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Position];
+                        drmUndo[(int)enPosRedoUndo.Speed] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Speed];
+                        drmUndo[(int)enPosRedoUndo.Acceleration] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Acceleration];
+                        drmUndo[(int)enPosRedoUndo.Deceleration] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Deceleration];
+                        drmUndo[(int)enPosRedoUndo.Width] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Width];
+                        drmUndo[(int)enPosRedoUndo.PushingForce] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.PushingForce];
+                        drmUndo[(int)enPosRedoUndo.PressingTime] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.PressingTime];
+                        drmUndo[(int)enPosRedoUndo.AccelerationMode] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.AccelerationMode];
+                        drmUndo[(int)enPosRedoUndo.PositionGain] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.PositionGain];
+                        drmUndo[(int)enPosRedoUndo.FFGain] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.FFGain];
+                        drmUndo[(int)enPosRedoUndo.Comment] = m_drmPositionData_tmp[iTabNo][(int)enPositionSetting.Comment];
                     }
                 }
                 m_dtblPositionData_RedoUndo.Rows.Add(drmUndo);

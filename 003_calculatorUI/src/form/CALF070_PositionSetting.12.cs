@@ -257,7 +257,7 @@ namespace calculatorUI.form
         {
           value = value.Substring(0, countFindUnderLine);
         }
-        string strGuideData = comFuncUI.GetGuideData(value, m_sLanguage, (int)enFormGuideNoTbl.PositionSetting);
+        string strGuideData = comFuncUI.GetGuideData(value, m_sLanguage, libUI.Const.FormNo.CALF070_PositionSetting);
         if (strGuideData != null)
         {
           //数字は2桁以上の場合もあるので、位置ずれをしないように3桁の0埋めをする
@@ -317,7 +317,7 @@ namespace calculatorUI.form
         sFormName += "Bulk";
       }
 
-      string strGuideData = comFuncUI.GetGuideData(sFormName, m_sLanguage, (int)enFormGuideNoTbl.PositionSetting);
+      string strGuideData = comFuncUI.GetGuideData(sFormName, m_sLanguage, libUI.Const.FormNo.CALF070_PositionSetting);
       if (strGuideData != null)
       {
         MainForm.frm055_Guide.SetGuideText(strGuideData);
@@ -379,7 +379,7 @@ namespace calculatorUI.form
         {
           value = value.Substring(0, countFindUnderLine);
         }
-        string strGuideData = comFuncUI.GetGuideData(value, m_sLanguage, (int)enFormGuideNoTbl.PositionSetting);
+        string strGuideData = comFuncUI.GetGuideData(value, m_sLanguage, libUI.Const.FormNo.CALF070_PositionSetting);
         if (strGuideData != null)
         {
           //数字は2桁以上の場合もあるので、位置ずれをしないように3桁の0埋めをする

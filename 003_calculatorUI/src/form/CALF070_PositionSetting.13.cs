@@ -8,6 +8,7 @@ using static System.Math;
 using Label = System.Windows.Forms.Label;
 using Point = System.Drawing.Point;
 using TextBox = System.Windows.Forms.TextBox;
+using ShapeAct = calculatorUI.lib.libUI.Const.ShapeAct;
 
 namespace calculatorUI.form
 {
@@ -35,23 +36,23 @@ namespace calculatorUI.form
                 ((PictureBox)m_pnlPage.Controls.Find("pbChart" + m_sCtrlAddName, true)[0]).Width = 680;
                 // Only the shape in m_iShapeAct is reset; the controls of the other shapes keep
                 // whatever sizes an earlier call gave them.
-                if (m_iShapeAct == SHAPE_SLIDER)
+                if (m_iShapeAct == ShapeAct.Slider)
                 {
                     tabSlider.Width = 1093;
                     pnlSlider.Width = 1093;
-                    // The slider min/max X bounds are not shifted in the SHAPE_SLIDER case below,
+                    // The slider min/max X bounds are not shifted in the ShapeAct.Slider case below,
                     // but m_iMaxSliderPosX is read there to decide how far to widen.
                     m_iMinSliderPosX = 226;
                     m_iMaxSliderPosX = 465;
                 }
-                else if (m_iShapeAct == SHAPE_ROD)
+                else if (m_iShapeAct == ShapeAct.Rod)
                 {
                     tabRod.Width = 1093;
                     pnlRod.Width = 1093;
                     m_iMinRodPosX = 231;
                     m_iMaxRodPosX = 387;
                 }
-                else if (m_iShapeAct == SHAPE_TABLE)
+                else if (m_iShapeAct == ShapeAct.Table)
                 {
                     tabTable.Width = 1093;
                     pnlTable.Width = 1093;
@@ -66,7 +67,7 @@ namespace calculatorUI.form
                     m_iMinTablePosX = 50;
                     m_iMaxTablePosX = 222;
                 }
-                else if (m_iShapeAct == SHAPE_ARM)
+                else if (m_iShapeAct == ShapeAct.Arm)
                 {
                     tabArm.Width = 1093;
                     pnlArm.Width = 1093;
@@ -79,7 +80,7 @@ namespace calculatorUI.form
                     m_iMinArmPosX = 78;
                     m_iMaxArmPosX = 238;
                 }
-                else if (m_iShapeAct == SHAPE_GRIP_LR || m_iShapeAct == SHAPE_GRIP_L)
+                else if (m_iShapeAct == ShapeAct.Gripper_Slide || m_iShapeAct == ShapeAct.Gripper_Lever)
                 {
                     tabGripper.Width = 1093;
                     // Both gripper shapes share these controls; they are moved right by kf further
@@ -94,7 +95,7 @@ namespace calculatorUI.form
                     // they must be reset together with the pictures they follow.
                     m_iMaxGripPosX = 223;     //移動方向右の座標上限
                 }
-                else if (m_iShapeAct == SHAPE_TABLE_ROTATION)
+                else if (m_iShapeAct == ShapeAct.Rotary)
                 {
                     // The rotary case changes no picture positions or bounds below, so only its
                     // tab width is reset.
@@ -148,7 +149,7 @@ namespace calculatorUI.form
             // The rotary table has no stroke label, so lblStroke stays null for it; any new use of
             // lblStroke must be guarded the same way as its setLabelSize call further down.
             Label lblStroke = null;
-            if (m_iShapeAct != SHAPE_TABLE_ROTATION) { lblStroke = (Label)m_pnlPage.Controls.Find("lblStroke" + m_sCtrlAddName, true)[0]; }
+            if (m_iShapeAct != ShapeAct.Rotary) { lblStroke = (Label)m_pnlPage.Controls.Find("lblStroke" + m_sCtrlAddName, true)[0]; }
             Label lblComment = (Label)m_pnlPage.Controls.Find("lblComment" + m_sCtrlAddName, true)[0];
 
             ComboBox cmbActionMode = (ComboBox)m_pnlPage.Controls.Find("cmbActionMode" + m_sCtrlAddName, true)[0];
@@ -167,25 +168,25 @@ namespace calculatorUI.form
             //グラフ下のパネルをグラフのすぐ下に配置する
             switch (m_iShapeAct)
             {
-                case SHAPE_SLIDER:
+                case ShapeAct.Slider:
                     // The panel under the chart is placed 2 px below the chart bottom; it is
                     // placed again in the second switch once the chart's X position is known.
                     pnlPbSlider.Location = new Point(pbChartSlider.Location.X, pbChartSlider.Bottom + 2);
                     break;
-                case SHAPE_ROD:
+                case ShapeAct.Rod:
                     pnlPbRod.Location = new Point(pbChartRod.Location.X, pbChartRod.Bottom + 2);
                     break;
-                case SHAPE_TABLE:
+                case ShapeAct.Table:
                     pnlPbTable.Location = new Point(pbChartTable.Location.X, pbChartTable.Bottom + 2);
                     break;
-                case SHAPE_ARM:
+                case ShapeAct.Arm:
                     pnlPbArm.Location = new Point(pbChartArm.Location.X, pbChartArm.Bottom + 2);
                     break;
-                case SHAPE_GRIP_LR:
-                case SHAPE_GRIP_L:
+                case ShapeAct.Gripper_Slide:
+                case ShapeAct.Gripper_Lever:
                     pnlPbGrip.Location = new Point(pbChartGrip.Location.X, pbChartGrip.Bottom + 2);
                     break;
-                case SHAPE_TABLE_ROTATION:
+                case ShapeAct.Rotary:
                     pnlPbRotary.Location = new Point(pbChartRotary.Location.X, pbChartRotary.Bottom + 2);
                     break;
             }
@@ -252,7 +253,7 @@ namespace calculatorUI.form
             // The rotary table reads its limit from "POS2" and every other shape reads from "POS";
             // the same sample sizes both the width box and the position box.
             List<DataRow> rowDb = new List<DataRow>();
-            if (m_iShapeAct.Equals(SHAPE_TABLE_ROTATION))
+            if (m_iShapeAct.Equals(ShapeAct.Rotary))
             {
                 rowDb = calculatorUI.lib.comFuncUI.getDbList_Pos("POS2");
             }
@@ -291,7 +292,7 @@ namespace calculatorUI.form
 
             Size sLblPos2 = calculatorUI.lib.comFuncUI.setLabelSize(lblPos2, lblPos2.Font, lblPos2.Text, sMinLblPos2);
             calculatorUI.lib.comFuncUI.setLabelSize(lblOrigin, lblOrigin.Font, lblOrigin.Text, sMinLblOrigin);
-            if (!m_iShapeAct.Equals(SHAPE_TABLE_ROTATION))
+            if (!m_iShapeAct.Equals(ShapeAct.Rotary))
             {
                 calculatorUI.lib.comFuncUI.setLabelSize(lblStroke, lblStroke.Font, lblStroke.Text, sMinLblStroke);
             }
@@ -420,7 +421,7 @@ namespace calculatorUI.form
             //各アクションの場合分けで、調整
             switch (m_iShapeAct)
             {
-                case SHAPE_SLIDER:
+                case ShapeAct.Slider:
                     pnlPbSlider.Location = new Point(pnltxtPosNo.Location.X + iWidth2[iWidth2.Count - 1] + lll, pnlPbSlider.Location.Y);
 
                     gbWeight.Location = new Point(3, 5);
@@ -461,7 +462,7 @@ namespace calculatorUI.form
                     drawChart(m_iSelectCurrTabNo);
                     break;
 
-                case SHAPE_ROD:
+                case ShapeAct.Rod:
                     pnlPbRod.Location = new Point(pnltxtPosNo.Location.X + iWidth2[iWidth2.Count - 1] + lll, pnlPbRod.Location.Y);
 
                     gbWeight.Location = new Point(425, 5);
@@ -507,7 +508,7 @@ namespace calculatorUI.form
                     drawChart(m_iSelectCurrTabNo);
                     break;
 
-                case SHAPE_TABLE:
+                case ShapeAct.Table:
                     pnlPbTable.Location = new Point(pnltxtPosNo.Location.X + iWidth2[iWidth2.Count - 1] + lll, pnlPbTable.Location.Y);
 
                     gbWeightTable.Location = new Point(2, 2);
@@ -563,7 +564,7 @@ namespace calculatorUI.form
                     drawChart(m_iSelectCurrTabNo);
                     break;
 
-                case SHAPE_ARM:
+                case ShapeAct.Arm:
                     pnlPbArm.Location = new Point(pnltxtPosNo.Location.X + iWidth2[iWidth2.Count - 1] + lll, pnlPbArm.Location.Y);
 
                     gbWeightArm.Location = new Point(2, 2);
@@ -617,8 +618,8 @@ namespace calculatorUI.form
                     drawChart(m_iSelectCurrTabNo);
                     break;
                 // Both gripper shapes go through the same layout.
-                case SHAPE_GRIP_LR:     //いまのところいっしょ
-                case SHAPE_GRIP_L:
+                case ShapeAct.Gripper_Slide:     //いまのところいっしょ
+                case ShapeAct.Gripper_Lever:
                     pnlPbGrip.Location = new Point(pnltxtPosNo.Location.X + iWidth2[iWidth2.Count - 1] + lll, pnlPbGrip.Location.Y);
 
                     gbWeight.Location = new Point(2, 2);
@@ -673,7 +674,7 @@ namespace calculatorUI.form
                     cmbAcceleMode.Location = new Point(pbChart.Right - 3 - cmbAcceleMode.Width, pbChart.Location.Y + 3);
                     drawChart(m_iSelectCurrTabNo);
                     break;
-                case SHAPE_TABLE_ROTATION:
+                case ShapeAct.Rotary:
                     pnlPbRotary.Location = new Point(pnltxtPosNo.Location.X + iWidth2[iWidth2.Count - 1] + lll, pnlPbRotary.Location.Y);
 
                     gbPos.Location = new Point(191, 19);

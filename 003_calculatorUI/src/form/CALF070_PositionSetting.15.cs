@@ -120,27 +120,28 @@ namespace calculatorUI.form {
             // PositionID. This holds because the tab order follows that sort.
             int dlwNo = int.Parse(m_drmPositionData_tmp[iTabNo][(int)calculatorUI.lib.libUI.enPositionSetting.PositionID].ToString());
             // The row is looked up again in the shared table so that undo records the stored
-            // values of every field. Fields 14 and 15 are copied by raw index.
+            // values of every field.
             DataRow[] results = MainForm.m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis + " = " + m_iNoAxis +
                 " and " + calculatorUI.lib.libUI.enPositionSetting.PositionID + " = " + dlwNo);
-            AddRedoUndoTsb(
-                                tabPosition.SelectedIndex,
-                                CALF070_PositionSetting.enOperationType.OPERATION_TYPE_DELETE,
-                                dlwNo,
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PosFix],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Width],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Position],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Speed],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Acceleration],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Deceleration],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.TransportLoad],
-                                results[0][14],
-                                results[0][15],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PushingForce],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PressingTime],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PositionGain],
-                                results[0][(int)calculatorUI.lib.libUI.enPositionSetting.FFGain]
-                            );
+            // Redo/Undo用パラメータ ([2]=タブ番号, [3]=操作種別, [5]=PositionID, [6]～[18]=各値)
+            object[] prop = new object[(int)calculatorUI.lib.libUI.enPosRedoUndo.MAX];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.RedoUndoSubNo] = tabPosition.SelectedIndex;
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.OperationType] = CALF070_PositionSetting.enOperationType.OPERATION_TYPE_DELETE;
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.PositionID] = dlwNo;
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.ActionMode] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.ActionMode];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Weight] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Weight];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Position] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Position];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Speed] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Speed];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Acceleration] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Acceleration];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Deceleration] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Deceleration];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Width] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Width];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.PushingForce] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PushingForce];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.PressingTime] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PressingTime];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.AccelerationMode] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.AccelerationMode];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.PositionGain] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.PositionGain];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.FFGain] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.FFGain];
+            prop[(int)calculatorUI.lib.libUI.enPosRedoUndo.Comment] = results[0][(int)calculatorUI.lib.libUI.enPositionSetting.Comment];
+            AddRedoUndoTsb(prop, prop);
 
             // 対象ポジションのタブを消す
             TabPage cPage_target = tabPosition.SelectedTab;
@@ -262,7 +263,11 @@ namespace calculatorUI.form {
             ShowTabPage();
 
             // redo undo用に取っておく
-            AddRedoUndoTsb(dlwNo_ref, CALF070_PositionSetting.enOperationType.OPERATION_TYPE_DUPLICATE, dlwNo_new);
+            object[] propDup = new object[(int)calculatorUI.lib.libUI.enPosRedoUndo.MAX];
+            propDup[(int)calculatorUI.lib.libUI.enPosRedoUndo.RedoUndoSubNo] = dlwNo_ref;  // 複製元ポジション番号
+            propDup[(int)calculatorUI.lib.libUI.enPosRedoUndo.OperationType] = CALF070_PositionSetting.enOperationType.OPERATION_TYPE_DUPLICATE;
+            propDup[(int)calculatorUI.lib.libUI.enPosRedoUndo.PositionID] = dlwNo_new;
+            AddRedoUndoTsb(propDup, propDup);
         }
 
         /// <summary>

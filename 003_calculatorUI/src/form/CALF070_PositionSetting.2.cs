@@ -202,32 +202,32 @@ namespace calculatorUI.form
                 m_IsSupportPress = comFuncUI.IsSupportPress(actType);
                 // An unrecognised actuator shape falls back to the slider layout, so
                 // m_sCtrlAddName is always set by the switch below.
-                if (m_iShapeAct == (int)Common.ENUM.SHAPEACT.ERROR)
+                if (m_iShapeAct == -1) // getIdShapeAct: 該当なし
                 {
-                    m_iShapeAct = (int)Common.ENUM.SHAPEACT.SLIDER;
+                    m_iShapeAct = libUI.Const.ShapeAct.Slider;
                 }
                 switch (m_iShapeAct)
                 {
-                    case (int)Common.ENUM.SHAPEACT.SLIDER:
+                    case libUI.Const.ShapeAct.Slider:
                         m_sCtrlAddName = "Slider";
                         break;
-                    case (int)Common.ENUM.SHAPEACT.ROD:
+                    case libUI.Const.ShapeAct.Rod:
                         m_sCtrlAddName = "Rod";
                         break;
-                    case (int)Common.ENUM.SHAPEACT.TABLE:
+                    case libUI.Const.ShapeAct.Table:
                         m_sCtrlAddName = "Table";
                         break;
-                    case (int)Common.ENUM.SHAPEACT.ARM:
+                    case libUI.Const.ShapeAct.Arm:
                         m_sCtrlAddName = "Arm";
                         break;
-                    case (int)Common.ENUM.SHAPEACT.GRIP1:
-                    case (int)Common.ENUM.SHAPEACT.GRIP2:
+                    case libUI.Const.ShapeAct.Gripper_Lever:
+                    case libUI.Const.ShapeAct.Gripper_Slide:
                         m_sCtrlAddName = "Grip";
                         break;
-                    case (int)Common.ENUM.SHAPEACT.ROTARY:
+                    case libUI.Const.ShapeAct.Rotary:
                         m_sCtrlAddName = "Rotary";
                         // Only the rotary shape switches the unit to degrees.
-                        m_iUnit = (int)Common.ENUM.UnitsOfRotation.Degree;
+                        m_iUnit = int.Parse(libUI.Const.TypeMove.TypeModeRotation);
                         break;
                 }
             }
@@ -334,7 +334,7 @@ namespace calculatorUI.form
                 // the end so another position can be created. The 64-entry chart arrays are the
                 // upper bound that this count check guards.
                 TabPage tabPageNew = tabPositionAdd;
-                initTabPage(tabPageNew, tabPageNew, (int)Common.Flag.ON);
+                initTabPage(tabPageNew, tabPageNew, libUI.Const.OnOff.ON);
                 tabPosition.TabPages.Add(tabPageNew);
                 tabPageNew.Text = libUI.CALF070.ADD[Int32.Parse(m_sLanguage)];
 
@@ -462,7 +462,7 @@ namespace calculatorUI.form
             if (m_drmPositionData_tmp.Length == 63)
             {
                 TabPage tabPageNew = tabPositionAdd;
-                initTabPage(tabPageNew, tabPageNew, (int)Common.Flag.ON);
+                initTabPage(tabPageNew, tabPageNew, libUI.Const.OnOff.ON);
                 tabPosition.TabPages.Add(tabPageNew);
                 tabPageNew.Text = libUI.CALF070.ADD[Int32.Parse(m_sLanguage)];
             }

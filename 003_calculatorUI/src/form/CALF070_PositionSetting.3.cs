@@ -879,7 +879,9 @@ namespace calculatorUI.form
 
         public void SetLoadCapacity(string sSpeed, string sAccelaration, string sLoadCapacity)
         {
-            // Values are shown with two decimals and written into the row indexed by m_iNoRow.
+            // Values are written into the row indexed by m_iNoRow: the load with the load column's
+            // decimals, speed and acceleration with two decimals.
+            dgvPosition01[1, m_iNoRow].Value = string.Format("{0:" + GetDispFormat("dgvtxtTransportLoad") + "}", double.Parse(sLoadCapacity));
             dgvPosition01[3, m_iNoRow].Value = string.Format("{0:F2}", double.Parse(sSpeed));
             dgvPosition01[4, m_iNoRow].Value = string.Format("{0:F2}", double.Parse(sAccelaration));
             dgvPosition01[5, m_iNoRow].Value = string.Format("{0:F2}", double.Parse(sAccelaration));

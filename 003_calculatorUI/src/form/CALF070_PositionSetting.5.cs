@@ -1,6 +1,7 @@
 using calculatorUI.common;
 using calculatorUI.lib;
 using static calculatorUI.lib.libUI;
+using Message = calculatorUI.lib.libUI.Message;
 using Calculator.Vidar;
 using System;
 using System.Collections.Generic;
@@ -140,7 +141,7 @@ namespace calculatorUI.form
                     break;
                 }
                 //吊り荷質量のチェック
-                if (rowPos[3].ToString().Equals(((int)calculatorUI.calc.enPositioningMotion.Rotation).ToString())) //対象のデータが回転のとき
+                if (rowPos[3].ToString().Equals(libUI.Const.ActionMode.Positioning.ToString())) //対象のデータが位置決めのとき
                 {
                     // The weight is formatted with the textbox's display format, so the check sees
                     // the same text a user would have typed.
@@ -176,7 +177,7 @@ namespace calculatorUI.form
                 }
 
                 // (20240528 bug BTYPE-106 mod start)
-                if (rowPos[3].ToString().Equals(((int)calculatorUI.calc.enPositioningMotion.Rotation).ToString()) == false)
+                if (rowPos[3].ToString().Equals(libUI.Const.ActionMode.Positioning.ToString()) == false)
                 {
                     //押付け力のチェック
                     result = chktxtPushingForce(rowPos[14].ToString());

@@ -89,8 +89,8 @@ namespace calculatorUI.form
                 }
                 // Identity-H encoding embeds the glyphs as Unicode CIDs, which Japanese text
                 // needs.
-                Font Font_Title = FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 20f, Font.NORMAL, Color.BLACK);
-                Font Font_Detail = FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, fDetail, Font.NORMAL, Color.BLACK);
+                Font Font_Title = FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 20f, iTextSharp.text.Font.NORMAL, BaseColor.Black);
+                Font Font_Detail = FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, fDetail, iTextSharp.text.Font.NORMAL, BaseColor.Black);
 
                 HeaderFooter header = new HeaderFooter(new Phrase(libUI.Const.Print.CALF070_PrintTitle[int.Parse(m_sLanguage)], Font_Title), false);
                 header.Alignment = Element.ALIGN_CENTER;

@@ -7,6 +7,7 @@ using calculatorUI.clsUndoRedo;
 using calculatorUI.common;
 using calculatorUI.lib;
 using static calculatorUI.lib.libUI;
+using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form
 {

@@ -40,23 +40,23 @@ namespace calculatorUI.form
             string strAxisID = getAxisIDFromPosition(iAxis);
             switch (k)
             {
-                case (int)clsParts.SV_ON:
+                case (int)Const.ActKbn.ServoOn:
                     // Each case draws on a clone, so the palette's template image is never
                     // changed.
                     img = ((Bitmap)Pb_svon.Image.Clone());
                     g = Graphics.FromImage(img);
 
                     break;
-                case (int)clsParts.SV_OFF:
+                case (int)Const.ActKbn.ServoOff:
                     img = ((Bitmap)Pb_svoff.Image.Clone());
                     g = Graphics.FromImage(img);
 
                     break;
-                case (int)clsParts.ORIGIN:
+                case (int)Const.ActKbn.ReturnToOrigin:
                     img = ((Bitmap)Pb_home.Image.Clone());
                     g = Graphics.FromImage(img);
                     break;
-                case (int)clsParts.POSITIONING:
+                case (int)Const.ActKbn.Positioning:
                     img = ((Bitmap)Pb_move.Image.Clone());
                     g = Graphics.FromImage(img);
                     g.FillRectangle(new SolidBrush(Color.FromArgb(j, m_colTransmittance)), rect2);
@@ -77,7 +77,7 @@ namespace calculatorUI.form
                     g.DrawString("" + result[0][2], F, m_bTransmittance, p1);
 
                     break;
-                case (int)clsParts.DELAY:
+                case (int)Const.ActKbn.Wait:
                     img = ((Bitmap)Pb_waitTime.Image.Clone());
                     g = Graphics.FromImage(img);
                     g.FillRectangle(new SolidBrush(Color.FromArgb(j, m_colTransmittance)), rect2);
@@ -85,7 +85,7 @@ namespace calculatorUI.form
                     // Column 7 holds the wait time, shown with a seconds suffix.
                     g.DrawString(dtRow[7].ToString() + "[s]", F, m_bTransmittance, p1);
                     break;
-                case (int)clsParts.I_O_WAIT:
+                case (int)Const.ActKbn.WaitFoCompletion:
                     img = ((Bitmap)Pb_waitComplete.Image.Clone());
                     g = Graphics.FromImage(img);
                     g.FillRectangle(new SolidBrush(Color.FromArgb(j, m_colTransmittance)), rect2);
@@ -125,7 +125,7 @@ namespace calculatorUI.form
                     }
 
                     break;
-                case (int)clsParts.PRESS:
+                case (int)Const.ActKbn.Push:
                     img = ((Bitmap)Pb_press.Image.Clone());
                     g = Graphics.FromImage(img);
                     g.FillRectangle(new SolidBrush(Color.FromArgb(j, m_colTransmittance)), rect2);
@@ -147,11 +147,11 @@ namespace calculatorUI.form
                     g.DrawString(dtRow[10].ToString() + "[mm]", F, m_bTransmittance, p2);
 
                     break;
-                case (int)clsParts.OUTPUT_ON:
+                case (int)Const.ActKbn.SignalOn:
                     img = ((Bitmap)Pb_ioon.Image.Clone());
                     g = Graphics.FromImage(img);
                     break;
-                case (int)clsParts.OUTPUT_OFF:
+                case (int)Const.ActKbn.SignalOff:
                     img = ((Bitmap)Pb_iooff.Image.Clone());
                     g = Graphics.FromImage(img);
                     break;
@@ -405,10 +405,10 @@ namespace calculatorUI.form
                 // with a part but no data row throws here.
                 int OperationMode = int.Parse(dr[0][(int)enOperationSetting_Ope.ActKbn].ToString());
 
-                if (OperationMode.Equals((int)clsPath.Obj_Kbn.Obj_Kbn_STOP)
-                 || OperationMode.Equals((int)clsPath.Obj_Kbn.Obj_Kbn_PRESS)
-                 || OperationMode.Equals((int)clsPath.Obj_Kbn.Obj_Kbn_IOOUT)
-                 || OperationMode.Equals((int)clsPath.Obj_Kbn.Obj_Kbn_IO_WAIT))
+                if (OperationMode.Equals((int)Const.ActKbn.Positioning)
+                 || OperationMode.Equals((int)Const.ActKbn.Push)
+                 || OperationMode.Equals((int)Const.ActKbn.Wait)
+                 || OperationMode.Equals((int)Const.ActKbn.WaitFoCompletion))
                 {
                     contextmenu.Items.Add(CALF080.OPERAND[int.Parse(m_sLanguage)]);
                 }
@@ -474,7 +474,7 @@ namespace calculatorUI.form
 
             if (CALF080.PARTSCHANGE[int.Parse(m_sLanguage)].Equals(e.ClickedItem.Text))
             {
-                if (getCurrentPartsFromTable() == (int)clsPath.Obj_Kbn.Obj_Kbn_NONE)
+                if (getCurrentPartsFromTable() == -1)
                 {
                     if (StartInputWizardNone(true, -1))
                     {
@@ -585,7 +585,7 @@ namespace calculatorUI.form
 
             // Axis rows match on the numeric axis in column 3. Every other row matches on the user
             // I/O name in column 4. Steps are 1-based, so the column index is increased by one.
-            if (m_dtRowOperationSetting_tmp[m_PosFocus.Row][2].ToString().Equals(((int)Axiskbn.WIZARD_PATWEERING).ToString()))
+            if (m_dtRowOperationSetting_tmp[m_PosFocus.Row][2].ToString().Equals(((int)Const.AxisKbn.Axis).ToString()))
             {
                 str_tmp = m_dtRowOperationSetting_tmp[m_PosFocus.Row][3].ToString();
                 // PatternIDを絞り込む
@@ -606,7 +606,7 @@ namespace calculatorUI.form
             if (foundRows.Length == 0)
             {
                 // No data row for the cell means it has no part.
-                return (int)clsPath.Obj_Kbn.Obj_Kbn_NONE;
+                return -1;
             }
             // Reads ActKbn as a string field. If the column type is not string, Field<string>
             // throws.
@@ -694,7 +694,7 @@ namespace calculatorUI.form
             {
                 // An I/O wait can't be pasted when the pattern has only one panel, since there is
                 // no other row for it to wait on.
-                if (this.m_frmCALF050.m_pbCopyPasteParts.Tag.ToString().Equals(((int)clsPath.Obj_Kbn.Obj_Kbn_IO_WAIT).ToString()) && m_iMaxPanels == 1)
+                if (this.m_frmCALF050.m_pbCopyPasteParts.Tag.ToString().Equals(((int)Const.ActKbn.WaitFoCompletion).ToString()) && m_iMaxPanels == 1)
                 {
                     blChk = false;
                 }

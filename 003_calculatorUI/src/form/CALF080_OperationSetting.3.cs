@@ -127,7 +127,7 @@ namespace calculatorUI.form
                 // 運動の表示画面を生成する
                 DataRow dr = m_dtblOperationSetting.Select(enOperationSetting.Pattern.ToString() + " = " + m_iOperationNo)[0];
                 // The window title is taken from the Name of the sequence row.
-                this.Text = dr[(int)enOperationSetting.Name].ToString();
+                this.Text = dr[(int)enOperationSetting.PatternName].ToString();
 
 
                 // The rows are rebuilt while m_blNoUndoRedo is set, so the rebuild is not recorded
@@ -144,7 +144,7 @@ namespace calculatorUI.form
                 // 結果フラグオフ
                 m_frmCALF050.IsCalculated = false;
 
-                string sAxisName = comFuncUI.setAxisName(dr[(int)enOperationSetting.Name].ToString());
+                string sAxisName = comFuncUI.setAxisName(dr[(int)enOperationSetting.PatternName].ToString());
                 // The tab title is the localized form name followed by the axis name. m_sLanguage
                 // is parsed as the index into the text arrays.
                 m_tcMdiForm.SelectedTab.Text = FormName.CALF080[int.Parse(m_sLanguage)] + sAxisName;
@@ -235,16 +235,16 @@ namespace calculatorUI.form
 
             string sAxisID = m_AllTablePanels[m_PosFocus.Row].Tag.ToString();
 
-            // A Hold part needs HoldU, HoldL and HoldSpd filled in for this actuator. If any of
-            // them is empty, a warning is shown and no wizard opens.
-            if (iTag.Equals((int)enOperationType.Hold))
+            // A push part needs the actuator's series, type and stroke filled in. If any of them
+            // is empty, a warning is shown and no wizard opens.
+            if (iTag.Equals((int)Const.ActKbn.Push))
             {
                 DataRow drActuator = m_frmCALF050.m_dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " = '" + sAxisID + "'")[0];
-                if (iTag.Equals((int)enOperationType.Hold))
+                if (iTag.Equals((int)Const.ActKbn.Push))
                 {
-                    if (drActuator[(int)CondSetFile.enActuatorCol.HoldU].ToString().Equals("") ||
-                            drActuator[(int)CondSetFile.enActuatorCol.HoldL].ToString().Equals("") ||
-                                drActuator[(int)CondSetFile.enActuatorCol.HoldSpd].ToString().Equals(""))
+                    if (drActuator[(int)CondSetFile.enActuatorCol.Series].ToString().Equals("") ||
+                            drActuator[(int)CondSetFile.enActuatorCol.Type].ToString().Equals("") ||
+                                drActuator[(int)CondSetFile.enActuatorCol.Stroke].ToString().Equals(""))
                     {
                         MessageBox.Show(this, calculatorUI.lib.libUI.Message.E080_003[int.Parse(m_sLanguage)], calculatorUI.lib.libUI.Message.E[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return false;
@@ -252,17 +252,17 @@ namespace calculatorUI.form
                 }
             }
 
-            // If a part already sits in the cell, only PauseOfMeasure, Time, Filter and Hold open
-            // the wizard. Any other part returns false without a dialog.
+            // If a part already sits in the cell, only positioning, wait, wait-for-completion and
+            // push open the wizard. Any other part returns false without a dialog.
             if (m_AllTablePanels[m_PosFocus.Row].GetControlFromPosition(m_PosFocus.Column, m_iPartsRowNo) is PictureBox)
             {
                 int iCurrentParts = getCurrentPartsFromTable();
                 switch (iCurrentParts)
                 {
-                    case (int)enOperationType.PauseOfMeasure:
-                    case (int)enOperationType.Time:
-                    case (int)enOperationType.Filter:
-                    case (int)enOperationType.Hold:
+                    case (int)Const.ActKbn.Positioning:
+                    case (int)Const.ActKbn.Wait:
+                    case (int)Const.ActKbn.WaitFoCompletion:
+                    case (int)Const.ActKbn.Push:
                         Form frmAncestorBack = new Form();
                         frmAncestorBack.ShowInTaskbar = false;
                         //半透明に赤色
@@ -409,15 +409,15 @@ namespace calculatorUI.form
                             enOperationSetting_Axis.Pattern.ToString() + " = " + m_iOperationNo.ToString() + " AND " +
                             enOperationSetting_Axis.UserIO.ToString() + " = '" + ((Control)sender).Tag + "'");
 
-            // Only_Applicable toggles to Only_Unchanging. Any other value, including
-            // Only_Unchanging, becomes Only_Applicable.
-            if (dr[0][(int)enOperationSetting_Axis.OffsetType].ToString() == ((int)enOffsetDivid.Only_Applicable).ToString())
+            // A signal that starts ON toggles to OFF. Any other value, OFF included, becomes
+            // ON.
+            if (dr[0][(int)enOperationSetting_Axis.SignalStatus].ToString() == SIGNAL_ON.ToString())
             {
-                dr[0][(int)enOperationSetting_Axis.OffsetType] = (int)enOffsetDivid.Only_Unchanging;
+                dr[0][(int)enOperationSetting_Axis.SignalStatus] = SIGNAL_OFF;
             }
             else
             {
-                dr[0][(int)enOperationSetting_Axis.OffsetType] = (int)enOffsetDivid.Only_Applicable;
+                dr[0][(int)enOperationSetting_Axis.SignalStatus] = SIGNAL_ON;
             }
 
             // 初期位置表示
@@ -641,17 +641,17 @@ namespace calculatorUI.form
                 // ドラック不可の項目を列挙
                 if (m_iColDragInCell != -1)
                 {
-                    // Signal (UIO) rows refuse the motion part types. Actuator rows refuse Posit
-                    // and Output.
-                    if (GetAxisIDFromPoint(ptMove).StartsWith(enUIO.UIO.ToString()))
+                    // Signal (UIO) rows refuse the motion part types. Actuator rows refuse signal
+                    // ON and signal OFF.
+                    if (GetAxisIDFromPoint(ptMove).StartsWith("UIO"))
                     {
                         switch (int.Parse(m_pbDraggingParts.Tag.ToString()))
                         {
-                            case (int)enOperationType.Move:
-                            case (int)enOperationType.Push:
-                            case (int)enOperationType.Measure:
-                            case (int)enOperationType.PauseOfMeasure:
-                            case (int)enOperationType.Hold:
+                            case (int)Const.ActKbn.ServoOn:
+                            case (int)Const.ActKbn.ServoOff:
+                            case (int)Const.ActKbn.ReturnToOrigin:
+                            case (int)Const.ActKbn.Positioning:
+                            case (int)Const.ActKbn.Push:
                                 m_iColDragInCell = -1;
                                 break;
                         }
@@ -660,18 +660,18 @@ namespace calculatorUI.form
                     {
                         switch (int.Parse(m_pbDraggingParts.Tag.ToString()))
                         {
-                            case (int)enOperationType.Posit:
-                            case (int)enOperationType.Output:
+                            case (int)Const.ActKbn.SignalOn:
+                            case (int)Const.ActKbn.SignalOff:
                                 m_iColDragInCell = -1;
                                 break;
                             default:
                                 break;
                         }
 
-                        if (m_pbDraggingParts.Tag.ToString().Equals(((int)enOperationType.Filter).ToString()))
+                        if (m_pbDraggingParts.Tag.ToString().Equals(((int)Const.ActKbn.WaitFoCompletion).ToString()))
                         {
-                            // A Filter dragged from the palette is refused when only one panel
-                            // exists.
+                            // A wait-for-completion dragged from the palette is refused when only
+                            // one panel exists.
                             if (m_iAxisDragStart == -1 && m_iMaxPanels == 1)
                             {
                                 m_iColDragInCell = -1;
@@ -769,7 +769,7 @@ namespace calculatorUI.form
 
                     // A part on an actuator row cannot be dragged unless chkActuator passes.
                     // Signal rows skip this check.
-                    if (!sAxisID.StartsWith(enUIO.UIO.ToString()) && (!chkActuator(sAxisID)))
+                    if (!sAxisID.StartsWith("UIO") && (!chkActuator(sAxisID)))
                     {
                         return;
                     }

@@ -96,10 +96,10 @@ namespace calculatorUI.form
                     {
                         // 制御、工程計時の場合はCtlコード等、何も設定されていないとEXEエラーになるので警告
                         DataRow drAxis = m_frmCALF050.m_dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " = '" + strDropDistAxisID + "'")[0];
-                        // A non-UserIO axis with an empty Delay2, Title or Ctl is refused. The
+                        // A non-UserIO axis with an empty series, type or stroke is refused. The
                         // user is warned, and the drag is cancelled without any undo entry or
                         // table change.
-                        if (drAxis[(int)CondSetFile.enActuatorCol.Delay2].ToString().Equals("") || drAxis[(int)CondSetFile.enActuatorCol.Title].ToString().Equals("") || drAxis[(int)CondSetFile.enActuatorCol.Ctl].ToString().Equals(""))
+                        if (drAxis[(int)CondSetFile.enActuatorCol.Series].ToString().Equals("") || drAxis[(int)CondSetFile.enActuatorCol.Type].ToString().Equals("") || drAxis[(int)CondSetFile.enActuatorCol.Stroke].ToString().Equals(""))
                         {
                             MessageBox.Show(this,
                                 Message.E080_003[int.Parse(m_sLanguage)],
@@ -341,14 +341,14 @@ namespace calculatorUI.form
                 if (m_AllTablePanels[m_PosFocus.Row].GetControlFromPosition(m_PosFocus.Column, m_iPartsRowNo) is PictureBox)
                 {
                     var iCurrentParts = getCurrentPartsFromTable();
-                    // Only Up, Down, Stop and Delay parts open a wizard. Any other part type just
+                    // Only positioning, wait, wait-for-completion and push parts open a wizard. Any other part type just
                     // falls through, and the snapshot pushed above stays on the stack.
                     switch (iCurrentParts)
                     {
-                        case (int)enOperationSetting_Step.Up:
-                        case (int)enOperationSetting_Step.Down:
-                        case (int)enOperationSetting_Step.Stop:
-                        case (int)enOperationSetting_Step.Delay:
+                        case (int)Const.ActKbn.Positioning:
+                        case (int)Const.ActKbn.Wait:
+                        case (int)Const.ActKbn.WaitFoCompletion:
+                        case (int)Const.ActKbn.Push:
                             // A borderless red overlay at 10% opacity covers the MDI parent and
                             // owns the wizard dialog. It is closed once the dialog returns.
                             Form frmDimmer = new Form();
@@ -435,7 +435,7 @@ namespace calculatorUI.form
         }
 
         /// <summary>
-        /// Shows a step's Remarks as a tooltip when the pointer enters a part. This is suppressed
+        /// Shows a step's comment as a tooltip when the pointer enters a part. This is suppressed
         /// during a drag.
         /// </summary>
         private void Pb_Parts_MouseEnter(object sender, EventArgs e)
@@ -478,7 +478,7 @@ namespace calculatorUI.form
                     // A new ToolTip is created on every enter. It shows 50 pixels below the cursor
                     // for 4000 ms, and MouseLeave disposes of it.
                     m_tpComment = new ToolTip();
-                    m_tpComment.Show(drStepData[(int)enOperationSetting_Ope.Remarks].ToString(), this, nowPoint.X, nowPoint.Y + 50, 4000);
+                    m_tpComment.Show(drStepData[(int)enOperationSetting_Ope.Comment].ToString(), this, nowPoint.X, nowPoint.Y + 50, 4000);
                 }
             }
         }
@@ -553,16 +553,16 @@ namespace calculatorUI.form
                             + enOperationSetting_Ope.Step.ToString() + " = " + iNextColNo);
                     }
 
-                    // If the step exists, the wizard opens only for Up, Down, Stop or Delay. An
+                    // If the step exists, the wizard opens only for positioning, wait, wait-for-completion or push. An
                     // empty step always opens it.
                     if (!arrFoundRows.Length.Equals(0))
                     {//ステップが存在した場合
                         DataRow drStepData = arrFoundRows[0];
-                        int iNextParts = int.Parse(drStepData[(int)enOperationSetting_Ope.TpSeting].ToString());
-                        if (!iNextParts.Equals((int)enOperationSetting_Step.Up) &&
-                            !iNextParts.Equals((int)enOperationSetting_Step.Down) &&
-                            !iNextParts.Equals((int)enOperationSetting_Step.Stop) &&
-                            !iNextParts.Equals((int)enOperationSetting_Step.Delay))
+                        int iNextParts = int.Parse(drStepData[(int)enOperationSetting_Ope.ActKbn].ToString());
+                        if (!iNextParts.Equals((int)Const.ActKbn.Positioning) &&
+                            !iNextParts.Equals((int)Const.ActKbn.Wait) &&
+                            !iNextParts.Equals((int)Const.ActKbn.WaitFoCompletion) &&
+                            !iNextParts.Equals((int)Const.ActKbn.Push))
                         {//ウィザードを開く条件には合致しないため、終了します。
                             ResumeLayout();
                             return;
@@ -638,9 +638,9 @@ namespace calculatorUI.form
         {
             //アクチュエーターの動作シーケンス各パラメータチェック
             DataRow drAxis = m_frmCALF050.m_dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " = '" + sAxis + "'")[0];
-            if (drAxis[(int)CondSetFile.enActuatorCol.Delay2].ToString().Equals("") ||
-                drAxis[(int)CondSetFile.enActuatorCol.Title].ToString().Equals("") ||
-                drAxis[(int)CondSetFile.enActuatorCol.Ctl].ToString().Equals(""))
+            if (drAxis[(int)CondSetFile.enActuatorCol.Series].ToString().Equals("") ||
+                drAxis[(int)CondSetFile.enActuatorCol.Type].ToString().Equals("") ||
+                drAxis[(int)CondSetFile.enActuatorCol.Stroke].ToString().Equals(""))
             {
                 MessageBox.Show(this,
                     Message.E080_003[int.Parse(m_sLanguage)],

@@ -11,6 +11,7 @@ using System.Text.Encodings.Web;
 using System.Text.Json.Serialization;
 using System.Text.Unicode;
 using System.Runtime.InteropServices;
+using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form
 {
@@ -917,7 +918,7 @@ namespace calculatorUI.form
                     return false;
                 }
 
-                bool bChangeLabel = ChangePanelIndex(iNoColEmpty, m_iAxisDragInCell, m_iColDragInCell);
+                ChangePanelIndex(iNoColEmpty, m_iAxisDragInCell, m_iColDragInCell);
 
                 string sAxisName = m_AllTablePanels[m_PosFocus.Row].Tag.ToString();
 
@@ -1043,7 +1044,7 @@ namespace calculatorUI.form
                         return false;
                     }
 
-                    bool bChangeLabel = ChangePanelIndex(iNoColEmpty, m_iAxisDragInCell, m_iColDragInCell);
+                    ChangePanelIndex(iNoColEmpty, m_iAxisDragInCell, m_iColDragInCell);
 
                     return true;
                 }

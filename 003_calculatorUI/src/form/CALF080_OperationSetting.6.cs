@@ -132,14 +132,14 @@ namespace calculatorUI.form
             // Grid columns are 0-based and stored steps are 1-based, so column 0 is saved as step
             // 1.
             drNewRow[(int)enOperationSetting_Ope.Step] = m_PosFocus.Column + 1;
-            drNewRow[(int)enOperationSetting_Ope.DroppedCmdKbn] = iDraggingParts;
+            drNewRow[(int)enOperationSetting_Ope.ActKbn] = iDraggingParts;
             // The five value slots start empty and are filled in by the setting for the chosen
             // command.
-            drNewRow[(int)enOperationSetting_Ope.DroppedValue_1] = "";
-            drNewRow[(int)enOperationSetting_Ope.DroppedValue_2] = "";
-            drNewRow[(int)enOperationSetting_Ope.DroppedValue_3] = "";
-            drNewRow[(int)enOperationSetting_Ope.DroppedValue_4] = "";
-            drNewRow[(int)enOperationSetting_Ope.DroppedValue_5] = "";
+            drNewRow[(int)enOperationSetting_Ope.PositionNo] = "";
+            drNewRow[(int)enOperationSetting_Ope.WaitTime] = "";
+            drNewRow[(int)enOperationSetting_Ope.PendentFunctionAxis] = "";
+            drNewRow[(int)enOperationSetting_Ope.PendentFunctionStep] = "";
+            drNewRow[(int)enOperationSetting_Ope.WkConnectPosition] = "";
             return drNewRow;
         }
 
@@ -238,7 +238,7 @@ namespace calculatorUI.form
                 foreach (DataRow drOpeSet in m_frmCALF050.m_dtblOperationSetting_Ope.Select("Pattern = " + m_iOperationNo + " and Axis = " + drAxis[3], "Step"))
                 {
                     // 動作展開(軸)の要素
-                    string sStepPartsApNo = drOpeSet[(int)enOperationSetting_Ope.DroppedCmdKbn].ToString();
+                    string sStepPartsApNo = drOpeSet[(int)enOperationSetting_Ope.ActKbn].ToString();
 
                     // With servo on, only a servo-off command (kind 1) changes the state; other
                     // commands pass without a warning.

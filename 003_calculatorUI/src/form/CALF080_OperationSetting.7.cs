@@ -12,6 +12,8 @@ using calculatorUI.lib;
 
 using static calculatorUI.lib.libUI.Const;
 using static calculatorUI.lib.libUI;
+using Font = System.Drawing.Font;
+using Color = System.Drawing.Color;
 
 namespace calculatorUI.form {
     public partial class CALF080_OperationSetting : MdiTopForm {

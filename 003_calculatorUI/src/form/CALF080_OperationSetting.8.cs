@@ -68,7 +68,7 @@ namespace calculatorUI.form
                     System.Data.DataRow[] dtRow;
                     // AxisKbn is compared as text against the enum's number. Axis rows are matched
                     // on the numeric Axis column, and UIO rows on the quoted UserIO string.
-                    if (m_dtRowOperationSetting_tmp[i - 1][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn].ToString().Equals(((int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis).ToString()))
+                    if (m_dtRowOperationSetting_tmp[i - 1][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn].ToString().Equals(((int)calculatorUI.lib.libUI.Const.AxisKbn.Axis).ToString()))
                     {
                         dtRow = m_frmCALF050.m_dtblOperationSetting_Ope.Select(calculatorUI.lib.libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + this.m_iOperationNo.ToString() +
                                                                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Axis.ToString() + " = " + this.m_dtRowOperationSetting_tmp[i - 1][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.Axis].ToString() +
@@ -116,7 +116,7 @@ namespace calculatorUI.form
             {
                 System.Data.DataRow[] dtRow;
                 //軸がA、Sの場合は、軸番で条件設定
-                if (m_dtRowOperationSetting_tmp[i - 1][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn].ToString().Equals(((int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis).ToString()))
+                if (m_dtRowOperationSetting_tmp[i - 1][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn].ToString().Equals(((int)calculatorUI.lib.libUI.Const.AxisKbn.Axis).ToString()))
                 {
                     dtRow = m_frmCALF050.m_dtblOperationSetting_Ope.Select(calculatorUI.lib.libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + this.m_iOperationNo.ToString() +
                                                                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Axis.ToString() + " = " + this.m_dtRowOperationSetting_tmp[i - 1][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.Axis].ToString());
@@ -156,30 +156,18 @@ namespace calculatorUI.form
         {
             bool bIsSuccess = true;
             System.Data.DataRow[] dtRowSrch;
-            // int.Parse throws if OperationType is empty or not numeric. Types other than the
-            // three below fall through and count as found.
-            switch (int.Parse(dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType].ToString()))
+            // int.Parse throws if ActKbn is empty or not numeric. Kinds other than the three
+            // below fall through and count as found.
+            switch (int.Parse(dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.ActKbn].ToString()))
             {
-                case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Axis_ABS:     //直線補間(絶対)
+                case (int)calculatorUI.lib.libUI.Const.ActKbn.Positioning:     //位置決め
 
-                    // A linear move needs a position on OperationAxis whose PositionID equals
-                    // Operand1 and whose ActionMode is ABS. A position with the other mode does
-                    // not count.
-                    dtRowSrch = m_frmCALF050.m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationAxis].ToString() +
-                        " AND " + calculatorUI.lib.libUI.enPositionSetting.PositionID + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.Operand1].ToString() +
-                        " AND " + calculatorUI.lib.libUI.enPositionSetting.ActionMode + " = " + (int)calculatorUI.lib.libUI.enPositionSetting.ActionMode_ABS);
-
-                    if (dtRowSrch.Length == 0)
-                    {
-                        bIsSuccess = false;
-                    }
-                    break;
-
-                case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Axis_INC:     //直線補間(相対)
-
-                    dtRowSrch = m_frmCALF050.m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationAxis].ToString() +
-                        " AND " + calculatorUI.lib.libUI.enPositionSetting.PositionID + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.Operand1].ToString() +
-                        " AND " + calculatorUI.lib.libUI.enPositionSetting.ActionMode + " = " + (int)calculatorUI.lib.libUI.enPositionSetting.ActionMode_INC);
+                    // A positioning needs a position on its axis whose PositionID equals PositionNo
+                    // and whose ActionMode is positioning. A push position does not count, and a
+                    // push step needs a push position in the same way.
+                    dtRowSrch = m_frmCALF050.m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.Axis].ToString() +
+                        " AND " + calculatorUI.lib.libUI.enPositionSetting.PositionID + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PositionNo].ToString() +
+                        " AND " + calculatorUI.lib.libUI.enPositionSetting.ActionMode + " = " + calculatorUI.lib.libUI.Const.ActionMode.Positioning);
 
                     if (dtRowSrch.Length == 0)
                     {
@@ -187,23 +175,35 @@ namespace calculatorUI.form
                     }
                     break;
 
+                case (int)calculatorUI.lib.libUI.Const.ActKbn.Push:     //押付け
 
-                // A jump needs its target step Operand2 in the same pattern. A UserIO value
-                // starting with "UIO" is matched on UserIO, and any other value is used as an axis
-                // number.
-                case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Step:     //ジャンプ
+                    dtRowSrch = m_frmCALF050.m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.Axis].ToString() +
+                        " AND " + calculatorUI.lib.libUI.enPositionSetting.PositionID + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PositionNo].ToString() +
+                        " AND " + calculatorUI.lib.libUI.enPositionSetting.ActionMode + " = " + calculatorUI.lib.libUI.Const.ActionMode.Push);
 
-                    if (dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.UserIO].ToString().StartsWith("UIO"))
+                    if (dtRowSrch.Length == 0)
+                    {
+                        bIsSuccess = false;
+                    }
+                    break;
+
+
+                // A wait-for-completion needs its target step PendentFunctionStep in the same
+                // pattern. A PendentFunctionAxis value starting with "UIO" is matched on UserIO,
+                // and any other value is used as an axis number.
+                case (int)calculatorUI.lib.libUI.Const.ActKbn.WaitFoCompletion:     //完了待ち
+
+                    if (dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PendentFunctionAxis].ToString().StartsWith("UIO"))
                     {
                         dtRowSrch = m_frmCALF050.m_dtblOperationSetting_Ope.Select(calculatorUI.lib.libUI.enOperationSetting_Ope.Pattern + " = " + this.m_iOperationNo.ToString() +
-                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.UserIO + " = '" + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.UserIO].ToString() + "'" +
-                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Step + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.Operand2].ToString());
+                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.UserIO + " = '" + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PendentFunctionAxis].ToString() + "'" +
+                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Step + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PendentFunctionStep].ToString());
                     }
                     else
                     {
                         dtRowSrch = m_frmCALF050.m_dtblOperationSetting_Ope.Select(calculatorUI.lib.libUI.enOperationSetting_Ope.Pattern + " = " + this.m_iOperationNo.ToString() +
-                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Axis + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.UserIO].ToString() +
-                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Step + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.Operand2].ToString());
+                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Axis + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PendentFunctionAxis].ToString() +
+                            " AND " + calculatorUI.lib.libUI.enOperationSetting_Ope.Step + " = " + dtRow[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.PendentFunctionStep].ToString());
                     }
 
                     if (dtRowSrch.Length == 0)
@@ -271,16 +271,18 @@ namespace calculatorUI.form
 
             // Every Select here is sorted by Axis, so index i picks the same row in each repeated
             // call. Changing m_dtblOperationSetting_Axis during the loop would shift it. Only
-            // AxisKbn_Axis rows are checked, so UIO rows never get these errors.
-            for (int i = 0; i < this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis, "Axis").Length; i++)
+            // actuator rows (AxisKbn.Axis) are checked, so UIO rows never get these errors.
+            for (int i = 0; i < this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.Const.AxisKbn.Axis, "Axis").Length; i++)
             {
                 //検索のキーに使用するため、軸名を取得
-                System.Data.DataRow[] dtCurrent = m_frmCALF050.m_dtblActuator.Select("Axis = '" + m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis, "Axis")[i][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.Axis] + "'");
+                System.Data.DataRow[] dtCurrent = m_frmCALF050.m_dtblActuator.Select("Axis = '" + m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.Const.AxisKbn.Axis, "Axis")[i][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.Axis] + "'");
 
                 // Equals(0) on the boxed cell is true only for an Int32 zero. A DBNull or a value
                 // of another numeric type counts as non-zero and starts the axis with the flag
-                // set. The cell is read at column index m_iOuterPnlPosX.
-                if (this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis, "Axis")[i][m_iOuterPnlPosX].Equals(0))
+                // set. The cell is read at column index m_iOuterPnlPosX, which is ServoStatus
+                // (10), so bIsErrFrom starts as the initial servo state and bIsErrTo as the
+                // initial home-return state.
+                if (this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.Const.AxisKbn.Axis, "Axis")[i][m_iOuterPnlPosX].Equals(0))
                 {
                     bIsErrFrom = false;
                 }
@@ -289,7 +291,7 @@ namespace calculatorUI.form
                     bIsErrFrom = true;
                 }
 
-                if (this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis, "Axis")[i][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisWidth].Equals(0))
+                if (this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.Const.AxisKbn.Axis, "Axis")[i][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.ReturnToOriginStatus].Equals(0))
                 {
                     bIsErrTo = false;
                 }
@@ -299,35 +301,35 @@ namespace calculatorUI.form
                 }
 
                 //ステップ数分取得
-                System.Data.DataRow[] dtRow = m_frmCALF050.m_dtblOperationSetting_Ope.Select("Pattern = " + this.m_iOperationNo + " and Axis = " + this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.enOperationSetting_Axis.AxisKbn_Axis, "Axis")[i][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.Axis], "Step");
+                System.Data.DataRow[] dtRow = m_frmCALF050.m_dtblOperationSetting_Ope.Select("Pattern = " + this.m_iOperationNo + " and Axis = " + this.m_dtblOperationSetting_Axis.Select("Pattern = " + this.m_iOperationNo + " and AxisKbn = " + (int)calculatorUI.lib.libUI.Const.AxisKbn.Axis, "Axis")[i][(int)calculatorUI.lib.libUI.enOperationSetting_Axis.Axis], "Step");
                 // Steps come sorted by Step, and both flags carry over from one step to the next,
                 // so the result depends on step order. The two switches below can each add the
                 // same step to m_liErrStep, so it can appear there twice.
                 foreach (System.Data.DataRow data in dtRow)
                 {
-                    string sValue = data[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType].ToString();
-                    // While bIsErrFrom is set, steps are passed over until an OperationType_Multi1
+                    string sValue = data[(int)calculatorUI.lib.libUI.enOperationSetting_Ope.ActKbn].ToString();
+                    // While bIsErrFrom (servo ON) is set, steps are passed over until a servo OFF
                     // step clears it. That step still goes through the bIsErrTo check below.
                     if (bIsErrFrom)
                     {
-                        if (int.Parse(sValue).Equals((int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Multi1))
+                        if (int.Parse(sValue).Equals((int)calculatorUI.lib.libUI.Const.ActKbn.ServoOff))
                         {
                             bIsErrFrom = false;
                         }
                     }
                     else
                     {
-                        // With bIsErrFrom clear, an OperationType_Invalid step sets it again.
-                        // Divide, ABS and INC steps are marked as errors.
+                        // With bIsErrFrom clear, a servo ON step sets it again. Home-return,
+                        // positioning and push steps are marked as errors.
                         switch (int.Parse(sValue))
                         {
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Invalid:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.ServoOn:
                                 bIsErrFrom = true;
                                 break;
 
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Divide:
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Axis_ABS:
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Axis_INC:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.ReturnToOrigin:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.Positioning:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.Push:
                                 //描画されたクリアするラベルのStep番号から軸数取得
                                 int iRow = GetAxisNoFromID(dtCurrent[0][1].ToString());
 
@@ -359,19 +361,19 @@ namespace calculatorUI.form
                     }
 
 
-                    // Once a Divide step sets bIsErrTo, it stays set for the rest of this axis. So
-                    // only ABS and INC steps before the first Divide are marked here, and the
-                    // Divide step itself is not.
+                    // Once a home-return step sets bIsErrTo, it stays set for the rest of this
+                    // axis. So only positioning and push steps before the first home-return are
+                    // marked here, and the home-return step itself is not.
                     if (bIsErrTo == false)
                     {
                         switch (int.Parse(sValue))
                         {
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Divide:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.ReturnToOrigin:
                                 bIsErrTo = true;
                                 break;
 
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Axis_ABS:
-                            case (int)calculatorUI.lib.libUI.enOperationSetting_Ope.OperationType_Axis_INC:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.Positioning:
+                            case (int)calculatorUI.lib.libUI.Const.ActKbn.Push:
                                 //描画されたクリアするラベルのStep番号から軸数取得
                                 int iRow = GetAxisNoFromID(dtCurrent[0][1].ToString());
 

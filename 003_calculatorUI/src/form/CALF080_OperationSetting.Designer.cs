@@ -113,9 +113,9 @@ namespace calculatorUI.form
                 #endregion
 
                 // フォント情報設定
-                iTextSharp.text.Font fontTitle = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 20, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
-                iTextSharp.text.Font fontDetail = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, fFontSize, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
-                iTextSharp.text.Font fontDetail_UnderLine = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, fFontSize, iTextSharp.text.Font.UNDERLINE, iTextSharp.text.Color.BLACK);
+                iTextSharp.text.Font fontTitle = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 20, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font fontDetail = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, fFontSize, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font fontDetail_UnderLine = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, fFontSize, iTextSharp.text.Font.UNDERLINE, iTextSharp.text.BaseColor.Black);
 
                 // ヘッダー情報設定
                 iTextSharp.text.HeaderFooter headerTitle = new iTextSharp.text.HeaderFooter(new iTextSharp.text.Phrase(Libui.Const.Print.CALF080_PrintTitle[Int32.Parse(m_sLanguage)], fontTitle), false);

@@ -485,7 +485,7 @@ namespace calculatorUI.form
                 // Column 2 tells an actuator axis row from a user I/O row. Axis rows take their
                 // name and type from the actuator table, and I/O rows take them from columns 4 and
                 // 5.
-                if (sPatternValue.Equals(libUI.CondSetFile.enPatternValue.Axis.GetHashCode().ToString()))
+                if (sPatternValue.Equals(libUI.Const.AxisKbn.Axis.GetHashCode().ToString()))
                 {
                     sAxis = m_dtRowOperationSetting_tmp[i][3].ToString();
 
@@ -528,7 +528,7 @@ namespace calculatorUI.form
                 // The next row starts 121 + 5 = 126 px lower, so row i sits at Y = 4 + 126 * i.
                 iOuterPnlPosY = iOuterPnlPosY + m_iOuterPnlSizeY + m_iOuterPnlMargin;
 
-                if (sPatternValue.Equals(libUI.CondSetFile.enPatternValue.Axis.GetHashCode().ToString()))
+                if (sPatternValue.Equals(libUI.Const.AxisKbn.Axis.GetHashCode().ToString()))
                 {
                     PictureBox picbox_CT = new PictureBox();
                     m_Panels[i].Controls.Add(picbox_CT);
@@ -684,7 +684,7 @@ namespace calculatorUI.form
                 tlpTmp.ColumnCount = 1;
                 tlpTmp.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100));
 
-                if (sPatternValue.Equals(libUI.CondSetFile.enPatternValue.Axis.GetHashCode().ToString()))
+                if (sPatternValue.Equals(libUI.Const.AxisKbn.Axis.GetHashCode().ToString()))
                 {
                     // Only actuator axis rows react to double-click on the initial-state panel.
                     // I/O rows get no handler.
@@ -754,7 +754,7 @@ namespace calculatorUI.form
 
                 DataRow[] dataRowTmp;
                 string sValue = m_dtRowOperationSetting_tmp[i][2].ToString();
-                if (sValue.Equals(libUI.CondSetFile.enPatternValue.Axis.GetHashCode().ToString()))
+                if (sValue.Equals(libUI.Const.AxisKbn.Axis.GetHashCode().ToString()))
                 {
                     // Actuator rows are matched to operations by axis number, while I/O rows are
                     // matched by the quoted user I/O name from column 4.
@@ -830,7 +830,7 @@ namespace calculatorUI.form
 
                 // As with the panel itself, only actuator axis rows react to double-click on the
                 // title.
-                if (m_dtRowOperationSetting_tmp[i][2].ToString().Equals(libUI.CondSetFile.enPatternValue.Axis.GetHashCode().ToString()))
+                if (m_dtRowOperationSetting_tmp[i][2].ToString().Equals(libUI.Const.AxisKbn.Axis.GetHashCode().ToString()))
                 {
                     lblTitle.DoubleClick += Tlp_IniPos_DoubleClick;
                 }
@@ -855,7 +855,7 @@ namespace calculatorUI.form
                 grac.Dispose();
                 pctTemplate.Image = imgs;
 
-                if (m_dtRowOperationSetting_tmp[i][2].ToString().Equals(libUI.CondSetFile.enPatternValue.Axis.GetHashCode().ToString()))
+                if (m_dtRowOperationSetting_tmp[i][2].ToString().Equals(libUI.Const.AxisKbn.Axis.GetHashCode().ToString()))
                 {
                     pctTemplate.DoubleClick += Tlp_IniPos_DoubleClick;
                 }

@@ -80,7 +80,7 @@ namespace calculatorUI.form
             // Loads only the user-defined I/O rows of this pattern, in the order Select returns
             // them.
             DataRow[] workDetailRows = this.m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + "=" + this.m_iOperationNo + " AND " +
-                libUI.enOperationSetting_Axis.AxisKbn.ToString() + "= " + (int)libUI.Const.iAxis.User);
+                libUI.enOperationSetting_Axis.AxisKbn.ToString() + "= " + libUI.Const.AxisKbn.U_IO);
 
             Assembly myAssembly = Assembly.GetExecutingAssembly();
             ResourceManager myResourceManager = new ResourceManager(myAssembly.GetName().Name + ".Properties.Resources", myAssembly);
@@ -316,7 +316,7 @@ namespace calculatorUI.form
             // DisplayOrderPattern already excludes removed rows.
             foreach(string sDelIO in this.m_aryDelIO){
                 DataRow[] workDetailRows = this.m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " =" + this.m_iOperationNo + " AND " +
-                    libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + (int)libUI.Const.iAxis.User + " AND " + 
+                    libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + libUI.Const.AxisKbn.U_IO + " AND " + 
                     libUI.enOperationSetting_Axis.UserIO.ToString() + " = '" + sDelIO + "'");
                 // A key that was added and deleted in the same session has no saved axis row, so
                 // only the step rows are searched for it.
@@ -335,7 +335,7 @@ namespace calculatorUI.form
                 }
 
                 DataRow[] workDetailRows2 = this.m_dtblOperationSetting_Step.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " =" + this.m_iOperationNo + " AND " +
-                    libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + (int)libUI.Const.iAxis.User + " AND " + 
+                    libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + libUI.Const.AxisKbn.U_IO + " AND " + 
                     libUI.enOperationSetting_Axis.UserIO.ToString() + " = '" + sDelIO + "'");
 
                 for (int i = 0; i < workDetailRows2.Length; i++)
@@ -356,7 +356,7 @@ namespace calculatorUI.form
                     if (!txtUIO.Text.Equals(""))
                     {
                         DataRow[] workDetailRows = this.m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " =" + this.m_iOperationNo + " AND " +
-                            libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + (int)libUI.Const.iAxis.User + " AND " + 
+                            libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + libUI.Const.AxisKbn.U_IO + " AND " + 
                             libUI.enOperationSetting_Axis.UserIO.ToString() + " = '" + txtUIO.Tag.ToString() + "'");
                         if (workDetailRows.Length == 0)
                         {
@@ -368,18 +368,21 @@ namespace calculatorUI.form
                             // pattern holding 5 rows gives the new row order 6.
                             newRow[(int)libUI.enOperationSetting_Axis.DisplayOrderPattern] =
                                 this.m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " =" + this.m_iOperationNo).Length + 1;
-                            newRow[(int)libUI.enOperationSetting_Axis.AxisKbn] = (int)libUI.Const.iAxis.User;
-                            newRow[(int)libUI.enOperationSetting_Axis.AxisNo] = (int)libUI.Const.iImaginary.User;
+                            newRow[(int)libUI.enOperationSetting_Axis.AxisKbn] = libUI.Const.AxisKbn.U_IO;
+                            // A user I/O line has no actuator, so Axis is -1 as in the step rows
+                            // of CALF080, and the position and state columns start at 0 (signal
+                            // OFF).
+                            newRow[(int)libUI.enOperationSetting_Axis.Axis] = -1;
                             newRow[(int)libUI.enOperationSetting_Axis.UserIO] = txtUIO.Tag.ToString();
                             newRow[(int)libUI.enOperationSetting_Axis.UserIOName] = txtUIO.Text;
-                            newRow[(int)libUI.enOperationSetting_Axis.SystemIO] = (int)libUI.Const.SystemIO.False;
-                            newRow[(int)libUI.enOperationSetting_Axis.SystemIONo] = (double)0;
-                            newRow[(int)libUI.enOperationSetting_Axis.SystemIOEdgeState] = (int)libUI.Const.SystemIOEdgeState.NONE;
-                            newRow[(int)libUI.enOperationSetting_Axis.SystemIOEdgeCount] = (int)libUI.Const.SystemIOEdgeCount.NONE;
-                            newRow[(int)libUI.enOperationSetting_Axis.NoneProc] = (int)libUI.Const.NoneProc.NONE;
-                            newRow[(int)libUI.enOperationSetting_Axis.WaitProc] = (int)libUI.Const.WaitProc.NONE;
-                            newRow[(int)libUI.enOperationSetting_Axis.WaitTime] = (int)libUI.Const.WaitTime.NONE;
-                            newRow[(int)libUI.enOperationSetting_Axis.TimeOutProc] = (int)libUI.Const.TimeOutProc.NONE;
+                            newRow[(int)libUI.enOperationSetting_Axis.PositionIndex] = 0;
+                            newRow[(int)libUI.enOperationSetting_Axis.Position] = (double)0;
+                            newRow[(int)libUI.enOperationSetting_Axis.PositionID] = 0;
+                            newRow[(int)libUI.enOperationSetting_Axis.InitPattern] = 0;
+                            newRow[(int)libUI.enOperationSetting_Axis.ServoStatus] = 0;
+                            newRow[(int)libUI.enOperationSetting_Axis.ReturnToOriginStatus] = 0;
+                            newRow[(int)libUI.enOperationSetting_Axis.MagneticDicisionStatus] = 0;
+                            newRow[(int)libUI.enOperationSetting_Axis.SignalStatus] = 0;
                             this.m_dtblOperationSetting_Axis.Rows.Add(newRow);
                         }
                         else
@@ -519,7 +522,7 @@ namespace calculatorUI.form
             System.Windows.Forms.Control control = (System.Windows.Forms.Control)this.Controls.Find(m_sTxtName + "01", true)[0];
             this.m_sTxtUseIO = new System.Drawing.Size(this.m_sTxtUseIO.Width, control.Height);
 
-            List<System.Windows.Forms.Control> cons = comFuncUI.GetAllControls(this);
+            List<System.Windows.Forms.Control> cons = new List<System.Windows.Forms.Control>(comFuncUI.GetAllControls(this));
             foreach (System.Windows.Forms.Control con in cons)
             {
                 if (con.GetType().Equals(typeof(System.Windows.Forms.Button)))

@@ -493,7 +493,7 @@ namespace calculatorUI.form
             btnCncl_On_pnlNextOrReturn.TabIndex = 54;
             btnCncl_On_pnlNextOrReturn.Text = "キャンセル";
             btnCncl_On_pnlNextOrReturn.UseVisualStyleBackColor = false;
-            btnCncl_On_pnlNextOrReturn.Click += btnCncl_On_pnlNextOrReturn_Click;
+            btnCncl_On_pnlNextOrReturn.Click += btnCancel_Click;
             // 
             // pnlTargetAct
             // 
@@ -1325,7 +1325,7 @@ namespace calculatorUI.form
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "StartWizrd";
             Activated += CreateNewOperationForm_Activated;
-            FormClosing += CALF081_CreateNewOperation_FormClosing;
+            FormClosing += CALF021_NewCreateProject_FormClosing;
             FormClosed += CreateNewOperationForm_FormClosed;
             Load += CALF087_NewCreateNewOperation_Load;
             Shown += CALF087_NewCreateNewOperation_Shown;

@@ -438,12 +438,12 @@ namespace calculatorUI.form
             //定周期動作登録
             if (!m_isNew)
             {
-                ((CALF050_Main)Owner).m_blCALF021Start = false;
+                m_frmCALF050.m_blCALF021Start = false;
                 return;
             }
 
             //新規作成
-            if (!((CALF050_Main)Owner).m_blCALF021Start)
+            if (!m_frmCALF050.m_blCALF021Start)
             {
                 // Closing a new pattern asks for confirmation first; Cancel sets e.Cancel and
                 // keeps the dialog open.
@@ -452,7 +452,7 @@ namespace calculatorUI.form
                                     , MessageBoxButtons.OKCancel
                                     , MessageBoxIcon.Warning) == DialogResult.OK)
                 {
-                    ((CALF050_Main)Owner).m_blCALF040_Call = false;
+                    m_frmCALF050.m_blCALF040_Call = false;
                 }
                 else
                 {
@@ -466,9 +466,9 @@ namespace calculatorUI.form
                                     , MessageBoxButtons.OKCancel
                                     , MessageBoxIcon.Warning) == DialogResult.OK)
                 {
-                    ((CALF050_Main)Owner).m_blProjectExists = false;
-                    ((CALF050_Main)Owner).m_blCALF040_Call = false;
-                    ((CALF050_Main)Owner).m_blCALF021Start = false;
+                    m_frmCALF050.m_blProjectExists = false;
+                    m_frmCALF050.m_blCALF040_Call = false;
+                    m_frmCALF050.m_blCALF021Start = false;
                 }
                 else
                 {
@@ -589,11 +589,12 @@ namespace calculatorUI.form
                 DataRow drNewTemp = m_dtblOperationSetting.NewRow();
                 drNewTemp[(int)enOperationSetting.Pattern] = m_iOperationNo;
                 drNewTemp[(int)enOperationSetting.PatternName] = txtPatternName.Text;
-                // ExecOrder is the row count before the add plus one, so a table holding 3
-                // patterns gives the new one order 4; after rows are removed elsewhere this can
-                // repeat an existing order.
-                drNewTemp[(int)enOperationSetting.ExecOrder] = m_dtblOperationSetting.Rows.Count + 1;
-                drNewTemp[(int)enOperationSetting.OperateKind] = 1;
+                // DisplayOrderPattern is the row count before the add plus one, so a table holding
+                // 3 patterns gives the new one order 4; after rows are removed elsewhere this can
+                // repeat an existing order. The sampling period starts at 1, the first entry of the
+                // editor's combo.
+                drNewTemp[(int)enOperationSetting.DisplayOrderPattern] = m_dtblOperationSetting.Rows.Count + 1;
+                drNewTemp[(int)enOperationSetting.SamplingPeriod] = 1;
                 m_dtblOperationSetting.Rows.Add(drNewTemp);
                 //軸設定登録
                 int iAddOperationCnt = 1;
@@ -605,21 +606,21 @@ namespace calculatorUI.form
                         {
                             DataRow drTemp = m_dtblOperationSetting_Axis.NewRow();
                             drTemp[(int)enOperationSetting_Axis.Pattern] = m_iOperationNo;
-                            drTemp[(int)enOperationSetting_Axis.OperationNo] = iAddOperationCnt;
-                            drTemp[(int)enOperationSetting_Axis.ControlGroup] = 0;
+                            drTemp[(int)enOperationSetting_Axis.DisplayOrderPattern] = iAddOperationCnt;
+                            drTemp[(int)enOperationSetting_Axis.AxisKbn] = 0;
                             // The checkbox Tag carries the axis number, and the edit path builds
                             // Select filters from Tag.ToString(), so every axis checkbox needs a
                             // Tag.
                             drTemp[(int)enOperationSetting_Axis.Axis] = Co.Tag;
-                            drTemp[(int)enOperationSetting_Axis.InitPosition] = "";
-                            drTemp[(int)enOperationSetting_Axis.DeviceOperationPattern] = 0;
+                            drTemp[(int)enOperationSetting_Axis.UserIO] = "";
+                            drTemp[(int)enOperationSetting_Axis.SignalStatus] = 0;
                             drTemp[(int)enOperationSetting_Axis.Position] = 0d;
-                            drTemp[(int)enOperationSetting_Axis.PositionType] = 0;
-                            drTemp[(int)enOperationSetting_Axis.DeviceNo] = 0;
-                            drTemp[(int)enOperationSetting_Axis.PositionOperationPattern] = 0;
-                            drTemp[(int)enOperationSetting_Axis.InitStat] = 0;
-                            drTemp[(int)enOperationSetting_Axis.InitStatValue] = 0;
-                            drTemp[(int)enOperationSetting_Axis.ReInitServo] = 0;
+                            drTemp[(int)enOperationSetting_Axis.PositionIndex] = 0;
+                            drTemp[(int)enOperationSetting_Axis.PositionID] = 0;
+                            drTemp[(int)enOperationSetting_Axis.InitPattern] = 0;
+                            drTemp[(int)enOperationSetting_Axis.ServoStatus] = 0;
+                            drTemp[(int)enOperationSetting_Axis.ReturnToOriginStatus] = 0;
+                            drTemp[(int)enOperationSetting_Axis.MagneticDicisionStatus] = 0;
 
                            
 
@@ -672,18 +673,18 @@ namespace calculatorUI.form
                             {
                                 DataRow drTemp = m_dtblOperationSetting_Axis.NewRow();
                                 drTemp[(int)enOperationSetting_Axis.Pattern] = m_iOperationNo;
-                                drTemp[(int)enOperationSetting_Axis.OperationNo] = ++iAddOperationCnt;
-                                drTemp[(int)enOperationSetting_Axis.ControlGroup] = 0;
+                                drTemp[(int)enOperationSetting_Axis.DisplayOrderPattern] = ++iAddOperationCnt;
+                                drTemp[(int)enOperationSetting_Axis.AxisKbn] = 0;
                                 drTemp[(int)enOperationSetting_Axis.Axis] = Co.Tag;
-                                drTemp[(int)enOperationSetting_Axis.InitPosition] = "";
-                                drTemp[(int)enOperationSetting_Axis.DeviceOperationPattern] = 0;
+                                drTemp[(int)enOperationSetting_Axis.UserIO] = "";
+                                drTemp[(int)enOperationSetting_Axis.SignalStatus] = 0;
                                 drTemp[(int)enOperationSetting_Axis.Position] = 0d;
-                                drTemp[(int)enOperationSetting_Axis.PositionType] = 0;
-                                drTemp[(int)enOperationSetting_Axis.DeviceNo] = 0;
-                                drTemp[(int)enOperationSetting_Axis.PositionOperationPattern] = 0;
-                                drTemp[(int)enOperationSetting_Axis.InitStat] = 0;
-                                drTemp[(int)enOperationSetting_Axis.InitStatValue] = 0;
-                                drTemp[(int)enOperationSetting_Axis.ReInitServo] = 0;
+                                drTemp[(int)enOperationSetting_Axis.PositionIndex] = 0;
+                                drTemp[(int)enOperationSetting_Axis.PositionID] = 0;
+                                drTemp[(int)enOperationSetting_Axis.InitPattern] = 0;
+                                drTemp[(int)enOperationSetting_Axis.ServoStatus] = 0;
+                                drTemp[(int)enOperationSetting_Axis.ReturnToOriginStatus] = 0;
+                                drTemp[(int)enOperationSetting_Axis.MagneticDicisionStatus] = 0;
 
                                
                                 m_dtblOperationSetting_Axis.Rows.Add(drTemp);
@@ -915,8 +916,124 @@ namespace calculatorUI.form
         private void rdo_Enter(object sender, EventArgs e)
         {
             Label lblLabelOnRadioButton = GetLabelOnRadioButton((RadioButton)sender);
-            lblLabelOnRadioButton.Paint += new PaintEventHandler(labelOnRadioButton_Paint);
+            lblLabelOnRadioButton.Paint += new PaintEventHandler(lblLabelAxis_Paint);
             lblLabelOnRadioButton.Refresh();
+        }
+
+        private void rdo_Leave(object sender, EventArgs e)
+        {
+            Label lblLabelOnRadioButton = GetLabelOnRadioButton((RadioButton)sender);
+            lblLabelOnRadioButton.Paint -= new PaintEventHandler(lblLabelAxis_Paint);
+            lblLabelOnRadioButton.Refresh();
+        }
+
+        /// <summary>
+        /// 完了ボタン：入力内容を登録して画面を閉じる
+        /// </summary>
+        private void btnFin_On_pnlFlow_Click(object sender, EventArgs e)
+        {
+            DecisionData(true);
+        }
+
+        /// <summary>
+        /// ボタンを六角形に
+        /// </summary>
+        private void BtnPaintMoldHexagon(object sender, PaintEventArgs e)
+        {
+            // 参照渡しで受けとる
+            Button sndr = (Button)sender;
+
+            // The corners are cut 12 px in from each side, so the button needs to be more than 24
+            // px wide.
+            Point[] hex =
+                {
+                    new Point(12, sndr.Height),
+                    new Point(0, sndr.Height / 2),
+                    new Point(12, 0),
+                    new Point(sndr.Width - 12, 0),
+                    new Point(sndr.Width, sndr.Height / 2),
+                    new Point(sndr.Width - 12, sndr.Height),
+            };
+            byte[] pathTypes1 = { 0x01, 0x01, 0x01, 0x01, 0x01, 0x01 };
+            GraphicsPath graphicsPath = new GraphicsPath(hex, pathTypes1);
+            sndr.Region = new Region(graphicsPath);
+        }
+
+        /// <summary>
+        /// 動作パターン名称の変更：名称が空欄の間は次へ進めない
+        /// </summary>
+        private void txtPatternName_TextChanged(object sender, EventArgs e)
+        {
+            btnNext_On_pnlNextOrReturn.Enabled = !txtPatternName.Text.Equals("");
+            btnFin_On_pnlFlow.Enabled = btnNext_On_pnlNextOrReturn.Enabled;
+        }
+
+        /// <summary>
+        /// 初期位置の変更：位置が空欄の間は次へ進めない
+        /// </summary>
+        private void txtPosVal_TextChanged(object sender, EventArgs e)
+        {
+            btnNext_On_pnlNextOrReturn.Enabled = !txtPosVal.Text.Equals("");
+        }
+
+        /// <summary>
+        /// 初期位置の入力キー制御（小数部2桁まで）
+        /// </summary>
+        private void txtPosVal_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            string strPreString = txtPosVal.Text.Substring(0, txtPosVal.SelectionStart);
+            string strAftString = txtPosVal.Text.Substring(txtPosVal.SelectionStart + txtPosVal.SelectionLength);
+
+            // A true result rejects the key: at most 2 decimals and 4 integer digits.
+            if (Com.chkTextValue(e.KeyChar, 2, strPreString, strAftString, 4))
+            {
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// 初期位置の範囲チェック（0～ストローク）
+        /// </summary>
+        private void txtPosVal_Validating(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            // The position panel is shown only for one axis (m_iAxisNo), so its stroke bounds the
+            // value.
+            DataRow drActuator = m_frmCALF050.m_dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " = '" + m_iAxisNo + "'")[0];
+            double dStroke = double.Parse(drActuator[(int)CondSetFile.enActuatorCol.Stroke].ToString());
+            if (!Com.CheckDoubleRange(txtPosVal.Text, 0, dStroke))
+            {
+                MessageBox.Show(this, string.Format(libUI.Message.E085_007[int.Parse(m_sLanguage)], 0, dStroke), libUI.Message.E[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Error);
+                e.Cancel = true;
+            }
+        }
+
+        /// <summary>
+        /// 初期位置の指定方法の切替：選んだ方の入力欄だけを有効にする
+        /// </summary>
+        private void Rb_CheckedChanged(object sender, EventArgs e)
+        {
+            txtPosVal.Enabled = rbTypeValue.Checked;
+            cmbPosition.Enabled = rbTypePosNo.Checked;
+        }
+
+        /// <summary>
+        /// ポジションNo.の選択：選んだポジションの位置を表示する
+        /// </summary>
+        private void cmbPosition_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (rbTypePosNo.Checked && cmbPosition.SelectedIndex >= 0)
+            {
+                DataRow drPosition = m_frmCALF050.m_dtblPositionData.Select(enPositionSetting.Axis + " = " + m_iAxisNo + " AND " + enPositionSetting.PositionID + " = " + cmbPosition.SelectedValue)[0];
+                txtPosVal.Text = double.Parse(drPosition[(int)enPositionSetting.Position].ToString()).ToString("0.00");
+            }
+        }
+
+        /// <summary>
+        /// 初期状態の選択
+        /// </summary>
+        private void rb_InitStat_Click(object sender, EventArgs e)
+        {
+            m_iInitStatType = Int32.Parse(((RadioButton)sender).Tag.ToString());
         }
         #endregion
 
@@ -926,6 +1043,284 @@ namespace calculatorUI.form
 
         #region メソッド
 
+        /// <summary>
+        /// 画面の初期設定
+        /// Lays the step panels out one screen apart, fills the name, the actuator check boxes,
+        /// the initial state and (for one axis) the initial position, and shows the first step:
+        /// the name for a new or edited pattern, the initial position after a double-click on an
+        /// axis's initial state in CALF080.
+        /// </summary>
+        private void SetControlInit()
+        {
+            int iLang = int.Parse(m_sLanguage);
+
+            m_rbList = new RadioButton[] { rbInitStat0, rbInitStat1, rbInitStat2, rbInitStat3, rbInitStat4 };
+
+            // 各ステップのパネルは右側の表示領域と同じ大きさ。高さはドラムロールの移動量(高さ/10 x 10)に合わせる
+            Panel[] pnlSteps = new Panel[] { pnlName, pnlTargetAct, pnlStateInit, pnlPosInit };
+            foreach (Panel pnl in pnlSteps)
+            {
+                pnl.Left = panel_BldrY.Right;
+                pnl.Width = ClientSize.Width - panel_BldrY.Right;
+                pnl.Height = (pnlNextOrReturn.Top - pnlFlow.Top) / 10 * 10;
+            }
+            // The panels slide under the title and the buttons, which stay in front.
+            pnlTitl.BringToFront();
+            panel_BldrX.BringToFront();
+            pnlNextOrReturn.BringToFront();
+
+            this.Text = FormName.CALF087[iLang];
+            btnNext_On_pnlNextOrReturn.Text = libUI.CALF087.NEXT[iLang];
+            btnRetrn_On_pnlNextOrReturn.Text = libUI.CALF087.BACK[iLang];
+            btnRetrn_On_pnlNextOrReturn.Visible = false;
+            btnFin_On_pnlFlow.Visible = false;
+
+            #region 名称
+            if (m_isNew)
+            {
+                lbl_On_pnlTitl.Text = libUI.CALF087.TITLE_NewMotionPattern[iLang];
+
+                // The new pattern takes the lowest free number from 1 to 16, as an imported one
+                // does (CALF05A).
+                m_iOperationNo = 1;
+                for (int i = 1; i <= 16; i++)
+                {
+                    if (m_dtblOperationSetting.Select(enOperationSetting.Pattern.ToString() + " = " + i).Length == 0)
+                    {
+                        m_iOperationNo = i;
+                        break;
+                    }
+                }
+
+                // The first free name: the base name, then "(2)", "(3)" and so on.
+                string sPat = CALF081.ACTPATTERN[iLang];
+                for (int iPatNo = 2; m_dtblOperationSetting.Select(enOperationSetting.PatternName.ToString() + " = '" + sPat + "'").Length != 0; iPatNo++)
+                {
+                    sPat = CALF081.ACTPATTERN[iLang] + "(" + iPatNo + ")";
+                }
+                txtPatternName.Text = sPat;
+            }
+            else
+            {
+                lbl_On_pnlTitl.Text = m_Flg_TlpIniPosDoubleClick ? libUI.CALF087.TITLE_InitialPositionAndStateSetting[iLang] : libUI.CALF087.TITLE_NameAndActuatorSetting[iLang];
+                txtPatternName.Text = m_dtblOperationSetting.Select(enOperationSetting.Pattern.ToString() + " = " + m_iOperationNo)[0][(int)enOperationSetting.PatternName].ToString();
+            }
+            #endregion
+
+            #region 対象軸
+            // One check box and label per actuator, in display order, two columns of eight. The
+            // Tag carries the axis number; the names pair CheckAxisN with LabelAxisN.
+            DataRow[] drActuators = m_frmCALF050.m_dtblActuator.Select("", CondSetFile.enActuatorCol.DisplayOrder.ToString());
+            for (int i = 0; i < drActuators.Length; i++)
+            {
+                string sAxis = drActuators[i][(int)CondSetFile.enActuatorCol.Axis].ToString();
+
+                CheckBox chk = new CheckBox();
+                chk.Name = "CheckAxis" + sAxis;
+                chk.Tag = sAxis;
+                chk.Size = new Size(14, 14);
+                chk.Location = new Point((i / 8) * (pnlAxisCheckBox.Width / 2), (i % 8) * 22 + 4);
+                if (m_isNew)
+                {
+                    chk.Checked = true;
+                }
+                else
+                {
+                    chk.Checked = m_dtblOperationSetting_Axis.Select(enOperationSetting_Axis.Pattern.ToString() + " = " + m_iOperationNo + " AND "
+                                                                   + enOperationSetting_Axis.Axis.ToString() + " = " + sAxis).Length != 0;
+                }
+                chk.CheckedChanged += chkBoxChange;
+                chk.Enter += ChkAxis_Enter;
+                chk.Leave += ChkAxis_Leave;
+                pnlAxisCheckBox.Controls.Add(chk);
+
+                Label lbl = new Label();
+                lbl.Name = "LabelAxis" + sAxis;
+                lbl.AutoSize = true;
+                lbl.Text = Com.setAxisName(drActuators[i][(int)CondSetFile.enActuatorCol.ActuatorName].ToString());
+                lbl.Location = new Point(chk.Right + 4, chk.Top - 1);
+                lbl.ForeColor = lbl02_On_pnlTargetAct.ForeColor;
+                lbl.Click += lbl_Click_AxisSelect;
+                pnlAxisCheckBox.Controls.Add(lbl);
+            }
+            #endregion
+
+            #region 初期位置・初期状態
+            m_iInitStatType = m_iInitPattern0;
+            if (m_Flg_TlpIniPosDoubleClick)
+            {
+                DataRow drSetting = m_dtblOperationSetting_Axis.Select(enOperationSetting_Axis.Pattern.ToString() + "=" + m_iOperationNo.ToString() + " AND " + enOperationSetting_Axis.Axis + "=" + m_iAxisNo.ToString())[0];
+
+                // ポジションNo.の一覧
+                DataTable dtblPosition = new DataTable();
+                dtblPosition.Columns.Add("ID");
+                dtblPosition.Columns.Add("Name");
+                foreach (DataRow drPos in m_frmCALF050.m_dtblPositionData.Select(enPositionSetting.Axis + " = " + m_iAxisNo, enPositionSetting.PositionID.ToString()))
+                {
+                    dtblPosition.Rows.Add(drPos[(int)enPositionSetting.PositionID].ToString(), drPos[(int)enPositionSetting.PositionID] + " : " + drPos[(int)enPositionSetting.PositionNm]);
+                }
+                cmbPosition.DisplayMember = "Name";
+                cmbPosition.ValueMember = "ID";
+                cmbPosition.DataSource = dtblPosition;
+
+                txtPosVal.Text = double.Parse(drSetting[(int)enOperationSetting_Axis.Position].ToString()).ToString("0.00");
+                if (drSetting[(int)enOperationSetting_Axis.PositionIndex].ToString().Equals(m_iPositionTypeId.ToString()))
+                {
+                    rbTypePosNo.Checked = true;
+                    cmbPosition.SelectedValue = drSetting[(int)enOperationSetting_Axis.PositionID].ToString();
+                }
+                else
+                {
+                    rbTypeValue.Checked = true;
+                }
+                m_iInitStatType = int.Parse(drSetting[(int)enOperationSetting_Axis.InitPattern].ToString());
+            }
+            Rb_CheckedChanged(rbTypeValue, EventArgs.Empty);
+            m_rbList[m_iInitStatType].Checked = true;
+            #endregion
+
+            // 最初に表示するステップ
+            if (m_Flg_TlpIniPosDoubleClick)
+            {
+                pnlName.Visible = false;
+                pnlTargetAct.Visible = false;
+                btnName_On_pnlFlow.Visible = false;
+                btnTargetAct_On_pnlFlow.Visible = false;
+                pnlPosInit.Top = pnlFlow.Top;
+                pnlStateInit.Top = pnlPosInit.Bottom;
+                FlgViewMonit = (int)NoViewMonit.INITIAL_POSITION;
+                SetFrameFlow(5, 130);
+            }
+            else
+            {
+                pnlPosInit.Visible = false;
+                btnPosInit_On_pnlFlow.Visible = false;
+                pnlName.Top = pnlFlow.Top;
+                pnlTargetAct.Top = pnlName.Bottom;
+                pnlStateInit.Top = pnlTargetAct.Bottom;
+                FlgViewMonit = (int)NoViewMonit.NAME;
+                SetFrameFlow(5, 10);
+            }
+            SetTabOrder(FlgViewMonit);
+        }
+
+        /// <summary>
+        /// タブ移動の設定
+        /// Only the controls of the step on screen take part in tab moves, and its first input
+        /// gets the focus.
+        /// </summary>
+        /// <param name="iFlgViewMonit">表示中のステップ(NoViewMonit)</param>
+        private void SetTabOrder(int iFlgViewMonit)
+        {
+            // NoViewMonit順のパネル
+            Panel[] pnlSteps = new Panel[] { pnlName, pnlTargetAct, pnlStateInit, pnlPosInit };
+            for (int i = 0; i < pnlSteps.Length; i++)
+            {
+                foreach (Control co in Com.GetAllControls(pnlSteps[i]))
+                {
+                    co.TabStop = (i + 1 == iFlgViewMonit);
+                }
+            }
+
+            switch (iFlgViewMonit)
+            {
+                case (int)NoViewMonit.NAME:
+                    txtPatternName.Focus();
+                    break;
+                case (int)NoViewMonit.INITIAL_STATE:
+                    m_rbList[m_iInitStatType].Focus();
+                    break;
+                case (int)NoViewMonit.INITIAL_POSITION:
+                    if (rbTypePosNo.Checked)
+                    {
+                        rbTypePosNo.Focus();
+                    }
+                    else
+                    {
+                        rbTypeValue.Focus();
+                    }
+                    break;
+                default:
+                    btnNext_On_pnlNextOrReturn.Focus();
+                    break;
+            }
+        }
+
+        /// <summary>
+        /// 初期位置の設定
+        /// Writes the initial position into an axis row: a position number (PositionIndex 1 and
+        /// PositionID) or a direct value in mm (PositionIndex 0 and Position).
+        /// </summary>
+        /// <param name="drSetting">軸設定の行</param>
+        private void setInitPosition(DataRow drSetting)
+        {
+            if (rbTypePosNo.Checked && cmbPosition.SelectedIndex >= 0)
+            {
+                drSetting[(int)enOperationSetting_Axis.PositionIndex] = m_iPositionTypeId;
+                drSetting[(int)enOperationSetting_Axis.PositionID] = int.Parse(cmbPosition.SelectedValue.ToString());
+            }
+            else
+            {
+                drSetting[(int)enOperationSetting_Axis.PositionIndex] = m_iPositionTypeVal;
+                drSetting[(int)enOperationSetting_Axis.Position] = decimal.Parse(txtPosVal.Text);
+            }
+        }
+
+        /// <summary>
+        /// 初期状態の設定
+        /// Writes the chosen row of the initial-state table (rbInitStat0 to 4) into an axis row:
+        /// the pattern number and its servo, home-return and pole-detection states.
+        /// </summary>
+        /// <param name="drSetting">軸設定の行</param>
+        /// <param name="iInitStatType">初期状態の種類</param>
+        private void setInitPattern(DataRow drSetting, int iInitStatType)
+        {
+            // 初期状態表（○：ON/完了、×：OFF/未完了）
+            //   0: サーボ×  原点復帰×  磁極確定×
+            //   1: サーボ○  原点復帰○  磁極確定○
+            //   2: サーボ○  原点復帰×  磁極確定○
+            //   3: サーボ×  原点復帰○  磁極確定○
+            //   4: サーボ×  原点復帰×  磁極確定○
+            int iServo = m_iServoStatusOFF;
+            int iReturnToOrigin = m_iReturnToOriginStatusOFF;
+            int iMagneticDicision = m_iMagneticDicisionStatusON;
+            switch (iInitStatType)
+            {
+                case m_iInitPattern0:
+                    iMagneticDicision = m_iMagneticDicisionStatusOFF;
+                    break;
+                case m_iInitPattern1:
+                    iServo = m_iServoStatusON;
+                    iReturnToOrigin = m_iReturnToOriginStatusON;
+                    break;
+                case m_iInitPattern2:
+                    iServo = m_iServoStatusON;
+                    break;
+                case m_iInitPattern3:
+                    iReturnToOrigin = m_iReturnToOriginStatusON;
+                    break;
+                case m_iInitPattern4:
+                    break;
+            }
+            drSetting[(int)enOperationSetting_Axis.InitPattern] = iInitStatType;
+            drSetting[(int)enOperationSetting_Axis.ServoStatus] = iServo;
+            drSetting[(int)enOperationSetting_Axis.ReturnToOriginStatus] = iReturnToOrigin;
+            drSetting[(int)enOperationSetting_Axis.MagneticDicisionStatus] = iMagneticDicision;
+        }
+
+        /// <summary>
+        /// ラジオボタンの説明ラベルを取得する
+        /// </summary>
+        /// <param name="rdo">ラジオボタン</param>
+        /// <returns>説明ラベル</returns>
+        private Label GetLabelOnRadioButton(RadioButton rdo)
+        {
+            if (rdo == rbTypePosNo)
+            {
+                return lblTypePosNo;
+            }
+            return lblTypeValue;
+        }
 
     #endregion
     }

@@ -22,6 +22,18 @@ namespace calculatorUI.form
             Position,
             PEND
         }
+
+        /// <summary>
+        /// 負荷率を表示しない軸の種類（アクチュエータ表の列3と比べる）。
+        /// 列3はモータ種別（0:小容量、1:それ以外）で、これらの種類の値を持つ行は無いので、
+        /// どの値とも一致しない値にしている（負荷率の表示と定格電流チェックは全軸で行う）。
+        /// </summary>
+        private enum IfKindOfAxis
+        {
+            NoAxis = -1,
+            Rotation = -2,
+            Other = -3
+        }
         #endregion
 
         /// <summary>

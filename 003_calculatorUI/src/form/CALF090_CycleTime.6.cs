@@ -152,7 +152,7 @@ namespace calculatorUI.form {
                 }
 
                 //ページ番号の設定//
-                Font font = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 13, Font.NORMAL, iTextSharp.text.Color.BLACK);
+                Font font = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 13, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 // The two phrases form a footer with the page number between them and the
                 // localized suffix after it.
                 HeaderFooter footer = new HeaderFooter(new Phrase("", font), new Phrase(Const.Print.SuffixPageNo[int.Parse(m_sLanguage)], font));
@@ -329,7 +329,7 @@ namespace calculatorUI.form {
                 Brush grpAllBrush = new SolidBrush(Color.FromArgb(grpAll.BackColor.A, grpAll.BackColor.R, grpAll.BackColor.G, grpAll.BackColor.B));
                 Brush tssLabel3Brush = new SolidBrush(Color.FromArgb(lblCycleTimeTotal.BackColor.A, lblCycleTimeTotal.BackColor.R, lblCycleTimeTotal.BackColor.G, lblCycleTimeTotal.BackColor.B));
 
-                Font Nfont = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 28, Font.NORMAL, iTextSharp.text.Color.BLACK);
+                Font Nfont = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 28, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
                 //タイトルを追加
                 ct.SetSimpleColumn(new Phrase(Const.Print.CALF090_PrintTitle[int.Parse(m_sLanguage)], Nfont), 0, 800, imgAll.Width, imgAll.Height - iMargin - 100, 28, Element.ALIGN_CENTER);
                 ct.Go();
@@ -555,7 +555,11 @@ namespace calculatorUI.form {
                 iTextSharp.text.Image pic;
 
                 //PDFに印刷用のチャートを追加
-                pic = iTextSharp.text.Image.GetInstance(imgAll, iTextSharp.text.Color.WHITE);
+                using (MemoryStream msImage = new MemoryStream())
+                {
+                    imgAll.Save(msImage, ImageFormat.Png);
+                    pic = iTextSharp.text.Image.GetInstance(msImage.ToArray());
+                }
                 doc.Add(pic);
 
                 //使用したアプリケーションの解放

@@ -280,7 +280,7 @@ namespace calculatorUI.form
                 // Clone copies only the schema. The rows for this axis are then filled from the
                 // main form's cycle-time list, so the main form's table is left unchanged.
                 m_dtblResult_CycleTime = MainForm.m_dtblResult_CycleTime.Clone();
-                comFuncUI.setResultList2DataTable(com.Calc.Nothing.Cycletime, MainForm.m_lCycletime, ref m_dtblResult_CycleTime, noAxis.ToString());
+                comFuncUI.setResultList2DataTable((int)CALF050_Main.FORM_No.CALF090_Result_CycleTime, MainForm.m_lCycletime, ref m_dtblResult_CycleTime, noAxis.ToString());
                 // The Time sort order matters. The total cycle time is read from the last row, and
                 // the time step from the first two rows.
                 m_drmResult_CycleTime = m_dtblResult_CycleTime.Select(CalcResult.enResult_CycleTime.Axis.ToString() + " = '" + m_iNoAxis + "'", CalcResult.enResult_CycleTime.Time.ToString());
@@ -293,9 +293,9 @@ namespace calculatorUI.form
                 // Column 3 holds the axis kind as its enum value's hash code, which for an enum is
                 // its underlying integer. For NoAxis, Rotation and Other axes every load-factor
                 // label is hidden.
-                if (drmActuator[0][3].ToString().Equals(com.IfKindOfAxis.NoAxis.GetHashCode().ToString())
-                   || drmActuator[0][3].ToString().Equals(com.IfKindOfAxis.Rotation.GetHashCode().ToString())
-                   || drmActuator[0][3].ToString().Equals(com.IfKindOfAxis.Other.GetHashCode().ToString()))
+                if (drmActuator[0][3].ToString().Equals(IfKindOfAxis.NoAxis.GetHashCode().ToString())
+                   || drmActuator[0][3].ToString().Equals(IfKindOfAxis.Rotation.GetHashCode().ToString())
+                   || drmActuator[0][3].ToString().Equals(IfKindOfAxis.Other.GetHashCode().ToString()))
                 {
                     lblAllLoadFactor.Visible = false;
                     lblLoadFactorTotal.Visible = false;
@@ -339,7 +339,7 @@ namespace calculatorUI.form
 
             ResourceManager rm = new ResourceManager(thisExe.GetName().Name + ".Properties.Resources", thisExe);
 
-            comFuncUI.GetLanguageData(m_sLanguage, (int)LanguageData.CylceTimeForm, ref m_dtblItemName);
+            comFuncUI.GetLanguageData(m_sLanguage, (int)CALF050_Main.FORM_No.CALF090_Result_CycleTime, ref m_dtblItemName);
             foreach (DataRow dr in m_dtblItemName.Rows)
             {
                 Control[] ctlList = Controls.Find(dr["ID_ITEM_NAME"].ToString(), true);
@@ -497,11 +497,11 @@ namespace calculatorUI.form
                 if (drmActuator.Length != 0)
                 {
                     String sAxisType = drmActuator[0][3].ToString();
-                    if (!sAxisType.Equals(com.IfKindOfAxis.NoAxis.GetHashCode().ToString()))
+                    if (!sAxisType.Equals(IfKindOfAxis.NoAxis.GetHashCode().ToString()))
                     {
                     // The rated-current check runs only for freshly calculated results, never for
                     // a result file that was read in, and not for axis kinds NoAxis or Other.
-                    if (!sAxisType.Equals(com.IfKindOfAxis.Other.GetHashCode().ToString()) && !m_bFileRead)
+                    if (!sAxisType.Equals(IfKindOfAxis.Other.GetHashCode().ToString()) && !m_bFileRead)
                         {
                             DataTable dataTable = new DataTable();
 

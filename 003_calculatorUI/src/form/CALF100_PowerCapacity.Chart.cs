@@ -25,13 +25,13 @@ namespace calculatorUI.form
         private void drwChart_Status()
         {
             // 状態グラフのチャートを消す
-            Series[,] sStatus = new Series[Const.CALF100.AXIS_LISTCSV + 1, Const.CALF100.AXIS_ARRAY];
+            Series[,] sStatus = new Series[Const.CALF100.MaxOpenFile + 1, Const.MAX_AXIS];
             // Flags are rebuilt on every draw: 1 marks an axis whose first row holds state "0" or
             // "1" in that source; the label routine reads m_ListAxisFLG_ALL afterwards, so this
             // method must run first.
-            this.m_ListAxisFLG_File = new int[Const.CALF100.AXIS_LISTCSV, Const.CALF100.AXIS_ARRAY];
-            this.m_ListAxisFLG_Result = new int[Const.CALF100.AXIS_ARRAY];
-            this.m_ListAxisFLG_ALL = new int[Const.CALF100.AXIS_ARRAY];
+            this.m_ListAxisFLG_File = new int[Const.CALF100.MaxOpenFile, Const.MAX_AXIS];
+            this.m_ListAxisFLG_Result = new int[Const.MAX_AXIS];
+            this.m_ListAxisFLG_ALL = new int[Const.MAX_AXIS];
             // The scroll position is read before the series are cleared so the user's view can be
             // restored once the chart is refilled.
             double dblX_Position = this.chrStatus.ChartAreas[0].AxisX.ScaleView.Position;
@@ -55,7 +55,7 @@ namespace calculatorUI.form
             // column or the table has no rows; this end time closes every result series.
             decMaxTime = (decimal)this.m_dtblResult_PowerCapacity.Compute("Max(" + CalcResult.enResult_PowerCapacity.Time.ToString() + ")", "");
             //描画対象の状態グラフ有無フラグ
-            for (int i = 1; i <= Const.CALF100.AXIS_ARRAY; i++)
+            for (int i = 1; i <= Const.MAX_AXIS; i++)
             {
                 // Whether an axis is drawn is decided from the first row only; an axis whose first
                 // row is blank is never plotted even if later rows hold states.
@@ -72,11 +72,11 @@ namespace calculatorUI.form
                     sStatus[0, i - 1].MarkerStyle = MarkerStyle.None;
                 }
             }
-            for (int i = 0; i < Const.CALF100.AXIS_LISTCSV; i++)
+            for (int i = 0; i < Const.CALF100.MaxOpenFile; i++)
             {
                 if (this.m_ListCheckBox[i].Checked)
                 {
-                    for (int j = 1; j <= Const.CALF100.AXIS_ARRAY; j++)
+                    for (int j = 1; j <= Const.MAX_AXIS; j++)
                     {
                         if ((this.m_ListDataTableCSV[i].Rows[0]["state" + j.ToString()].ToString() == "0") || (this.m_ListDataTableCSV[i].Rows[0]["state" + j.ToString()].ToString() == "1"))
                         {
@@ -96,7 +96,7 @@ namespace calculatorUI.form
             // iTargetNum counts axes drawn in any source and sets both the Y range and the label
             // height.
             int iTargetNum = 0;
-            for (int i = 0; i < Const.CALF100.AXIS_ARRAY; i++)
+            for (int i = 0; i < Const.MAX_AXIS; i++)
             {
                 if (this.m_ListAxisFLG_ALL[i] == 1)
                 {
@@ -105,7 +105,7 @@ namespace calculatorUI.form
             }
 
             //状態グラフのデータポイント追加
-            for (int i = 1; i <= Const.CALF100.AXIS_ARRAY; i++)
+            for (int i = 1; i <= Const.MAX_AXIS; i++)
             {
                 //軸フラグが1なら有効時のみ追加
                 if (m_ListAxisFLG_Result[i - 1] == 1)
@@ -114,7 +114,7 @@ namespace calculatorUI.form
                     // iChartNum counts drawn axes from the highest number down to this one, so the
                     // highest axis lands in the lowest band. For example, with axes 1, 3 and 4
                     // drawn, axis 4 gets 1, axis 3 gets 2 and axis 1 gets 3.
-                    for (int j = Const.CALF100.AXIS_ARRAY; j >= i; j--)
+                    for (int j = Const.MAX_AXIS; j >= i; j--)
                     {
                         if (this.m_ListAxisFLG_ALL[j - 1] == 1)
                         {
@@ -150,19 +150,19 @@ namespace calculatorUI.form
             }
             //CSV
             //CSV行数文以下
-            for (int k = 0; k < Const.CALF100.AXIS_LISTCSV; k++)
+            for (int k = 0; k < Const.CALF100.MaxOpenFile; k++)
             {
                 //ファイルを追加チェックボックス有りの場合
                 if (this.m_ListCheckBox[k].Checked)
                 {
                     //状態グラフのデータポイント追加
-                    for (int i = 1; i <= Const.CALF100.AXIS_ARRAY; i++)
+                    for (int i = 1; i <= Const.MAX_AXIS; i++)
                     {
                         //軸フラグが1なら有効時のみ追加
                         if (m_ListAxisFLG_File[k, i - 1] == 1)
                         {
                             int iChartNum = 0;
-                            for (int j = Const.CALF100.AXIS_ARRAY; j >= i; j--)
+                            for (int j = Const.MAX_AXIS; j >= i; j--)
                             {
                                 if (this.m_ListAxisFLG_ALL[j - 1] == 1)
                                 {
@@ -272,12 +272,12 @@ namespace calculatorUI.form
 
             // Compared files are added before the result so the result series is drawn last, on
             // top where lines overlap.
-            for (int i = 0; i < Const.CALF100.AXIS_LISTCSV; i++)
+            for (int i = 0; i < Const.CALF100.MaxOpenFile; i++)
             {
                 if (this.m_ListCheckBox[i].Checked)
                 {
                     //状態グラフの行数追加
-                    for (int j = 1; j <= Const.CALF100.AXIS_ARRAY; j++)
+                    for (int j = 1; j <= Const.MAX_AXIS; j++)
                     {
                         if (this.m_ListAxisFLG_File[i, j - 1] == 1)
                         {
@@ -286,7 +286,7 @@ namespace calculatorUI.form
                     }
                 }
             }
-            for (int j = 1; j <= Const.CALF100.AXIS_ARRAY; j++)
+            for (int j = 1; j <= Const.MAX_AXIS; j++)
             {
                 if (this.m_ListAxisFLG_Result[j - 1] == 1)
                 {
@@ -461,7 +461,7 @@ namespace calculatorUI.form
         private void drwChart_Status_Label()
         {
             //ラベルを一旦削除
-            for (int k = 1; k <= Const.CALF100.AXIS_ARRAY; k++)
+            for (int k = 1; k <= Const.MAX_AXIS; k++)
             {
                 // The search covers the whole form, but removal is only from chrStatus; a label
                 // found under another parent would not be removed.
@@ -475,7 +475,7 @@ namespace calculatorUI.form
             Label lblAxis;
 
             int iTargetNum = 0;
-            for (int i = 0; i < Const.CALF100.AXIS_ARRAY; i++)
+            for (int i = 0; i < Const.MAX_AXIS; i++)
             {
                 if (this.m_ListAxisFLG_ALL[i] == 1)
                 {
@@ -484,7 +484,7 @@ namespace calculatorUI.form
             }
             int iCountTargetNum=0; //ラベル位置算出用
 
-            for (int i = 1; i <= Const.CALF100.AXIS_ARRAY; i++)
+            for (int i = 1; i <= Const.MAX_AXIS; i++)
             {
                 if (this.m_ListAxisFLG_ALL[i-1] == 1)
                 {

@@ -33,11 +33,11 @@ namespace calculatorUI.form
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
             this.scPowerCapacity = new System.Windows.Forms.SplitContainer();
             this.grpFileRead = new calculatorUI.common.VisualGroupBox();
-            this.panelColor05 = new calculatorUI.common.Panel1();
-            this.panelColor04 = new calculatorUI.common.Panel1();
-            this.panelColor03 = new calculatorUI.common.Panel1();
-            this.panelColor02 = new calculatorUI.common.Panel1();
-            this.panelColor01 = new calculatorUI.common.Panel1();
+            this.panelColor05 = new calculatorUI.form.Panel1();
+            this.panelColor04 = new calculatorUI.form.Panel1();
+            this.panelColor03 = new calculatorUI.form.Panel1();
+            this.panelColor02 = new calculatorUI.form.Panel1();
+            this.panelColor01 = new calculatorUI.form.Panel1();
             this.btnDelete05 = new System.Windows.Forms.Button();
             this.chkFile05 = new System.Windows.Forms.CheckBox();
             this.btnOpenFile05 = new System.Windows.Forms.Button();

@@ -654,7 +654,7 @@ namespace calculatorUI.form
 				}
 
 				/*フォント設定*/
-				iTextSharp.text.Font fontDesc = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 12, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
+				iTextSharp.text.Font fontDesc = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 12, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
 				HeaderFooter hfDesc = new HeaderFooter(new Phrase("", fontDesc), new Phrase(Const.Print.SuffixPageNo[int.Parse(m_sLanguage)], fontDesc));
 				hfDesc.SetAlignment("Center");
@@ -766,7 +766,7 @@ namespace calculatorUI.form
 						using (System.Drawing.Graphics g2 = System.Drawing.Graphics.FromImage(posbmp2))
 						{
 							// フォント
-							iTextSharp.text.Font fontTitle = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 28, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
+							iTextSharp.text.Font fontTitle = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 28, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
 							// テキスト設定
 							ct.SetSimpleColumn(new Phrase(Const.Print.CALF110_PrintTitle[int.Parse(m_sLanguage)], fontTitle), 0, 560, 842, posbmp2.Height - ii - 100, 28, Element.ALIGN_CENTER);
@@ -822,7 +822,12 @@ namespace calculatorUI.form
 						}
 
 						// Bitmap からiTextSharp の Image インスタンスに変換
-						iTextSharp.text.Image bmpImg = iTextSharp.text.Image.GetInstance(posbmp2, iTextSharp.text.Color.WHITE);
+						iTextSharp.text.Image bmpImg;
+						using (MemoryStream msImage = new MemoryStream())
+						{
+							posbmp2.Save(msImage, ImageFormat.Png);
+							bmpImg = iTextSharp.text.Image.GetInstance(msImage.ToArray());
+						}
 						// 画像をドキュメントに追加
 						doc.Add(bmpImg);
 					}

@@ -309,7 +309,7 @@ namespace calculatorUI.form
         private void CALF110_TimingChart_Load(object sender, EventArgs e)
         {
             //言語セット
-            comFuncUI.SetLanguageData(this, m_sLanguage, Const.POINTCUT_FORM.SESSIONSTART);
+            comFuncUI.SetLanguageData(this, m_sLanguage, 0);
 
             //1207 form common リボン
             //言語切り替え
@@ -561,7 +561,7 @@ namespace calculatorUI.form
                 // Long UIO names are shortened to the user-defined prefix plus the first 9
                 // characters of the remaining text. Names that fit within the prefix length plus 9
                 // are left unchanged.
-                if (drm[(int)CalcResult.enTimingChart_SelectSignal.AxisKbn].Equals((int)enDistinction.UIO) && sDispSignalName.Length > Const.CALF110.UserDefIO[int.Parse(m_sLanguage)].Length + 9)
+                if (drm[(int)CalcResult.enTimingChart_SelectSignal.AxisKbn].Equals(Const.AxisKbn.U_IO) && sDispSignalName.Length > Const.CALF110.UserDefIO[int.Parse(m_sLanguage)].Length + 9)
                 {
                     sDispSignalName = Const.CALF110.UserDefIO[int.Parse(m_sLanguage)] + drm[6].ToString().Replace(Const.CALF110.UserDefIO[int.Parse(m_sLanguage)], "").Substring(0, 9);
                 }
@@ -588,12 +588,12 @@ namespace calculatorUI.form
                 m_ListPanelColor[iCount - 1] = pnlColorSignalList;
 
                 m_ListAxisKbn[iCount - 1] = (int)drm[(int)CalcResult.enTimingChart_SelectSignal.AxisKbn];
-                m_ListAxisUIO_No[iCount - 1] = (int)drm[(int)CalcResult.enTimingChart_SelectSignal.AxisUIO_No];
+                m_ListAxisUIO_No[iCount - 1] = (int)drm[(int)CalcResult.enTimingChart_SelectSignal.Axis];
                 m_ListAxisSignalType[iCount - 1] = (int)drm[(int)CalcResult.enTimingChart_SelectSignal.SignalType];
 
-                m_ListDispSignalName[iCount - 1] = drm[(int)CalcResult.enTimingChart_SelectSignal.DispSignalName].ToString();
+                m_ListDispSignalName[iCount - 1] = drm[(int)CalcResult.enTimingChart_SelectSignal.AxisName].ToString();
 
-                if ((int)drm[(int)CalcResult.enTimingChart_SelectSignal.AxisKbn] == (int)enDistinction.SIGNAL)
+                if ((int)drm[(int)CalcResult.enTimingChart_SelectSignal.AxisKbn] == Const.AxisKbn.Axis)
                 {
                     switch ((int)drm[(int)CalcResult.enTimingChart_SelectSignal.SignalType])
                     {
@@ -608,13 +608,13 @@ namespace calculatorUI.form
                     }
                     // Signal columns are named after the signal type plus the number. UIO columns
                     // use a two-digit number, for example UIO05.
-                    m_ListColName[iCount - 1] = tName + drm[(int)CalcResult.enTimingChart_SelectSignal.AxisUIO_No];
+                    m_ListColName[iCount - 1] = tName + drm[(int)CalcResult.enTimingChart_SelectSignal.Axis];
                 }
                 else
                 {
                     tName = "UIO";
 
-                    m_ListColName[iCount - 1] = tName + string.Format("{0:00}", drm[(int)CalcResult.enTimingChart_SelectSignal.AxisUIO_No]);
+                    m_ListColName[iCount - 1] = tName + string.Format("{0:00}", drm[(int)CalcResult.enTimingChart_SelectSignal.Axis]);
                 }
             }
             // Drawing is blocked while the colour array is filled, so drwChart does nothing until
@@ -630,7 +630,7 @@ namespace calculatorUI.form
                 // the parts.
                 string[] sName = m_ListPanelColor[ii].Name.Split('_');
                 string sName1 = sName[0].Substring(sName[0].Length - 1);
-                if (sName1.Equals((int)enDistinction.UIO + ""))
+                if (sName1.Equals(Const.AxisKbn.U_IO + ""))
                 {
                     // UIO signals all get the fifth default colour. Other signals use drm[4] as
                     // the index into m_DefaultColor, so drm[4] must be within that array.

@@ -7,6 +7,7 @@ using calculatorDLL;
 using calculatorUI.common;
 using static calculatorUI.lib.libUI;
 using static calculatorUI.lib.libUI.Const;
+using Color = System.Drawing.Color;
 
 namespace calculatorUI.form
 {

@@ -219,8 +219,8 @@ namespace calculatorUI.form
                     }
                 }
 
-                iTextSharp.text.Font fontTitle = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 28f, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
-                iTextSharp.text.Font fontSmall = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 12f, iTextSharp.text.Font.NORMAL, iTextSharp.text.Color.BLACK);
+                iTextSharp.text.Font fontTitle = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 28f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
+                iTextSharp.text.Font fontSmall = iTextSharp.text.FontFactory.GetFont("ＭＳ ゴシック", "Identity-H", false, 12f, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
                 // フッター（ページ番号）
                 iTextSharp.text.HeaderFooter footer = new iTextSharp.text.HeaderFooter(
@@ -703,7 +703,12 @@ namespace calculatorUI.form
                 this.WindowState = oOldWinMode;
 
                 // 作成した印刷用イメージをページに書き込む
-                iTextSharp.text.Image tmpImage = iTextSharp.text.Image.GetInstance(oOrgBmp, iTextSharp.text.Color.WHITE);
+                iTextSharp.text.Image tmpImage;
+                using (MemoryStream msImage = new MemoryStream())
+                {
+                    oOrgBmp.Save(msImage, System.Drawing.Imaging.ImageFormat.Png);
+                    tmpImage = iTextSharp.text.Image.GetInstance(msImage.ToArray());
+                }
                 document.Add(tmpImage);
                 document.Close();
 

@@ -666,14 +666,14 @@ namespace calculatorUI.form
             try
             {
                 double xPos = chrPower.ChartAreas[0].AxisX.ValueToPixelPosition(m_dCurrentX);
-                double yPos = chrPower.ChartAreas[0].AxisY.ValueToPixelPosition(double.Parse(drResultFound[0][(int)enResult_UnitResist.UnitPower].ToString()));
+                double yPos = chrPower.ChartAreas[0].AxisY.ValueToPixelPosition(double.Parse(drResultFound[0][(int)enResult_UnitResist.PowerResist].ToString()));
 
                 double iStartY = 0;
                 double iEndY = 0;
 
                 int Year;
 
-                Year = (int)double.Parse(drResultFound[0][(int)enResult_UnitResist.UnitPower].ToString());
+                Year = (int)double.Parse(drResultFound[0][(int)enResult_UnitResist.PowerResist].ToString());
 
                 // The visible Y range is Position through Position + Size, each rounded to 2
                 // decimals. The label is hidden when the truncated power lies outside this range
@@ -692,7 +692,7 @@ namespace calculatorUI.form
                     if (chrPower.Visible)
                     {
                         lblPowerSelect.Visible = true;
-                        lblPowerSelect.Text = (int)double.Parse(drResultFound[0][(int)enResult_UnitResist.UnitPower].ToString()) + CALF000.Watt[int.Parse(m_sLanguage)];
+                        lblPowerSelect.Text = (int)double.Parse(drResultFound[0][(int)enResult_UnitResist.PowerResist].ToString()) + Const.CALF000.Watt[int.Parse(m_sLanguage)];
 
                         SetPowerLabelLocation(ref lblPowerSelect, xPos, yPos);
                     }
@@ -877,7 +877,7 @@ namespace calculatorUI.form
                     return;
                 }
 
-                double dPower = double.Parse(drResultFound[0][(int)enResult_UnitResist.UnitPower].ToString());
+                double dPower = double.Parse(drResultFound[0][(int)enResult_UnitResist.PowerResist].ToString());
 
                 if (chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum < dPower || chrPower.ChartAreas[0].AxisY.ScaleView.ViewMinimum > dPower)
                 {
@@ -886,7 +886,7 @@ namespace calculatorUI.form
                 }
 
                 xPos = chrPower.ChartAreas[0].AxisX.ValueToPixelPosition(m_dCurrentX);
-                yPos = comFuncUI.intRounding(string.Format("{0:f0}",chrPower.ChartAreas[0].AxisY.ValueToPixelPosition(double.Parse(drResultFound[0][(int)enResult_UnitResist.UnitPower].ToString()))));
+                yPos = comFuncUI.intRounding(string.Format("{0:f0}",chrPower.ChartAreas[0].AxisY.ValueToPixelPosition(double.Parse(drResultFound[0][(int)enResult_UnitResist.PowerResist].ToString()))));
 
                 // The circle image is offset by 4 pixels so its centre sits on the data point. It
                 // is shown only when the vertical cursor is enabled.

@@ -270,7 +270,7 @@ namespace calculatorUI.form
 
                 if (masterRow.Length > 0)
                 {
-                    this.m_sCtrlName = masterRow[0][(int)libUI.enCalculateUnitResist.ctrlName].ToString();
+                    this.m_sCtrlName = masterRow[0][(int)libUI.CondSetFile.enCalculateUnitResistCol.ControllerName].ToString();
                 }
                 else
                 {

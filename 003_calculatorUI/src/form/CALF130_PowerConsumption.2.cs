@@ -6,6 +6,8 @@ using calculatorUI.lib;
 using static calculatorUI.lib.libUI;
 using calculatorUI.Properties;
 using Calculator.Vidar;
+using Const = calculatorUI.lib.libUI.Const;
+using Message = calculatorUI.lib.libUI.Message;
 
 namespace calculatorUI.form
 {
@@ -120,7 +122,7 @@ namespace calculatorUI.form
                     // A "not connected" controller gets background-coloured pens and hidden
                     // labels. Its row still takes up space so the rows below keep their positions.
                     if (breakdown[ii].Constitution.ParentConstitution.Icon ==
-                        enIconParentConstitution.controllerNotConnected)
+                        enIconParentConstitution.Disconnected)
                     {
                         LinePen = DeleteLinePen;
                         LinePen_SelectedValue = DeleteLinePen;
@@ -168,7 +170,7 @@ namespace calculatorUI.form
                     // The vertical link from the trunk is skipped entirely for not-connected
                     // groups rather than painted in the background colour.
                     if (breakdown[ii].Constitution.ParentConstitution.Icon !=
-                        enIconParentConstitution.controllerNotConnected)
+                        enIconParentConstitution.Disconnected)
                     {
                         DrawLineGraphics.DrawLine(LinePen, Position_line1, Position_around1_point[ii]);
                     }
@@ -409,19 +411,19 @@ namespace calculatorUI.form
                     //親基板の設定
                     switch (breakdown[ii].Constitution.ParentConstitution.Icon)
                     {
-                        case enIconParentConstitution.controllerSingleAxis:
+                        case enIconParentConstitution.Single:
                             m_pbGroupParent[ii].Image = Resources.コントローラ_単軸_32;
                             break;
-                        case enIconParentConstitution.controllerMultiAxis:
+                        case enIconParentConstitution.Multi:
                             m_pbGroupParent[ii].Image = Resources.コントローラ_多軸_32;
                             break;
-                        case enIconParentConstitution.powerSupplyPSA200:
+                        case enIconParentConstitution.PSA200:
                             m_pbGroupParent[ii].Image = Resources.電源_PSA200_32;
                             break;
-                        case enIconParentConstitution.powerSupplyPSA24:
+                        case enIconParentConstitution.PSA24:
                             m_pbGroupParent[ii].Image = Resources.電源_PSA24_32;
                             break;
-                        case enIconParentConstitution.controllerNotConnected:
+                        case enIconParentConstitution.Disconnected:
                             m_pbGroupParent[ii].Image = Resources.コントローラ_単軸_32;
                             break;
                         default:
@@ -513,26 +515,26 @@ namespace calculatorUI.form
 
                         switch (breakdown[ii].Constitution.ChildConstitution[childi].Category)
                         {
-                            case enCategory.controller:
+                            case enCategory.Controller:
                                 m_lblSymbolGroupChild[ii][childi].Text = span +
                                                                          Const.CALF130.symbolCategoryController[int.Parse(m_sLanguage)];
                                 break;
 
-                            case enCategory.part_of_controller:
+                            case enCategory.PartOfController:
                                 m_lblSymbolGroupChild[ii][childi].Text = span +
                                                                          Const.CALF130.symbolCategoryPartOfController[int.Parse(m_sLanguage)];
                                 break;
 
-                            case enCategory.integrated:
+                            case enCategory.Integrated:
                                 m_lblSymbolGroupChild[ii][childi].Text = span +
                                                                          Const.CALF130.symbolCategoryIntegrated[int.Parse(m_sLanguage)];
                                 break;
 
-                            case enCategory.actuator:
+                            case enCategory.Actuator:
                                 // An actuator under a not-connected controller gets the "not
                                 // connected" symbol instead of the actuator symbol.
                                 if (breakdown[ii].Constitution.ParentConstitution.Icon ==
-                                    enIconParentConstitution.controllerNotConnected)
+                                    enIconParentConstitution.Disconnected)
                                 {
                                     m_lblSymbolGroupChild[ii][childi].Text = span +
                                                                              Const.CALF130.symbolCategoryNotConected[int.Parse(m_sLanguage)];
@@ -545,11 +547,11 @@ namespace calculatorUI.form
 
                                 break;
 
-                            case enCategory.break_:
+                            case enCategory.Brake:
                                 m_lblSymbolGroupChild[ii][childi].Text = span +
                                                                          Const.CALF130.symbolCategoryBrake[int.Parse(m_sLanguage)];
                                 break;
-                            case enCategory.input_output:
+                            case enCategory.IO:
                                 m_lblSymbolGroupChild[ii][childi].Text = span +
                                                                          Const.CALF130.symbolCategoryIO[int.Parse(m_sLanguage)];
                                 break;

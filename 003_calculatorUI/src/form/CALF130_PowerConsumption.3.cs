@@ -11,6 +11,7 @@ using calculatorUI.Properties;
 using System.Text;
 using System.Text.Json;
 using Message = calculatorUI.lib.libUI.Message;
+using Const = calculatorUI.lib.libUI.Const;
 
 namespace calculatorUI.form
 {

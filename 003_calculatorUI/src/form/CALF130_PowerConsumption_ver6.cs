@@ -165,7 +165,7 @@ namespace calculatorUI.form
                     }
 
                     //コンテンツ要素/構造要素
-                    if (m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ParentConstitution.Icon == enIconParentConstitution.台な)
+                    if (m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ParentConstitution.Icon == enIconParentConstitution.Disconnected)
                     {
                         // Assumes m_lblNameGroupChild[i] and m_lblTypeGroupChild[i] hold at least
                         // as many labels as this entry has children.
@@ -224,7 +224,7 @@ namespace calculatorUI.form
                     }
 
                     //コンテンツ要素/構造要素
-                    if (m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ParentConstitution.Icon == enIconParentConstitution.台な)
+                    if (m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ParentConstitution.Icon == enIconParentConstitution.Disconnected)
                     {
                         for (int j = 0; j < m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ChildConstitution.Length; j++)
                         {
@@ -281,7 +281,7 @@ namespace calculatorUI.form
                     }
 
                     //コンテンツ要素/構造要素
-                    if (m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ParentConstitution.Icon == enIconParentConstitution.台な)
+                    if (m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ParentConstitution.Icon == enIconParentConstitution.Disconnected)
                     {
                         for (int j = 0; j < m_clssResult_PowerConsumption.ResultBreakdown[i].Constitution.ChildConstitution.Length; j++)
                         {

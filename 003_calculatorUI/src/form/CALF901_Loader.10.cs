@@ -22,8 +22,8 @@ namespace calculatorUI.form
             PropertyOfVidar objReturn = new PropertyOfVidar();
             DataRow drController = this.m_dtblController.Select("CONTROLLER = '" + Controller + "'")[0];
             string sControllerID = drController[CondSetFile.enControllerCol.ControllerID.ToString()].ToString();
-            DataTable dtControllerSpec = DBFunc.GetDataTable(ConstDB.CriterionValue.EDataTableType.ControllerSpec, null);   //コントローラー仕様情報
-            DataTable dtInternalSpec = DBFunc.GetDataTable(ConstDB.CriterionValue.EDataTableType.InternalSpec, null);   //内部回路機能情報
+            DataTable dtControllerSpec = DBFunc.GetDataTable(45, null);   //コントローラー仕様情報
+            DataTable dtInternalSpec = DBFunc.GetDataTable(46, null);   //内部回路機能情報
             // Picks every unit in the same group as the selected controller that runs on 200 V or
             // 100 V input. Capacitance, resistance, wattage and fan counts are then summed over
             // these units.
@@ -145,7 +145,7 @@ namespace calculatorUI.form
 
             // The sampling period is stored in milliseconds and is converted to seconds here.
             objReturn.TimeSampling_sec = Convert.ToDouble(m_dtblOpsetting.Rows[0][enOperationSetting.SamplingPeriod.ToString()]) / 1000;
-            objReturn.VoltageTypeController = Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.Input200;
+            objReturn.VoltageTypeController = Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.V200;
             #endregion
 
             #region 内部回路機能情報
@@ -309,7 +309,7 @@ namespace calculatorUI.form
                 CycleTime_sec = 0,
                 TimeSampling_sec = 0,
                 ThresholdJudgePowerRegenerate_percent = 0,
-                VoltageTypeController = Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.Input24,
+                VoltageTypeController = Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.V24,
                 PowerBoardDriver__W = 0,
                 PowerEncoder__W = 0,
                 CountEncoder = 0,
@@ -440,14 +440,14 @@ namespace calculatorUI.form
                     switch (iCondition)
                     {
                         case 0:
-                            moveState.Add(ConstVidar.MoveState.Normal);
+                            moveState.Add(ConstVidar.MoveState.ServoOff);
                             ratePush__percent.Add(0);
                             break;
 
                         case 4:
                         case 5:
                         case 6:
-                            moveState.Add(ConstVidar.MoveState.HomeReturn);
+                            moveState.Add(ConstVidar.MoveState.Driving);
                             ratePush__percent.Add(0);
                             break;
 
@@ -476,20 +476,20 @@ namespace calculatorUI.form
 
                         case 10:
                             // Only the exact text "0" counts as stopped. A value formatted as
-                            // "0.0" or "-0" is classed as HomeReturn.
+                            // "0.0" or "-0" is classed as Driving.
                             if (DataSetRestoreCycleTimeResult.Tables["Axis" + AxisConnected[iRow]].Rows[iCount]["SpeedMps_res"].ToString().Equals("0"))
                             {
                                 moveState.Add(ConstVidar.MoveState.Stop);
                             }
                             else
                             {
-                                moveState.Add(ConstVidar.MoveState.HomeReturn);
+                                moveState.Add(ConstVidar.MoveState.Driving);
                             }
                             ratePush__percent.Add(0);
                             break;
 
                         default:
-                            moveState.Add(ConstVidar.MoveState.NULL);
+                            moveState.Add(ConstVidar.MoveState.ServoOff);
                             ratePush__percent.Add(0);
                             break;
                     }
@@ -498,31 +498,31 @@ namespace calculatorUI.form
                     {
                         // Counts the samples since the brake was released. While the count stays
                         // below the overexcitation time divided by the sampling period, the brake
-                        // is in Transition. Example: 0.2 s / 0.001 s gives 200 samples of
-                        // Transition, then Normal. An axis with no brake row keeps -1 s here, so
-                        // it goes straight to Normal.
+                        // is in Overexcitation. Example: 0.2 s / 0.001 s gives 200 samples of
+                        // Overexcitation, then Release. An axis with no brake row keeps -1 s here, so
+                        // it goes straight to Release.
                         if ((iCondition > 0) && (listAxisConstBrakeCondition[iRow] < listAxisBrakeEffectiveTime_sec[iRow] / dPeriset))
                         {
                             //0初期 1転移
                             listAxisConstBrakeCondition[iRow]++;
-                            brakeState.Add(ConstVidar.BrakeState.Transition);
+                            brakeState.Add(ConstVidar.BrakeState.Overexcitation);
                         }
                         else if ((iCondition > 0) && (listAxisConstBrakeCondition[iRow] >= listAxisBrakeEffectiveTime_sec[iRow] / dPeriset))
                         {
                             //0初期 2保持
-                            brakeState.Add(ConstVidar.BrakeState.Normal);
+                            brakeState.Add(ConstVidar.BrakeState.Release);
                         }
                         else
                         {
                             //0初期 0OFF
                             listAxisConstBrakeCondition[iRow] = 0;
-                            brakeState.Add(ConstVidar.BrakeState.Stop);
+                            brakeState.Add(ConstVidar.BrakeState.Lock);
                         }
                     }
                     else
                     {
                         //0初期 -1ブレーキ非利用状態
-                        brakeState.Add(ConstVidar.BrakeState.NULL);
+                        brakeState.Add(ConstVidar.BrakeState.NotInstalled);
                     }
                 }
                 objReturn.AngularVelocity__RADpS.Add(angularVelocity__radps);
@@ -552,15 +552,15 @@ namespace calculatorUI.form
                 objReturn.ConstantTorque__NMpA.Add(dConstTorque);
                 objReturn.CurveFactorEfficiencyMotorAlpha.Add(dCurveAlpha);
                 objReturn.CurveFactorEfficiencyMotorBeta.Add(dCurveBeta);
-                // Column 11 of the actuator row is the mounting direction. "0" means standard, and
-                // any other value means reverse.
-                if (drAxisInform[11].ToString().Equals("0"))    //標準
+                // Column 11 of the actuator row is the posture. "0" means horizontal, and any other
+                // value means vertical.
+                if (drAxisInform[11].ToString().Equals("0"))    //水平
                 {
-                    objReturn.ActuatorDirection.Add(Calculator.Vidar.NormalCalculation.ConstVidar.ActuatorDirection.Standard);
+                    objReturn.ActuatorDirection.Add(Calculator.Vidar.NormalCalculation.ConstVidar.ActuatorDirection.Horizontal);
                 }
                 else
                 {
-                    objReturn.ActuatorDirection.Add(Calculator.Vidar.NormalCalculation.ConstVidar.ActuatorDirection.Reverse);
+                    objReturn.ActuatorDirection.Add(Calculator.Vidar.NormalCalculation.ConstVidar.ActuatorDirection.VerticalOrYokotate);
                 }
 
                 // TYPE_MOVE "0" is linear, and any other value is rotary.
@@ -570,7 +570,7 @@ namespace calculatorUI.form
                 }
                 else
                 {
-                    objReturn.ActuatorType.Add(Calculator.Vidar.NormalCalculation.ConstVidar.ActuatorType.Rorary);
+                    objReturn.ActuatorType.Add(Calculator.Vidar.NormalCalculation.ConstVidar.ActuatorType.Rotary);
                 }
             }
             #endregion

@@ -24,7 +24,7 @@ namespace calculatorUI.form
 
       // Each axis gets its own servo and homing state. Both flags are reset from the pattern row
       // before that axis's steps are walked, so nothing carries over from one axis to the next.
-      foreach (DataRow pRow in m_dtblPattern.Select("Pattern = " + m_iSelectedPattern + " and AxisKbn = " + (short)AxisKbn.Axis, "Axis"))
+      foreach (DataRow pRow in m_dtblPattern.Select("Pattern = " + m_iSelectedPattern + " and AxisKbn = " + (short)Const.AxisKbn.Axis, "Axis"))
         {
           DataRow[] ax = m_dtblActuator.Select("Axis = '" + pRow[3] + "'");
           // ax[0] assumes the actuator table always has a row for this axis. If it has none, the
@@ -50,7 +50,7 @@ namespace calculatorUI.form
               // rejected in this branch.
               if (pFlg)
                 {
-                  if (Int32.Parse(str).Equals((Int32)Operation.ServoOffFunction)) { pFlg = false; }
+                  if (Int32.Parse(str).Equals((Int32)Const.ActKbn.ServoOff)) { pFlg = false; }
                 }
               else
                 {
@@ -59,25 +59,25 @@ namespace calculatorUI.form
                   // names the axis from actuator column 10 and the step from column 4.
                   switch(Int32.Parse(str))
                     {
-                      case (Int32) Operation.ServoOnFunction:
+                      case (Int32) Const.ActKbn.ServoOn:
                         pFlg = true;
                         break;
 
-                      case (Int32) Operation.ReturnToOriginFunction:
+                      case (Int32) Const.ActKbn.ReturnToOrigin:
                         error_info_operation = String.Format(Message.E080_001[Int32.Parse(m_sLanguage)],
                                                             CALF080.RETURN_TO_ORIGIN[Int32.Parse(m_sLanguage)],
                                                             ax[0][10],
                                                             sRow[4]);
                         throw new Exception("ex7");
 
-                      case (Int32) Operation.PositioningFunction:
+                      case (Int32) Const.ActKbn.Positioning:
                         error_info_operation = String.Format(Message.E080_001[Int32.Parse(m_sLanguage)],
                                                             CALF080.POSITIONING[Int32.Parse(m_sLanguage)],
                                                             ax[0][10],
                                                             sRow[4]);
                         throw new Exception("ex7");
 
-                      case (Int32) Operation.PushFunction:
+                      case (Int32) Const.ActKbn.Push:
                         error_info_operation = String.Format(Message.E080_001[Int32.Parse(m_sLanguage)],
                                                             CALF080.PUSH[Int32.Parse(m_sLanguage)],
                                                             ax[0][10],
@@ -92,18 +92,18 @@ namespace calculatorUI.form
                 {
                    switch(Int32.Parse(str))
                      {
-							case (Int32) Operation.ReturnToOriginFunction:
+							case (Int32) Const.ActKbn.ReturnToOrigin:
 								hFlg = true;
 								break;
 
-							case (Int32) Operation.PositioningFunction:
+							case (Int32) Const.ActKbn.Positioning:
 								error_info_operation = String.Format(Message.E080_002[Int32.Parse(m_sLanguage)],
                                                             CALF080.POSITIONING[Int32.Parse(m_sLanguage)],
                                                             ax[0][10],
                                                             sRow[4]);
 								throw new Exception("ex7");
 
-							case (Int32) Operation.PushFunction:
+							case (Int32) Const.ActKbn.Push:
                   error_info_operation = String.Format(Message.E080_002[Int32.Parse(m_sLanguage)],
                                               CALF080.PUSH[Int32.Parse(m_sLanguage)],
                                               ax[0][10],
@@ -116,7 +116,7 @@ namespace calculatorUI.form
                   // A push step is also refused when getMaxCurRatePress gives 0 for this
                   // actuator's column-20 value. This check runs whatever the servo and homing
                   // flags are.
-                  if (r == 0 && str == ((Int32) Operation.PushFunction).ToString())
+                  if (r == 0 && str == ((Int32) Const.ActKbn.Push).ToString())
                     {
                       error_info_operation = String.Format(Message.E085_009[Int32.Parse(m_sLanguage)],
                                                            ax[0][10],
@@ -128,9 +128,9 @@ namespace calculatorUI.form
 
       // This second pass starts only after every axis has passed the first, so a sequencing error
       // is always reported ahead of a bad wait target.
-      foreach (DataRow pRow in m_dtblPattern.Select("Pattern = " + m_iSelectedPattern + " and AxisKbn = " + (short)AxisKbn.Axis, "Axis"))
+      foreach (DataRow pRow in m_dtblPattern.Select("Pattern = " + m_iSelectedPattern + " and AxisKbn = " + (short)Const.AxisKbn.Axis, "Axis"))
         {
-          foreach (DataRow sRow in m_dtblStepinfo.Select("Pattern = " + m_iSelectedPattern + " and Axis = " + pRow[3] + " and ActKbn = '" + (short)Operation.IOPendentFunction + "'", "Step"))
+          foreach (DataRow sRow in m_dtblStepinfo.Select("Pattern = " + m_iSelectedPattern + " and Axis = " + pRow[3] + " and ActKbn = '" + (short)Const.ActKbn.WaitFoCompletion + "'", "Step"))
             {
               // Only wait steps whose column 2 reads "-1" are checked. Each one has to point at an
               // existing step, with UserIO equal to column 8 and Step equal to column 9.
@@ -191,7 +191,7 @@ namespace calculatorUI.form
                   for (Int32 j = 0; j < dataTable.Rows.Count; j++)
                     {
                       DataRow drow = dataTable.Rows[j];
-                      if (Convert.ToInt32(drow[enOperationSetting_Ope.ActKbn.ToString()]) == (Int32)Operation.IOPendentFunction)
+                      if (Convert.ToInt32(drow[enOperationSetting_Ope.ActKbn.ToString()]) == (Int32)Const.ActKbn.WaitFoCompletion)
                         {
                           DataRow newrow = wait.NewRow();
                           newrow["Axis"] = userIO;
@@ -668,7 +668,7 @@ namespace calculatorUI.form
               {
                 List<String> SL_DataSet = new List<String>();
 
-                SL_DataSet.Add((Int32)SendName.Cycletime + ""); //送信先ループ id
+                SL_DataSet.Add((Int32)Const.FormNo.CALF090_CycleTime + ""); //送信先ループ id
                 SL_DataSet.Add(parameter.divT * d2 + ""); //開始時刻(ms)
                 SL_DataSet.Add(CycleTime_Result.Tables[d].Rows[d2]["Axis"].ToString()); //対象となるアクチュエータの軸番
                 SL_DataSet.Add(CycleTime_Result.Tables[d].Rows[d2]["Step"].ToString()); //ステップ番号
@@ -697,7 +697,7 @@ namespace calculatorUI.form
           {
             List<String> SL_DataSet = new List<String>();
 
-            SL_DataSet.Add((Int32)SendName.TimingChart + ""); //送信先ループ id
+            SL_DataSet.Add((Int32)Const.FormNo.CALF110_TimingChart + ""); //送信先ループ id
             SL_DataSet.Add(m_iSelectedPattern + ""); //パターン番号
             SL_DataSet.Add(parameter.divT * d + ""); //ms
             SL_DataSet.Add(null); //SV

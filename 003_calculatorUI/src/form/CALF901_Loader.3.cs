@@ -26,7 +26,7 @@ namespace calculatorUI.form
         private List<List<int>> RegenerativePower_Situation;
         private List<int> Situation;
         private List<double> P;       // instantaneous power
-        public static DataTable m_dtblActuator;
+        public DataTable m_dtblActuator;
 
         // 出力値をMAINに受け渡し
         private void AddPowercapacityToMain()
@@ -103,7 +103,7 @@ namespace calculatorUI.form
                 for (int j = 0; j < Power.Tables.Count; j++)
                 {
                     // モータタイプが小容量モータの時は0，それ以外の時は1
-                    if (int.Parse(m_dtblActuator.Select("Axis = " + "'" + int.Parse(Power.Tables[j].ToString()) + "'")[0][calculatorUI.lib.libUI.CondSetFile.enActuatorCol.MotorType.ToString()].ToString()) == (int)calculatorDLL.clsCondSet.enMotorType.Small)
+                    if (int.Parse(m_dtblActuator.Select("Axis = " + "'" + int.Parse(Power.Tables[j].ToString()) + "'")[0][calculatorUI.lib.libUI.CondSetFile.enActuatorCol.MotorType.ToString()].ToString()) == calculatorUI.lib.libUI.Const.MotorType.ACServo200V)
                     {
                         // Small-capacity axes report into the unit state row, and their Sv flag
                         // goes into the power row. Every other motor type writes its State flag

@@ -207,9 +207,9 @@ namespace calculatorUI.form
                 p_t = Convert.ToDouble(m_dtblAct_master.Select("ID_MODEL=" + model)[0]["EFFICIENCY_ACT__PER"]);
                 RegenerativePower_EfficiencyActuatorAxis.Add(p_t);
 
-                // TYPE_MOVE 0 is treated as a vertical axis, and every other value as horizontal.
-                if (Convert.ToInt32(m_dtblAct_master.Select("ID_MODEL=" + model)[0]["TYPE_MOVE"]) == 0) RegenerativePower_TypeAxis.Add(ConstThor.ETypeAxis.Vertical);
-                else RegenerativePower_TypeAxis.Add(ConstThor.ETypeAxis.Horizontal);
+                // TYPE_MOVE 0 (linear motion) is a linear axis, and every other value a rotary one.
+                if (Convert.ToInt32(m_dtblAct_master.Select("ID_MODEL=" + model)[0]["TYPE_MOVE"]) == 0) RegenerativePower_TypeAxis.Add(ConstThor.ETypeAxis.Linear);
+                else RegenerativePower_TypeAxis.Add(ConstThor.ETypeAxis.Rotary);
 
                 // Loop according to the number of steps of the calculation target
                 if (flgCheckOperationTable.Equals(false))
@@ -1551,11 +1551,11 @@ namespace calculatorUI.form
                                 // For example, 2 kg with a 10 mm lead, 80 % efficiency and a 1:1
                                 // ratio gives about 0.039 N·m. The sign is negative when state is
                                 // 1.
-                                kbg_wait = -parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * (parameter.Nnum / parameter.Nden);
+                                kbg_wait = -parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * ((double)parameter.Nnum / parameter.Nden);
                             }
                             else if (parameter.state.ToString() == "2") // Downward perpendicular
                             {
-                                kbg_wait = parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * (parameter.Nnum / parameter.Nden);
+                                kbg_wait = parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * ((double)parameter.Nnum / parameter.Nden);
                             }
                             else // Horizontal
                             {
@@ -1632,11 +1632,11 @@ namespace calculatorUI.form
                             double kbg_Step = 0;
                             if (parameter.state.ToString() == "1") // Vertical up
                             {
-                                kbg_Step = -parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * (parameter.Nnum / parameter.Nden);
+                                kbg_Step = -parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * ((double)parameter.Nnum / parameter.Nden);
                             }
                             else if (parameter.state.ToString() == "2") // Downward perpendicular
                             {
-                                kbg_Step = parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * (parameter.Nnum / parameter.Nden);
+                                kbg_Step = parameter.M * parameter.g * (parameter.P / ((2 * Math.PI) * parameter.e)) * ((double)parameter.Nnum / parameter.Nden);
                             }
                             else // Horizontal
                             {
@@ -1693,7 +1693,7 @@ namespace calculatorUI.form
                                                                     parameter.Correct_stroke, parameter.Kstroke, parameter.Ystroke, parameter.P, parameter.M);
                             list_InertiaTotal_kgm2.Add(Jeqvu);
                             list_LoadCarrier_kg.Add(parameter.M);
-                            list_MoveStat_UpDown.Add(JudgeMoveStat_UpDown(parameter.state, S_R[S.Count - 2], S_R[S_R.Count - 1]));
+                            list_MoveStat_UpDown.Add(JudgeMoveStat_UpDown(parameter.state, S_R[S_R.Count - 2], S_R[S_R.Count - 1]));
                             list_TorqueCommand_Nm.Add(normalThor.CalculateTorque_Nm(V_R[S_R.Count - 2] * 1000, V_R[S_R.Count - 1] * 1000,
                                                         parameter.M + parameter.Mslider,
                                                         parameter.P,
@@ -1822,6 +1822,130 @@ namespace calculatorUI.form
                 }
 
                 TimingChart.Tables.Add(wanit1_Timing);
+            }
+        }
+
+        /// <summary>
+        /// 上下移動状態の判定
+        /// </summary>
+        /// <param name="state">姿勢（0:水平 1:上下 上方 2:上下 下方）</param>
+        /// <param name="sPrev">前回位置</param>
+        /// <param name="sCur">現在位置</param>
+        /// <returns>上下移動状態</returns>
+        private ConstThor.EMoveStat_UpDown JudgeMoveStat_UpDown(int state, double sPrev, double sCur)
+        {
+            // 位置の変化なし
+            if (sCur == sPrev)
+            {
+                return ConstThor.EMoveStat_UpDown.Stop;
+            }
+
+            switch (state)
+            {
+                case 0: // 水平
+                    return ConstThor.EMoveStat_UpDown.Horizontal;
+                case 1: // 上下 上方：位置が増える向きが下降（待機時の保持トルクが負になる向き）
+                    return (sCur > sPrev) ? ConstThor.EMoveStat_UpDown.Down : ConstThor.EMoveStat_UpDown.Up;
+                case 2: // 上下 下方：位置が増える向きが上昇
+                    return (sCur > sPrev) ? ConstThor.EMoveStat_UpDown.Up : ConstThor.EMoveStat_UpDown.Down;
+                default:
+                    return ConstThor.EMoveStat_UpDown.Nondetermination;
+            }
+        }
+
+        /// <summary>
+        /// 移動中の重力分の電流
+        /// </summary>
+        /// <param name="postural">姿勢</param>
+        /// <param name="sPrev">前回位置</param>
+        /// <param name="sCur">現在位置</param>
+        /// <param name="iv">重力分の電流</param>
+        /// <returns>上昇・保持中は重力に逆らう電流（正）、下降中は重力が助ける電流（負）、水平は0</returns>
+        private double calcCurrent_iv_moving(int postural, double sPrev, double sCur, double iv)
+        {
+            switch (JudgeMoveStat_UpDown(postural, sPrev, sCur))
+            {
+                case ConstThor.EMoveStat_UpDown.Up:
+                case ConstThor.EMoveStat_UpDown.Stop:
+                    return Math.Abs(iv);
+                case ConstThor.EMoveStat_UpDown.Down:
+                    return -Math.Abs(iv);
+                default:
+                    return 0;
+            }
+        }
+
+        /// <summary>
+        /// 指令速度から動作状態（4:加速 5:減速 6:等速 10:停止）を求め、Situationに追加する
+        /// </summary>
+        /// <param name="v">ステップの指令速度（先頭は前ステップの最後と同じサンプル）</param>
+        private void CalSituation(System.Collections.Generic.List<double> v)
+        {
+            for (int i = 1; i < v.Count; i++)
+            {
+                if (v[i] == 0)
+                {
+                    Situation.Add(10);  // 停止
+                }
+                else if (Math.Abs(v[i]) > Math.Abs(v[i - 1]))
+                {
+                    Situation.Add(4);   // 加速中
+                }
+                else if (Math.Abs(v[i]) < Math.Abs(v[i - 1]))
+                {
+                    Situation.Add(5);   // 減速中
+                }
+                else
+                {
+                    Situation.Add(6);   // 等速中
+                }
+            }
+        }
+
+        /// <summary>
+        /// ステップの計算結果（v, s, t, v_r, s_r, t_r）を軸の計算結果に追加する
+        /// </summary>
+        /// <param name="distance">移動距離（符号が移動方向）</param>
+        /// <param name="start">ステップ開始時の指令位置</param>
+        /// <param name="stepNo">ステップ番号</param>
+        /// <param name="tcc">計算対象軸の番号（1始まり）</param>
+        private void AddtoResult(double distance, double start, int stepNo, int tcc)
+        {
+            // Cal_Approach and Cal_Press work in positive coordinates from 0, so the direction of
+            // the move and the start position are applied here. Index 0 repeats the sample
+            // already in the axis lists and is skipped.
+            int direction = (distance < 0) ? -1 : 1;
+
+            // 指令と応答のサンプル数を揃える
+            CorrectResult();
+
+            for (int i = 1; i < v.Count; i++)
+            {
+                V.Add(direction * v[i]);
+                S.Add(start + direction * s[i]);
+                T.Add(t[i]);
+                V_R.Add(direction * v_r[i]);
+                S_R.Add(start + direction * s_r[i]);
+                T_R.Add(t_r[i]);
+
+                step.Add(stepNo);
+
+                double Jeqvu = comFuncDLL.calEquivalentInertia(parameter.Type, parameter.Jm, parameter.Jfix, parameter.Nnum, parameter.Nden, parameter.Mslider, parameter.Bd, parameter.l,
+                                                               parameter.Correct_stroke, parameter.Kstroke, parameter.Ystroke, parameter.P, parameter.M);
+                list_InertiaTotal_kgm2.Add(Jeqvu);
+                list_LoadCarrier_kg.Add(parameter.M);
+                list_MoveStat_UpDown.Add(JudgeMoveStat_UpDown(parameter.state, S_R[S_R.Count - 2], S_R[S_R.Count - 1]));
+                list_TorqueCommand_Nm.Add(normalThor.CalculateTorque_Nm(V_R[S_R.Count - 2] * 1000, V_R[S_R.Count - 1] * 1000,
+                                            parameter.M + parameter.Mslider,
+                                            parameter.P,
+                                            (double)parameter.Nnum,
+                                            (double)parameter.Nden,
+                                            Jeqvu,
+                                            parameter.B,
+                                            parameter.TorD,
+                                            RegenerativePower_TypeAxis[tcc - 1],
+                                            JudgeMoveStat_UpDown(parameter.state, S_R[S_R.Count - 2], S_R[S_R.Count - 1]),
+                                            parameter.ts));
             }
         }
 

@@ -977,7 +977,7 @@ namespace calculatorUI.form
                 // divT is in seconds and the counter in whole milliseconds; the cast truncates, so
                 // a divT below 0.001 adds zero and the 128 ms update is never reached.
                 TimeCounter2 += (int)(parameter.divT * 1000);
-                double Speed = Math.Abs(v[i]) / parameter.P * (parameter.Nden / parameter.Nnum) * 60;
+                double Speed = Math.Abs(v[i]) / parameter.P * ((double)parameter.Nden / parameter.Nnum) * 60;
 
                 // Equivalent torque combines the field-weakening current term and the torque
                 // percentage as orthogonal components, then scales back to torque units.

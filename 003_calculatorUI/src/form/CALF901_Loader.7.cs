@@ -274,7 +274,7 @@ namespace calculatorUI.form
                     // list2 holds the motor speed per step. The screw pitch P and the Nden/Nnum
                     // gear ratio convert linear speed to revolutions, and the ×60/1000 factor
                     // matches the RPM form used on line 348.
-                    list2.Add((((Math.Abs(this.V[num43]) / parameter.P) * (parameter.Nden / parameter.Nnum)) * 60.0) / 1000.0);
+                    list2.Add((((Math.Abs(this.V[num43]) / parameter.P) * ((double)parameter.Nden / parameter.Nnum)) * 60.0) / 1000.0);
                 }
                 List<double> list3 = new List<double>();
                 List<double> list4 = new List<double>();
@@ -293,8 +293,8 @@ namespace calculatorUI.form
                 {
                     // Angular acceleration is the change in motor angular speed since the previous
                     // step, divided by the time step divT.
-                    double num50 = (((((Math.Abs(this.V[num49]) * 0.001) / parameter.P) * (parameter.Nden / parameter.Nnum)) * 2.0) * 3.1415926535897931 - num48) / parameter.divT;
-                    num48 = ((((Math.Abs(this.V[num49]) * 0.001) / parameter.P) * (parameter.Nden / parameter.Nnum)) * 2.0) * 3.1415926535897931;
+                    double num50 = (((((Math.Abs(this.V[num49]) * 0.001) / parameter.P) * ((double)parameter.Nden / parameter.Nnum)) * 2.0) * 3.1415926535897931 - num48) / parameter.divT;
+                    num48 = ((((Math.Abs(this.V[num49]) * 0.001) / parameter.P) * ((double)parameter.Nden / parameter.Nnum)) * 2.0) * 3.1415926535897931;
                     int num51 = Convert.ToInt32(this.CycleTime_Odr.Tables[k].Rows[num49]["Step"]);
                     DataRow[] rowArray = this.m_dtblStepinfo.Select($"{enOperationSetting_Ope.Axis} = '{name}' and {enOperationSetting_Ope.Step} = '{num51}'");
                     int num52 = -1;
@@ -317,10 +317,10 @@ namespace calculatorUI.form
                 }
                 // num56 is the motor RPM at the axis's maximum speed. It is used to scale the
                 // speed-dependent current linearly.
-                double num56 = ((num41 / parameter.P) * (parameter.Nden / parameter.Nnum)) * 60.0;
+                double num56 = ((num41 / parameter.P) * ((double)parameter.Nden / parameter.Nnum)) * 60.0;
                 for (int num57 = 0; num57 < this.V.Count; num57++)
                 {
-                    num48 = (((this.V[num57] * 0.001) / parameter.P) * (parameter.Nden / parameter.Nnum)) * 60.0;
+                    num48 = (((this.V[num57] * 0.001) / parameter.P) * ((double)parameter.Nden / parameter.Nnum)) * 60.0;
                     if (num48 != 0.0)
                     {
                         // The speed current rises linearly from the offset num46 at standstill to
@@ -357,17 +357,17 @@ namespace calculatorUI.form
                     // the slider and stroke-dependent masses always count.
                     if (this.type.Equals("0"))
                     {
-                        num63 = (parameter.M * Math.Pow(parameter.P / 6.2831853071795862, 2.0)) * Math.Pow((double)(parameter.Nnum / parameter.Nden), 2.0);
+                        num63 = (parameter.M * Math.Pow(parameter.P / 6.2831853071795862, 2.0)) * Math.Pow((double)parameter.Nnum / parameter.Nden, 2.0);
                     }
                     else
                     {
                         num63 = 0.0;
                     }
-                    double num64 = (parameter.Mslider * Math.Pow(parameter.P / 6.2831853071795862, 2.0)) * Math.Pow((double)(parameter.Nnum / parameter.Nden), 2.0);
-                    double num65 = (parameter.Ystroke * parameter.Kstroke) * Math.Pow(parameter.P / 6.2831853071795862, 2.0) * Math.Pow((double)(parameter.Nnum / parameter.Nden), 2.0);
+                    double num64 = (parameter.Mslider * Math.Pow(parameter.P / 6.2831853071795862, 2.0)) * Math.Pow((double)parameter.Nnum / parameter.Nden, 2.0);
+                    double num65 = (parameter.Ystroke * parameter.Kstroke) * Math.Pow(parameter.P / 6.2831853071795862, 2.0) * Math.Pow((double)parameter.Nnum / parameter.Nden, 2.0);
                     double num66 = (num63 + num64) + num65;
                     // num67 converts force to motor torque using 2π/P and the gear ratio.
-                    double num67 = parameter.g * (6.2831853071795862 / parameter.P) * ((double)(parameter.Nden / parameter.Nnum));
+                    double num67 = parameter.g * (6.2831853071795862 / parameter.P) * ((double)parameter.Nden / parameter.Nnum);
                     // Postural 1 gives a negative gravity current, 2 a positive one, and any other
                     // value gives no gravity current.
                     if (num58 == Convert.ToInt32("1"))
@@ -422,7 +422,7 @@ namespace calculatorUI.form
                     {
                         // With boost on, the boost table is indexed in 75 RPM bands. An index past
                         // the last row uses the last row's voltage.
-                        int num72 = (int)Math.Abs(this.V[num71] / parameter.P * (parameter.Nden / parameter.Nnum) * 60.0 / 1000.0) / 75;
+                        int num72 = (int)Math.Abs(this.V[num71] / parameter.P * ((double)parameter.Nden / parameter.Nnum) * 60.0 / 1000.0) / 75;
                         if (num72 < (this.m_dtblBoostup.Rows.Count - 1))
                         {
                             list10.Add(Convert.ToDouble(this.m_dtblBoostup.Rows[num72]["VMM__V"]));
@@ -714,7 +714,7 @@ namespace calculatorUI.form
                 List<double> list19 = new List<double>();
                 for (int num100 = 0; num100 < this.V.Count; num100++)
                 {
-                    double item = ((this.V[num100] * 0.001) / parameter.P) * (parameter.Nden / parameter.Nnum) * 60.0;
+                    double item = ((this.V[num100] * 0.001) / parameter.P) * ((double)parameter.Nden / parameter.Nnum) * 60.0;
                     list19.Add(Math.Abs(item));
                 }
                 // list15 gives the boost band per step: 0 when stopped, the row count when faster

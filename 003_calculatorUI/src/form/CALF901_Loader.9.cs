@@ -309,22 +309,22 @@ namespace calculatorUI.form
           case CALF901_ClassificationParentConstitution.Controller200V:
             //①　親情報
             Constitution.Name = dtController200V.Rows[cFlg200V][9].ToString();
-            Constitution.Model = "[" + comFuncUI.getControllerModel(dtController200V.Rows[cFlg200V][enControllerCol.ControllerName.ToString()].ToString(),
-              dtController200V.Rows[cFlg200V][enControllerCol.ControllerNameVariable.ToString()].ToString()) + "]";
+            Constitution.Model = "[" + comFuncUI.getControllerModel(dtController200V.Rows[cFlg200V][enControllerCol.ControllerSeries.ToString()].ToString(),
+              dtController200V.Rows[cFlg200V][enControllerCol.ControllerType.ToString()].ToString()) + "]";
 
             Dictionary<string, string> dicCondition = new Dictionary<string, string>();
             dicCondition.Add("ID_CONTROLLER", dtController200V.Rows[cFlg200V][enControllerCol.ControllerID.ToString()].ToString());
-            // The first matching row of DB table 27 decides the icon: IconParent2 when
-            // MAX_QNT_AXIS is more than 1, otherwise IconParent1. Rows[0] throws if the controller
+            // The first matching row of DB table 27 decides the icon: Multi when
+            // MAX_QNT_AXIS is more than 1, otherwise Single. Rows[0] throws if the controller
             // has no row there.
             if (int.Parse(DBFunc.GetDataTable(27, dicCondition)
                 .Rows[0]["MAX_QNT_AXIS"].ToString()) > 1)
             {
-              Constitution.Icon = enIconParentConstitution.IconParent2;
+              Constitution.Icon = enIconParentConstitution.Multi;
             }
             else
             {
-              Constitution.Icon = enIconParentConstitution.IconParent1;
+              Constitution.Icon = enIconParentConstitution.Single;
             }
 
             //②　子情報
@@ -360,13 +360,13 @@ namespace calculatorUI.form
                 {"LEAD",rowActuatorInfo[enActuatorCol.Lead.ToString()].ToString()},
                 {"STROKE",rowActuatorInfo[enActuatorCol.Stroke.ToString()].ToString()},
                 {"BRAKE",rowActuatorInfo[enActuatorCol.Brake.ToString()].ToString()},
-                {"HALA",rowActuatorInfo[enActuatorCol.Hala.ToString()].ToString()}
+                {"HALA",rowActuatorInfo[enActuatorCol.AccelerationDeceleration.ToString()].ToString()}
                 }
                 );
 
               cdActuatorInfo.Model = "[" + strActuatorType + "]";
               cdActuatorInfo.Layer = 0;
-              cdActuatorInfo.Category = enCategory.ecAxis;
+              cdActuatorInfo.Category = enCategory.Actuator;
 
               string strAxis = rowActuatorInfo[enActuatorCol.Axis.ToString()].ToString();
               // Every axis is passed to the controller properties, but only axes that have a row
@@ -397,7 +397,7 @@ namespace calculatorUI.form
               + enControllerCol.ControllerID.ToString() + " = '19'")[0];
             Constitution.Name = rowRconGateway[9].ToString();
             Constitution.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelRcon200V[int.Parse(m_sLanguage)] + "]";
-            Constitution.Icon = enIconParentConstitution.IconParent2;
+            Constitution.Icon = enIconParentConstitution.Multi;
             DataRow[] rowsControllerAxisRCon = m_dtblControllerAxis.Select(enControllerColAxis.Controller.ToString() + " = '" +
               rowRconGateway[enControllerCol.Controller.ToString()].ToString() + "'");
 
@@ -439,13 +439,13 @@ namespace calculatorUI.form
                   {"LEAD",rowActuatorInfo[enActuatorCol.Lead.ToString()].ToString()},
                   {"STROKE",rowActuatorInfo[enActuatorCol.Stroke.ToString()].ToString()},
                   {"BRAKE",rowActuatorInfo[enActuatorCol.Brake.ToString()].ToString()},
-                  {"HALA",rowActuatorInfo[enActuatorCol.Hala.ToString()].ToString()}
+                  {"HALA",rowActuatorInfo[enActuatorCol.AccelerationDeceleration.ToString()].ToString()}
                 }
               );
 
               cdChAxis.Model = "[" + strActuatorType + "]";
               cdChAxis.Layer = 0;
-              cdChAxis.Category = enCategory.ecAxis;
+              cdChAxis.Category = enCategory.Actuator;
 
               string strAxis = rowActuatorInfo[enActuatorCol.Axis.ToString()].ToString();
               if (m_dtblPattern.Select(
@@ -470,7 +470,7 @@ namespace calculatorUI.form
             //①　親情報
             Constitution.Name = string.Empty;
             Constitution.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelPsa200[int.Parse(m_sLanguage)] + "]";
-            Constitution.Icon = enIconParentConstitution.IconParent3;
+            Constitution.Icon = enIconParentConstitution.PSA200;
             // The children are the other controllers in the same GroupUnit as the '31' row, with
             // the '31' row itself excluded.
             DataRow[] rowsControllerAxisPsa200V = dtControllerSort.Select(
@@ -513,13 +513,13 @@ namespace calculatorUI.form
                 {"LEAD",rowActuatorInfo[enActuatorCol.Lead.ToString()].ToString()},
                 {"STROKE",rowActuatorInfo[enActuatorCol.Stroke.ToString()].ToString()},
                 {"BRAKE",rowActuatorInfo[enActuatorCol.Brake.ToString()].ToString()},
-                {"HALA",rowActuatorInfo[enActuatorCol.Hala.ToString()].ToString()}
+                {"HALA",rowActuatorInfo[enActuatorCol.AccelerationDeceleration.ToString()].ToString()}
                 }
                 );
 
               cdChAxis.Model = "[" + strActuatorType + "]";
               cdChAxis.Layer = 0;
-              cdChAxis.Category = enCategory.ecController;
+              cdChAxis.Category = enCategory.Integrated;
 
               string strAxis = rowActuatorInfo[enActuatorCol.Axis.ToString()].ToString();
               if (m_dtblPattern.Select(
@@ -547,7 +547,7 @@ namespace calculatorUI.form
             //①　親情報
             Constitution.Name = string.Empty;
             Constitution.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelPsa24[int.Parse(m_sLanguage)] + "]";
-            Constitution.Icon = enIconParentConstitution.IconParent4;
+            Constitution.Icon = enIconParentConstitution.PSA24;
             int c_Axis = 0;
            
             DataRow[] rows24VACMotor = dtAct24VAxis.Select(
@@ -680,13 +680,13 @@ namespace calculatorUI.form
                     {"LEAD",rowActuatorInfo_1[enActuatorCol.Lead.ToString()].ToString()},
                     {"STROKE",rowActuatorInfo_1[enActuatorCol.Stroke.ToString()].ToString()},
                     {"BRAKE",rowActuatorInfo_1[enActuatorCol.Brake.ToString()].ToString()},
-                    {"HALA",rowActuatorInfo_1[enActuatorCol.Hala.ToString()].ToString()}
+                    {"HALA",rowActuatorInfo_1[enActuatorCol.AccelerationDeceleration.ToString()].ToString()}
                   }
                   );
 
                 cdActuatorInfo.Model = "[" + strActuatorType + "]";
                 cdActuatorInfo.Layer = 0;
-                cdActuatorInfo.Category = enCategory.ecController;
+                cdActuatorInfo.Category = enCategory.Integrated;
                 
                
                 c_ControllerNumber++;
@@ -708,8 +708,8 @@ namespace calculatorUI.form
                 m_ConstitutionRule.Name = rowControllerInfo_1[9].ToString();
 
                 var strTypeController = comFuncUI.getControllerModel(
-                  rowControllerInfo_1[enControllerCol.ControllerName.ToString()].ToString(),
-                  rowControllerInfo_1[enControllerCol.ControllerNameVariable.ToString()].ToString()
+                  rowControllerInfo_1[enControllerCol.ControllerSeries.ToString()].ToString(),
+                  rowControllerInfo_1[enControllerCol.ControllerType.ToString()].ToString()
                 );
                 // The plain "RCON" model name is replaced by the localized RCON 24 V label so the
                 // child shows the same wording as the other constants.
@@ -719,7 +719,7 @@ namespace calculatorUI.form
                 }
                 m_ConstitutionRule.Model = "[" + strTypeController + "]";
                 m_ConstitutionRule.Layer = 0;
-                m_ConstitutionRule.Category = enCategory.ecMainOuter;
+                m_ConstitutionRule.Category = enCategory.Controller;
 
                 c_ControllerNumber++;
 
@@ -760,13 +760,13 @@ namespace calculatorUI.form
                 {"LEAD",dt5Act24.Rows[cAxis][enActuatorCol.Lead.ToString()].ToString()},
                 {"STROKE",dt5Act24.Rows[cAxis][enActuatorCol.Stroke.ToString()].ToString()},
                 {"BRAKE",dt5Act24.Rows[cAxis][enActuatorCol.Brake.ToString()].ToString()},
-                {"HALA",dt5Act24.Rows[cAxis][enActuatorCol.Hala.ToString()].ToString()}
+                {"HALA",dt5Act24.Rows[cAxis][enActuatorCol.AccelerationDeceleration.ToString()].ToString()}
                   }
                   );
 
                   m_ConstitutionRuleAxis.Model = "[" + strActuatorType + "]";
                   m_ConstitutionRuleAxis.Layer = 1;
-                  m_ConstitutionRuleAxis.Category = enCategory.ecAxis;
+                  m_ConstitutionRuleAxis.Category = enCategory.Actuator;
 
                   c_ControllerNumber++;
 
@@ -791,7 +791,7 @@ namespace calculatorUI.form
            cdActuatorInfo.Name = string.Empty;
             cdActuatorInfo.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelPowerSupplyForEC200[int.Parse(m_sLanguage)] + "]";
             cdActuatorInfo.Layer = 0;
-            cdActuatorInfo.Category = enCategory.ecChildOuter;
+            cdActuatorInfo.Category = enCategory.PartOfController;
 
               c_ControllerNumber++;
             }
@@ -803,7 +803,7 @@ namespace calculatorUI.form
            cdActuatorInfo.Name = string.Empty;
             cdActuatorInfo.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelPowerSupplyForMSCON[int.Parse(m_sLanguage)] + "]";
             cdActuatorInfo.Layer = 0;
-            cdActuatorInfo.Category = enCategory.ecChildOuter;
+            cdActuatorInfo.Category = enCategory.PartOfController;
 
                 c_ControllerNumber++;
             }
@@ -815,7 +815,7 @@ namespace calculatorUI.form
               cdActuatorInfo.Name = string.Empty;
             cdActuatorInfo.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelPowerSupplyForBreakEachAxis[int.Parse(m_sLanguage)] + "]";
             cdActuatorInfo.Layer = 0;
-            cdActuatorInfo.Category = enCategory.ecBreakerEach;
+            cdActuatorInfo.Category = enCategory.Brake;
 
               c_ControllerNumber++;
             }
@@ -827,7 +827,7 @@ namespace calculatorUI.form
            cdActuatorInfo.Name = string.Empty;
             cdActuatorInfo.Model = "[" + calculatorUI.lib.libUI.Const.CALF130.modelPowerSupplyForIOEachController[int.Parse(m_sLanguage)] + "]";
             cdActuatorInfo.Layer = 0;
-            cdActuatorInfo.Category = enCategory.ecIOEach;
+            cdActuatorInfo.Category = enCategory.IO;
 
               c_ControllerNumber++;
             }
@@ -845,7 +845,7 @@ namespace calculatorUI.form
             //①　親情報
             Constitution.Name = string.Empty;
             Constitution.Model = string.Empty;
-            Constitution.Icon = enIconParentConstitution.IconParent5;
+            Constitution.Icon = enIconParentConstitution.Disconnected;
             rstBreakdown[cConstitutions].Constitution.ChildConstitution = new ChildConstitution[dtActAxisWithoutController.Rows.Count];
 
             for (int cAxis = 0; cAxis < rstBreakdown[cConstitutions].Constitution.ChildConstitution.Length; cAxis++)
@@ -866,13 +866,13 @@ namespace calculatorUI.form
                 {"LEAD",dtActAxisWithoutController.Rows[cAxis][enActuatorCol.Lead.ToString()].ToString()},
                 {"STROKE",dtActAxisWithoutController.Rows[cAxis][enActuatorCol.Stroke.ToString()].ToString()},
                 {"BRAKE",dtActAxisWithoutController.Rows[cAxis][enActuatorCol.Brake.ToString()].ToString()},
-                {"HALA",dtActAxisWithoutController.Rows[cAxis][enActuatorCol.Hala.ToString()].ToString()}
+                {"HALA",dtActAxisWithoutController.Rows[cAxis][enActuatorCol.AccelerationDeceleration.ToString()].ToString()}
                }
                );
 
               cdActuInfo.Model = "[" + strActuatorType + "]";
               cdActuInfo.Layer = 0;
-              cdActuInfo.Category = enCategory.ecAxis;
+              cdActuInfo.Category = enCategory.Actuator;
             }
 
             cFlgActAxis++;
@@ -892,10 +892,10 @@ namespace calculatorUI.form
       for (int cArr = 0; cArr < PropertiesOfVidar.Length; cArr++)
       {
         if (PropertiesOfVidar[cArr] == null ||
-          (PropertiesOfVidar[cArr].VoltageTypeController == Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.Psa24V
+          (PropertiesOfVidar[cArr].VoltageTypeController == Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.V24
           && PropertiesOfVidar[cArr].CountPSA24 == 0)
           ||
-          (PropertiesOfVidar[cArr].VoltageTypeController != Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.Psa24V
+          (PropertiesOfVidar[cArr].VoltageTypeController != Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.V24
           && ArgmentsOfVidarCalculationWh[cArr].ActuatorType.Count==0))
         {
           rstBreakdown[cArr].ResultConsumptionPower.
@@ -960,7 +960,7 @@ namespace calculatorUI.form
           
           // The calculation returns both figures. Only the one matching the entry's supply type is
           // stored.
-          if (PropertiesOfVidar[cArr].VoltageTypeController==Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.Psa24V)
+          if (PropertiesOfVidar[cArr].VoltageTypeController==Calculator.Vidar.NormalCalculation.ConstVidar.VoltageTypeController.V24)
           {
             rstBreakdown[cArr].ResultConsumptionPower.
             ConsumptionPowerPerHour

@@ -13,7 +13,7 @@ namespace calculatorUI.form
     {
         #region " 変数 "
 
-        public static string m_sLanguage; // Language：0-日本語(Japanese)、1-英語
+        public string m_sLanguage; // Language：0-日本語(Japanese)、1-英語
         public DataTable m_dtblLead;
         public DataTable m_dtblMotor;
         public DataTable m_dtblAct_component;
@@ -55,19 +55,252 @@ namespace calculatorUI.form
         private DataSet CycleTime_Odr;
         private DataSet UIO;
 
-        public static DataTable m_dtblController;
-        public static DataTable m_dtblControllerAxis;
-        public static DataTable m_dtblDetail;
-        public static DataTable m_dtblPositionData;
-        public static DataTable m_dtblPattern;      // 動作設定
-        public static DataTable m_dtblStepinfo;
-        public static DataTable m_dtblOpsetting;
-        public static DataTable m_dtblOther;      // その他パラメータ設定
+        public DataTable m_dtblController;
+        public DataTable m_dtblControllerAxis;
+        public DataTable m_dtblDetail;
+        public DataTable m_dtblPositionData;
+        public DataTable m_dtblPattern;      // 動作設定
+        public DataTable m_dtblStepinfo;
+        public DataTable m_dtblOpsetting;
+        public DataTable m_dtblOther;      // その他パラメータ設定
 
         private string[][] DetailedInfo;
 
+        // Escキーによる計算中止を受け付けるか（メイン画面からの計算のみ）
+        private bool m_bEnableCancel;
+
+        // 待ちが解除された完了待ちステップの動作区分。完了待ち(5)以外の値であればよい
+        private const int COMPLETION_STATE_COMPLETE = -1;
+
+        // 計算対象モジュール（キーは Const.CalcModule の名称）ごとに、プロジェクトで有効かどうか
+        private Dictionary<string, bool> flgSupportModuleInOperationSettingAxis = new Dictionary<string, bool>();
+
+        // 電源容量・消費電力量の計算で使うため、OutputCheck後のサイクルタイム結果を退避（テーブル名 "Axis" + 軸番号）
+        private DataSet DataSetRestoreCycleTimeResult;
+
+        #region シミュレーション用
+
+        // 軸ごとの計算結果（サンプリング周期ごと）
+        private List<double> V = new List<double>();        // 指令速度
+        private List<double> S = new List<double>();        // 指令位置
+        private List<double> T = new List<double>();        // 指令トルク
+        private List<double> V_R = new List<double>();      // 応答速度
+        private List<double> S_R = new List<double>();      // 応答位置
+        private List<double> T_R = new List<double>();      // 応答トルク
+        private List<int> PEND = new List<int>();
+        private List<int> PEND_res = new List<int>();       // PEND編集結果
+        private List<int> MOVE = new List<int>();
+        private List<int> SV = new List<int>();
+        private List<int> HEND = new List<int>();
+        private List<int> step = new List<int>();           // ステップ番号
+        private List<double> PositionPlan = new List<double>();     // 指令位置（電源容量計算用）
+
+        // ステップごとの計算結果
+        private List<double> v = new List<double>();
+        private List<double> s = new List<double>();
+        private List<double> t = new List<double>();
+        private List<double> v_r = new List<double>();
+        private List<double> s_r = new List<double>();
+        private List<double> t_r = new List<double>();
+        private List<double> v_base = new List<double>();
+        private List<double> s_base = new List<double>();
+
+        // 指令計算（Approach, Press, Cal_Approach, Cal_Press）の結果
+        private List<double> l_v = new List<double>();
+        private List<double> l_s = new List<double>();
+        private List<double> l_t = new List<double>();
+        private List<double> l_v_r = new List<double>();
+        private List<double> l_s_r = new List<double>();
+        private List<double> l_t_r = new List<double>();
+        private List<double> l_v_base = new List<double>();
+        private List<double> l_s_base = new List<double>();
+
+        // 回生電力計算用（サンプリング周期ごと）
+        private List<double> list_TorqueCommand_Nm = new List<double>();
+        private List<double> list_InertiaTotal_kgm2 = new List<double>();
+        private List<double> list_LoadCarrier_kg = new List<double>();
+        private List<Calculator.Thor.ConstThor.EMoveStat_UpDown> list_MoveStat_UpDown = new List<Calculator.Thor.ConstThor.EMoveStat_UpDown>();
+
+        // 回生電力計算用（軸ごと、RegenerativePower_NoAxisと同じ順）
+        private List<double> RegenerativePower_Lead = new List<double>();
+        private List<double> RegenerativePower_RatioGearNum = new List<double>();
+        private List<double> RegenerativePower_RatioGearDen = new List<double>();
+        private List<double> RegenerativePower_EfficiencyActuatorAxis = new List<double>();
+        private List<Calculator.Thor.ConstThor.ETypeAxis> RegenerativePower_TypeAxis = new List<Calculator.Thor.ConstThor.ETypeAxis>();
+
+        private int ServoStatus;        // サーボ状態
+        private string positionNo;      // ポジションNo
+        private int m_iActKbn;          // 動作区分
+        private int Time;               // サンプル数
+        private double ServoOnFirst;    // 磁極確定 前半時間
+        private double ServoOnAfter;    // 磁極確定 後半時間
+        private double ServoTorFirst;   // 磁極確定 前半トルク
+        private double ServoTorAfter;   // 磁極確定 後半トルク
+        private double PushingForce;    // 押付け力
+        private string m_sLead_ID;      // ID_MODEL_DTL_LEAD
+        private string Motor_ID;        // ID_MOTOR
+        private string IDModel;         // ID_MODEL
+        private string type;            // TYPE_MOVE
+        private double m_Wmp1;          // 磁極確定 前半消費電力
+        private double m_Wmp2;          // 磁極確定 後半消費電力
+
+        private Calculator.Thor.NormalCalculation normalThor = new Calculator.Thor.NormalCalculation();
+        private Calculator.Thor.NormalCalculationProperties normalThorProperties = new Calculator.Thor.NormalCalculationProperties();
+
+        #endregion
+
+        #endregion
+        #region " コンストラクタ "
+
+        /// <summary>
+        /// 数値計算ローダー
+        /// </summary>
+        /// <param name="bEnableCancel">Escキーによる計算中止を受け付けるか（簡易消費電力量計算では呼び出し側が中止を扱う）</param>
+        public CALF901_Loader(bool bEnableCancel)
+        {
+            InitializeComponent();
+
+            m_sLanguage = calculatorUI.Properties.Settings.Default.Language;
+            m_bEnableCancel = bEnableCancel;
+
+            label1.Text = calculatorUI.lib.libUI.CALF091.CALCULATING[int.Parse(m_sLanguage)];
+            lblCancel.Text = calculatorUI.lib.libUI.CALF091.STOP_CALCULATION_ESC[int.Parse(m_sLanguage)];
+            lblCancel.Visible = bEnableCancel;
+            label1.Font = new System.Drawing.Font(calculatorUI.Properties.Settings.Default.Font, calculatorUI.lib.libUI.Const.Font.Size[0]);
+            lblCancel.Font = new System.Drawing.Font(calculatorUI.Properties.Settings.Default.Font, calculatorUI.lib.libUI.Const.Font.Size[0]);
+            lbl_DispTask.Font = new System.Drawing.Font(calculatorUI.Properties.Settings.Default.Font, calculatorUI.lib.libUI.Const.Font.Size[0]);
+
+            // 詳細設定の項目名（詳細設定の列3～14の順）。InputCheckで未入力項目の表示に使う
+            DetailedInfo = new string[][]
+            {
+                new string[] { "原点復帰種別", "クリープ", "原点復帰時電流制限値", "停止時電流制限値", "磁極確定動作方法", "サーボON遅延時間調整",
+                               "押付け速度", "位置ゲイン", "位置フィードフォワードゲイン", "S字モーション比率", "位置指令一次フィルタ時定数", "省エネ停止" },
+                new string[] { "Home return type", "Creep", "Home return current limit", "Stop current limit", "Magnetic pole detection method", "Servo ON delay time adjustment",
+                               "Pressing speed", "Position gain", "Position feed forward gain", "S-motion ratio", "Position command primary filter time constant", "Energy saving stop" },
+                new string[] { "[G]原点復帰種別", "[G]クリープ", "[G]原点復帰時電流制限値", "[G]停止時電流制限値", "[G]磁極確定動作方法", "[G]サーボON遅延時間調整",
+                               "[G]押付け速度", "[G]位置ゲイン", "[G]位置フィードフォワードゲイン", "[G]S字モーション比率", "[G]位置指令一次フィルタ時定数", "[G]省エネ停止" }
+            };
+
+            P = new List<double>();
+            Situation = new List<int>();
+            RegenerativePower_NoAxis = new List<string>();
+        }
+
         #endregion
         #region " テキストボックス、ボタン、チェックボタン "
+
+        /// <summary>
+        /// 画面表示後に計算を開始する
+        /// </summary>
+        private void CALF901_Loader_Shown(object sender, EventArgs e)
+        {
+            backgroundWorker1.RunWorkerAsync();
+        }
+
+        /// <summary>
+        /// Escキーで計算を中止する
+        /// </summary>
+        private void CALF901_Loader_KeyPress(object sender, KeyPressEventArgs e)
+        {
+            if (m_bEnableCancel && e.KeyChar == (char)Keys.Escape)
+            {
+                backgroundWorker1.CancelAsync();
+            }
+        }
+
+        /// <summary>
+        /// 計算処理（バックグラウンド）。プロジェクトで有効な機能の計算だけを行い、
+        /// エラーは m_ierror に設定して RunWorkerCompleted で表示する
+        /// </summary>
+        private void backgroundWorker1_DoWork(object sender, DoWorkEventArgs e)
+        {
+            try
+            {
+                // 計算対象モジュール
+                flgSupportModuleInOperationSettingAxis = new Dictionary<string, bool>()
+                {
+                    { calculatorUI.lib.libUI.Const.CalcModule.CycleTime.ToString(), CALF050_MainObj.m_blCycleTime },
+                    { calculatorUI.lib.libUI.Const.CalcModule.PowerCapacity.ToString(), CALF050_MainObj.m_blPowerCapacity },
+                    { calculatorUI.lib.libUI.Const.CalcModule.TimingChart.ToString(), CALF050_MainObj.m_blTimingChart },
+                    { calculatorUI.lib.libUI.Const.CalcModule.RegenerativeResister.ToString(), CALF050_MainObj.m_blUnitResist },
+                    { calculatorUI.lib.libUI.Const.CalcModule.PowerConsumption.ToString(), CALF050_MainObj.m_blPowerConsumption }
+                };
+
+                DBRead();
+                DTRead();
+                Init();
+                InputCheck();
+
+                if (backgroundWorker1.CancellationPending)
+                {
+                    m_ierror = (int)PublicModule.Code.CalculateError.Enable;
+                    return;
+                }
+
+                // サイクルタイム、タイミングチャート（他の計算の元になるため常に計算する）
+                Calculate();
+                Calculate_UIO();
+                OutputCheck();
+
+                // 電源容量・消費電力量の計算でサイクルタイム結果を使い直すため退避
+                DataSetRestoreCycleTimeResult = CycleTime_Result.Copy();
+
+                FreeMemory();
+
+                if (backgroundWorker1.CancellationPending)
+                {
+                    m_ierror = (int)PublicModule.Code.CalculateError.Enable;
+                    return;
+                }
+
+                // 電源容量（回生抵抗画面の状態一覧も作る）
+                if (flgSupportModuleInOperationSettingAxis[calculatorUI.lib.libUI.Const.CalcModule.PowerCapacity.ToString()]
+                    || flgSupportModuleInOperationSettingAxis[calculatorUI.lib.libUI.Const.CalcModule.RegenerativeResister.ToString()])
+                {
+                    CalPower();
+                }
+
+                // 回生抵抗
+                if (flgSupportModuleInOperationSettingAxis[calculatorUI.lib.libUI.Const.CalcModule.RegenerativeResister.ToString()])
+                {
+                    CalcRegenerativePower();
+                }
+
+                if (backgroundWorker1.CancellationPending)
+                {
+                    m_ierror = (int)PublicModule.Code.CalculateError.Enable;
+                    return;
+                }
+
+                // 消費電力量
+                if (flgSupportModuleInOperationSettingAxis[calculatorUI.lib.libUI.Const.CalcModule.PowerConsumption.ToString()])
+                {
+                    CalcPowerConsumption();
+                }
+            }
+            catch (System.Data.Common.DbException)
+            {
+                // データベースの不備
+                m_ierror = (int)PublicModule.Code.CalculateError.OrderType1;
+            }
+            catch (Exception ex)
+            {
+                switch (ex.Message)
+                {
+                    case "ex1": m_ierror = (int)PublicModule.Code.CalculateError.NO_NEED_CALCULATE; break;    // アクチュエーター情報の未入力
+                    case "ex2": m_ierror = (int)PublicModule.Code.CalculateError.Pwmax; break;                // 詳細設定の未入力
+                    case "ex3": m_ierror = (int)PublicModule.Code.CalculateError.PublicError; break;          // ポジションデータの不備
+                    case "ex4": m_ierror = (int)PublicModule.Code.CalculateError.Allopsm; break;              // ポジションデータの範囲外
+                    case "ex5": m_ierror = (int)PublicModule.Code.CalculateError.Allsge2; break;              // 完了待ちの対象なし
+                    case "ex6": m_ierror = (int)PublicModule.Code.CalculateError.AllAxisWait; break;          // 待機のまま終わらない軸
+                    case "ex7": m_ierror = (int)PublicModule.Code.CalculateError.BackGround; break;           // 動作パターンの不備
+                    case "ex8": m_ierror = (int)PublicModule.Code.CalculateError.BackGround2; break;          // ポジションデータの制限超過
+                    case "ex9": m_ierror = (int)PublicModule.Code.CalculateError.Needx; break;                // ポジションが存在しない
+                    case "ex10": m_ierror = (int)PublicModule.Code.CalculateError.OrderType3; break;          // 動作なし
+                    default: m_ierror = (int)PublicModule.Code.CalculateError.NotSetting; break;              // 予期せぬ例外
+                }
+            }
+        }
 
         /// <summary>
         /// Runs on the UI thread once the background work ends. m_ierror picks which message is
@@ -222,6 +455,37 @@ namespace calculatorUI.form
 
         #endregion
         #region " 関数 "
+
+        /// <summary>
+        /// 処理中の内容を表示する（UIスレッドでInvokeして呼ぶ）
+        /// </summary>
+        private delegate void setText_DispTaskDelegate(string sText);
+
+        /// <summary>
+        /// 処理中の内容を表示する
+        /// </summary>
+        private void setText_DispTask(string sText)
+        {
+            lbl_DispTask.Text = sText;
+        }
+
+        /// <summary>
+        /// 一時メモリ開放（計算途中の作業リストを空にする）
+        /// </summary>
+        private void FreeMemory()
+        {
+            Invoke(new setText_DispTaskDelegate(setText_DispTask), calculatorUI.lib.libUI.CALF091.FREE_MEMORY[int.Parse(m_sLanguage)]);
+
+            Resultclear();
+            StepResultClear();
+            BasisResultClear();
+            list_TorqueCommand_Nm.Clear();
+            list_InertiaTotal_kgm2.Clear();
+            list_LoadCarrier_kg.Clear();
+            list_MoveStat_UpDown.Clear();
+
+            GC.Collect();
+        }
 
         /// <summary>
         /// 結果画面VIEWの情報をクリアする
@@ -537,7 +801,7 @@ namespace calculatorUI.form
                     int iActKbn = Convert.ToInt32(steps.Rows[j][calculatorUI.lib.libUI.enOperationSetting_Ope.ActKbn.ToString()]);
                     stepinfo = Convert.ToInt32(steps.Rows[j][calculatorUI.lib.libUI.enOperationSetting_Ope.Step.ToString()]);
                     // Action kinds 3 and 6 refer to a position number. Kind 3 needs a matching
-                    // Position-mode row and kind 6 a Jog-mode row. If none exists, the step fails
+                    // positioning-mode row and kind 6 a push-mode row. If none exists, the step fails
                     // with ex9.
                     if (iActKbn.Equals(3) || iActKbn.Equals(6))
                     {
@@ -545,11 +809,11 @@ namespace calculatorUI.form
                         int iCntData;
                         if (iActKbn.Equals(3))
                         {
-                            iCntData = m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis.ToString() + "='" + iAxis + "' and " + calculatorUI.lib.libUI.enPositionSetting.PositionID.ToString() + "='" + iPositionNo + "' and " + calculatorUI.lib.libUI.enPositionSetting.ActionMode.ToString() + "='" + PublicModule.Code.enActionMode.Position.GetHashCode() + "'").Length;
+                            iCntData = m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis.ToString() + "='" + iAxis + "' and " + calculatorUI.lib.libUI.enPositionSetting.PositionID.ToString() + "='" + iPositionNo + "' and " + calculatorUI.lib.libUI.enPositionSetting.ActionMode.ToString() + "='" + calculatorUI.lib.libUI.Const.ActionMode.Positioning.GetHashCode() + "'").Length;
                         }
                         else
                         {
-                            iCntData = m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis.ToString() + "='" + iAxis + "' and " + calculatorUI.lib.libUI.enPositionSetting.PositionID.ToString() + "='" + iPositionNo + "' and " + calculatorUI.lib.libUI.enPositionSetting.ActionMode.ToString() + "='" + PublicModule.Code.enActionMode.Jog.GetHashCode() + "'").Length;
+                            iCntData = m_dtblPositionData.Select(calculatorUI.lib.libUI.enPositionSetting.Axis.ToString() + "='" + iAxis + "' and " + calculatorUI.lib.libUI.enPositionSetting.PositionID.ToString() + "='" + iPositionNo + "' and " + calculatorUI.lib.libUI.enPositionSetting.ActionMode.ToString() + "='" + calculatorUI.lib.libUI.Const.ActionMode.Push.GetHashCode() + "'").Length;
                         }
 
                         if (iCntData > 0)
@@ -579,9 +843,9 @@ namespace calculatorUI.form
                             throw new Exception("ex9");
                         }
                     }
-                    else if (iActKbn == (int)(calculatorUI.lib.libUI.CALF050.enActKbn.LoopStop))
+                    else if (iActKbn == (int)(calculatorUI.lib.libUI.Const.ActKbn.WaitFoCompletion))
                     {
-                        // A loop stop must point at an existing step. A target beginning with "U"
+                        // A wait for completion must point at an existing step. A target beginning with "U"
                         // is looked up by UserIO name, and any other target by axis number.
                         // Substring(0, 1) throws on an empty target.
                         string pendentFunctionAxis = steps.Rows[j][calculatorUI.lib.libUI.enOperationSetting_Ope.PendentFunctionAxis.ToString()].ToString();
@@ -612,7 +876,7 @@ namespace calculatorUI.form
         private void chkPositionSetting()
         {
             //動作設定
-            foreach (DataRow drP in m_dtblPattern.Select("Pattern = " + m_iSelectedPattern + " and AxisKbn = " + PublicModule.Code.enAxisType.Actuator.GetHashCode(), "Axis"))
+            foreach (DataRow drP in m_dtblPattern.Select("Pattern = " + m_iSelectedPattern + " and AxisKbn = " + calculatorUI.lib.libUI.Const.AxisKbn.Axis.GetHashCode(), "Axis"))
             {
                 // Checks each position row of every actuator axis in the selected pattern, in axis
                 // order, against load-dependent limits.
@@ -714,6 +978,47 @@ namespace calculatorUI.form
                 }
             }
         }
+        #endregion
+        #region " 区分値 "
+
+        /// <summary>
+        /// ローダーで使う区分値
+        /// </summary>
+        private static class PublicModule
+        {
+            public static class Code
+            {
+                /// <summary>
+                /// 計算エラー（m_ierror の値。0 はエラーなし）
+                /// </summary>
+                public enum CalculateError
+                {
+                    NO_NEED_CALCULATE = 1,  // アクチュエーター情報の未入力（ex1）
+                    Pwmax,                  // 詳細設定の未入力（ex2）
+                    PublicError,            // ポジションデータの不備（ex3）
+                    Allopsm,                // ポジションデータの範囲外（ex4）
+                    Allsge2,                // 完了待ちの対象なし（ex5）
+                    AllAxisWait,            // 待機のまま終わらない軸（ex6）
+                    BackGround,             // 動作パターンの不備（ex7）
+                    BackGround2,            // ポジションデータの制限超過（ex8）
+                    Needx,                  // ポジションが存在しない（ex9）
+                    OrderType1,             // データベースの不備
+                    OrderType3,             // 動作なし（ex10）
+                    NotSetting,             // 予期せぬ例外
+                    Enable                  // 計算中止（Escキー）
+                }
+
+                /// <summary>
+                /// 完了待ちの解除状態（wait テーブルの Resolve 列）
+                /// </summary>
+                public enum e_Resolve
+                {
+                    False = 0,  // 未解除
+                    True = 1    // 解除済み
+                }
+            }
+        }
+
         #endregion
     }
 }

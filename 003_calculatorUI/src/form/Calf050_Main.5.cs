@@ -187,7 +187,7 @@ namespace calculatorUI.form
 				}
 				else if (name == "AllClose")
 				{
-					CloseChildren(TabSelect: true);
+					CloseChildren(bCheck: true);
 				}
 				else
 				{
@@ -445,7 +445,7 @@ namespace calculatorUI.form
 				}
 				// This runs on each pass of the loop, but the frmValidate test lets only the first
 				// pass record the condition form's TextBox.
-				if (ActiveMdiChild.Equals(frm060_ConditionSetting) && ActiveMdiChild.ActiveControl.GetType().Equals(typeof(TextBox)) && frmValidate == null)
+				if (ActiveMdiChild.Equals(frm060_ConditionSetting) && ActiveMdiChild.ActiveControl != null && ActiveMdiChild.ActiveControl.GetType().Equals(typeof(TextBox)) && frmValidate == null)
 				{
 					frmValidate = ActiveMdiChild;
 					ctlValidate = ActiveMdiChild.ActiveControl;

@@ -255,6 +255,69 @@ namespace calculatorUI.lib
                 VoltagePowerSupplyMotorInput = 36                       //モーター電源電圧（手入力）
             }
 
+            /// <summary>
+            /// 計算用DBのテーブル名（ToString()をGetDBDataのテーブル名に使う）
+            /// </summary>
+            public enum enTblCalcStringTypes
+            {
+                TBL_CONTROLLER,             //コントローラー
+                MST_DAT_ACTUATOR,           //アクチュエータマスター
+                TBL_MOTOR,                  //モーター
+                TBL_CONTROLLER_DRV          //ドライバー
+            }
+
+            /// <summary>
+            /// MST_DAT_ACTUATORの列名
+            /// </summary>
+            public enum enTblMST_DAT_ACTUATOR
+            {
+                ID_MOTOR                    //モーターID
+            }
+
+            /// <summary>
+            /// TBL_MOTORの列名
+            /// </summary>
+            public enum enTblMOTOR
+            {
+                ID_GRP_MOTOR,               //モーターグループID
+                CUR_RATED_SPEC_V__MA,       //定格電流[mA]
+                SIZE_MOTOR                  //モーターサイズ
+            }
+
+            /// <summary>
+            /// TBL_CONTROLLER_DRVの列名
+            /// </summary>
+            public enum enTblCONTROLLER_DRV
+            {
+                MAX_QNT_AXIS                //最大軸数
+            }
+
+            /// <summary>
+            /// コントローラー（ドライバー）一覧の列名
+            /// </summary>
+            public enum enControllerDriverCol
+            {
+                ID_SERIES_CONTROLLER,       //コントローラーシリーズID
+                ID_TYPE_CONTROLLER,         //コントローラー形式ID
+                NAME_SERIES                 //コントローラーシリーズ名
+            }
+
+            /// <summary>
+            /// コントローラーシリーズ一覧の列名
+            /// </summary>
+            public enum enSeriesList
+            {
+                ID_SERIES_CONTROLLER        //コントローラーシリーズID
+            }
+
+            /// <summary>
+            /// コントローラー形式一覧の列名
+            /// </summary>
+            public enum enTypeList
+            {
+                ID_TYPE_CONTROLLER          //コントローラー形式ID
+            }
+
         }
     }
 }

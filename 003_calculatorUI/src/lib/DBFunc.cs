@@ -15,6 +15,111 @@ namespace calculatorUI.lib
     /// </summary>
     public static class DBFunc
     {
+        #region enum
+        /// <summary>
+        /// フラグ（FLG_DELETE等の値）
+        /// </summary>
+        public enum enFlg
+        {
+            FLG_OFF = 0,
+            FLG_ON = 1
+        }
+
+        /// <summary>
+        /// GetDataTableの処理番号（呼び出し側は番号を直接渡す）
+        /// </summary>
+        public enum enSQLFunc
+        {
+            GetSeriesSearch = 1,
+            GET_TYPE = 2,
+            GetCategoryType = 3,
+            GetDBMST_TYPE = 4,
+            GetDBMST_FORM_TYPE_D = 5,
+            GET_POSSIBLE_MAX_STROKE_WITH_ID_HA_LA = 6,
+            GET_STROKE_FROM_TYPE = 7,
+            GET_POSSIBLE_MAX_STROKE = 8,
+            GET_VELCITY = 17,
+            Get_CONTROLLER_REQUIRED = 18,
+            Get_TYPE_CONTROLLER = 19,
+            CTL_SERIES_NAME_LANG = 20,
+            CTL_ID_SERIES_NAME_LANG = 21,
+            CTL_ID_TYPE_NAME_LANG = 22,
+            CTL_NAME_TYPE_NAME_LANG = 23,
+            MNG_NAME_CONTROLLER = 24,
+            MNG_ID_MODEL_DETAIL = 25,
+            TBL_CONTROLLER_IF_MODEL_IS_KAOS = 26,
+            TBL_CONTROLLER = 27,
+            TBL_CONTROLLER_IF_MODEL_CONTROLLER = 28,
+            GetCTLNum = 29,
+            GetMstId = 30,
+            FreyerOption = 31,
+            FreyrOption = 32,
+            TBL_LEAD = 33,
+            TBL_MOTOR = 34,
+            TBL_ACT_COMPONENT_ACTUATOR = 35,
+            TBL_ACT_SUPPORT_LENGTH = 36,
+            TBL_ACT_REDUCTION_RATIO = 37,
+            TBL_STROKE = 38,
+            MST_DAT_ACTUATOR = 39,
+            MNG_ID_MODEL_DTL_LEAD = 40,
+            TBL_ACT_SPT_OPTION = 41,
+            GET_TYPE_ACTUATOR = 42,
+            VIEW_GET_TBL_LEAD = 43,
+            TBL_CNST_CALC_CAPA_AMP = 44,
+            TBL_CONTROLLER_IO_STF = 45,
+            TBL_CONTROLLER_DRV = 46,
+            ACC_VEL_DPND_LOAD_CARRIER = 47,
+            TBL_BOOSTUP_STP_MOTOR = 48,
+            TBL_BRAKE = 49,
+            TBL_TB = 50,
+            MNG_SPT_FAN = 51,
+            TBL_FAN = 52,
+            TBL_MODULE_IO = 53,
+            TBL_PWR_POLE_FINALY = 54,
+            MNG_NAME_ACTUATOR = 55,
+            MST_CHC_BCK_PWRSUP_PSU = 56,
+            MNG_SPT_IO = 57,
+            MNG_VERSION = 58,
+            TBL_VOLTAGE_PS_MOTOR = 59,
+            MST_EXTRA_RULE = 60,
+            TBL_QNT_REGEN = 61,
+            MST_RGT_RS_SPEC = 62,
+            SLT_REU_FROM_NO_SERIES_AND_TYPE = 63,
+            GET_ID_MODEL_DTL_FROM_OPT = 64,
+            NAME_ID_SERIES_TYPE_MOTOR_ENC_LEAD = 65,
+            NAME_ID_SERIES_TYPE_CTL_IO_VOLTAGE = 66
+        }
+
+        /// <summary>
+        /// GetDataTableCalcの処理番号（呼び出し側は番号を直接渡す）
+        /// </summary>
+        public enum enSQLFuncCalc
+        {
+            GetComponentControl = 0,
+            GetGuidMessage = 1,
+            pfcColorSet = 2,
+            pfcAccelerationMode = 3,
+            pfcActionMode = 4,
+            POSTURE = 9,
+            POSTURE_WITH_NUM = 10,
+            ELCBRK_WITH_NUM = 11,
+            ELCBRK_WITH_NUM2 = 12,
+            BOOST = 13,
+            BOOST_WITH_NUM = 14,
+            ACC_DEC = 15,
+            ACC_DEC_WITH_NUM = 16
+        }
+
+        /// <summary>
+        /// GetActuatorWattageEasyPowerの戻り値の添字
+        /// </summary>
+        public enum enArrWatt
+        {
+            RatedWatt = 0,
+            MaxWatt = 1
+        }
+        #endregion
+
         #region GetDataTable DBProgram     
         /// <summary>
         /// The GetDataTable
@@ -818,7 +923,7 @@ namespace calculatorUI.lib
                         // calculatorDLL.Common.g to express it in units of g, and the result is
                         // rounded to 3 decimals. The constant is written into the SQL as text, so
                         // its string form must be a valid SQL number.
-                        strText.Append("     ROUND(MAX_ACC__0001MMpS2 / 1000 / 1000 / " + calculatorDLL.Common.g + ", 3) as MAX_ACC__1G,");
+                        strText.Append("     ROUND(MAX_ACC__0001MMpS2 / 1000 / 1000 / " + calculatorDLL.Common.g.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 3) as MAX_ACC__1G,");
                         strText.Append("     MAX_VEL__MMpS,");
                         strText.Append("     FLG_DELETE");
                         strText.Append(" from");
@@ -2223,7 +2328,7 @@ namespace calculatorUI.lib
                 strText.Append(" AND");
                 // dStroke is written into the SQL text instead of being passed as a parameter. Its
                 // string form must therefore read as a number to SQLite.
-                strText.Append("    CAST(MAX_STROKE_SPTED__MM as decimal) >= " + dStroke);
+                strText.Append("    CAST(MAX_STROKE_SPTED__MM as decimal) >= " + dStroke.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 strText.Append(" ORDER BY");
                 strText.Append("    MAX_STROKE_SPTED__MM LIMIT 1");
                 Program.LibDb.CreateComand(strText.ToString());

@@ -88,10 +88,10 @@ namespace calculatorUI.lib
                 // Get controller id 
                 Dictionary<string, string> dTCheck = new Dictionary<string, string>();
                 dTCheck.Add("ID_CONTROLLER", "31");
-                System.Data.DataTable dt = DBAccessController.DBFunc.GetDataTable(30, dTCheck);
+                System.Data.DataTable dt = DBFunc.GetDataTable(30, dTCheck);
 
                 System.Data.DataRow dTRow = dtblController.NewRow();
-                dTRow[CondSetFile.enControllerCol.RecordID.ToString()] = (int)CondSetFile.RecordID.INTEGRATED_DRIVE;
+                dTRow[CondSetFile.enControllerCol.RecordID.ToString()] = (int)CondSetFile.enRecordID.Controller;
                 dTRow[CondSetFile.enControllerCol.Controller.ToString()] = 100;
                 dTRow[CondSetFile.enControllerCol.ControllerID.ToString()] = "31";
                 dTRow[CondSetFile.enControllerCol.ControllerSeries.ToString()] = dt.Rows[0]["ID_SERIES_CONTROLLER"];
@@ -123,7 +123,7 @@ namespace calculatorUI.lib
                 if (JudgeDisableConMechaConnection_Actuator(dtblActuator, drActuatorRow[CondSetFile.enActuatorCol.Axis.ToString()].ToString()))
                 {
                     System.Data.DataRow dRow = dtblControllerAxis.NewRow();
-                    dRow[CondSetFile.enControllerColAxis.RecordID.ToString()] = (int)CondSetFile.RecordID.INTEGRATED_DRIVE_AXIS;
+                    dRow[CondSetFile.enControllerColAxis.RecordID.ToString()] = (int)CondSetFile.enRecordID.Controller_Axis;
                     dRow[CondSetFile.enControllerColAxis.Controller.ToString()] = 100 + iNoCtrl;
                     dRow[CondSetFile.enControllerColAxis.Axis.ToString()] = drActuatorRow[CondSetFile.enActuatorCol.Axis.ToString()];
                     dtblControllerAxis.Rows.Add(dRow);
@@ -132,10 +132,10 @@ namespace calculatorUI.lib
                     dTCheck.Add("ID_SERIES_CONTROLLER", drActuatorRow[CondSetFile.enActuatorCol.DefaultControllerSeries.ToString()].ToString());
                     dTCheck.Add("ID_TYPE_CONTROLLER", drActuatorRow[CondSetFile.enActuatorCol.DefaultControllerType.ToString()].ToString());
                     // get combobox data
-                    System.Data.DataTable dtPowerSupplyVoltage = DBAccessController.DBFunc.GetcmbDataTable("cmbPowerSupplyVoltage", "0", dTCheck);
+                    System.Data.DataTable dtPowerSupplyVoltage = DBFunc.GetcmbDataTable("cmbPowerSupplyVoltage", "0", dTCheck);
 
                     System.Data.DataRow dTRow = dtblController.NewRow();
-                    dTRow[CondSetFile.enControllerCol.RecordID.ToString()] = (int)CondSetFile.RecordID.INTEGRATED_DRIVE;
+                    dTRow[CondSetFile.enControllerCol.RecordID.ToString()] = (int)CondSetFile.enRecordID.Controller;
                     dTRow[CondSetFile.enControllerCol.Controller.ToString()] = 100 + iNoCtrl;
                     dTRow[CondSetFile.enControllerCol.ControllerID.ToString()] = drActuatorRow[CondSetFile.enActuatorCol.DefaultControllerID.ToString()];
                     dTRow[CondSetFile.enControllerCol.ControllerSeries.ToString()] = drActuatorRow[CondSetFile.enActuatorCol.DefaultControllerSeries.ToString()];
@@ -313,11 +313,11 @@ namespace calculatorUI.lib
                 // Get AC unit max quantity
                 Dictionary<string, string> dicGrp = new Dictionary<string, string>();
                 dicGrp.Add("ID_CONTROLLER", "28");
-                string _maxGrpCtrl = DBAccessController.DBFunc.GetDataTable(27, dicGrp).Rows[0]["MAX_QUANTITY_INCLUDE_UNIT"].ToString();
+                string _maxGrpCtrl = DBFunc.GetDataTable(27, dicGrp).Rows[0]["MAX_QUANTITY_INCLUDE_UNIT"].ToString();
 
                 Dictionary<string, string> dicAxs = new Dictionary<string, string>();
                 dicAxs.Add("ID_CONTROLLER", "28");
-                string _maxAxsCtrl = DBAccessController.DBFunc.GetDataTable(27, dicAxs).Rows[0]["MAX_QNT_AXIS"].ToString();
+                string _maxAxsCtrl = DBFunc.GetDataTable(27, dicAxs).Rows[0]["MAX_QNT_AXIS"].ToString();
 
                 int _maxQntAxis= int.Parse(_maxGrpCtrl) * int.Parse(_maxAxsCtrl);
 
@@ -370,7 +370,7 @@ namespace calculatorUI.lib
             {
                 string axs = dr_CtrlAxs[0][CondSetFile.enControllerColAxis.Axis.ToString()].ToString();
                 // Column 18 of the actuator row is the key passed to GetActuatorData.
-                System.Data.DataTable dt = DBAccessCalculator.DBFunc.GetActuatorData(dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " ='" + axs + "'")[0][18].ToString());
+                System.Data.DataTable dt = DBFunc.GetActuatorData(dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " ='" + axs + "'")[0][18].ToString());
                 if (dt != null && dt.Rows.Count > 0)
                 {
                     bitDisableConMechaConn = dt.Rows[0]["FLG_DISABLE_CON_MECHA_CONNECTION"].ToString();
@@ -387,7 +387,7 @@ namespace calculatorUI.lib
             string bitDisableConMechaConn = "0";
             // This is the same flag check as the controller version, for a single axis. "1" means
             // true, and a missing record means false.
-            System.Data.DataTable dt = DBAccessCalculator.DBFunc.GetActuatorData(dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " ='" + Axis + "'")[0][18].ToString());
+            System.Data.DataTable dt = DBFunc.GetActuatorData(dtblActuator.Select(CondSetFile.enActuatorCol.Axis.ToString() + " ='" + Axis + "'")[0][18].ToString());
             if (dt != null && dt.Rows.Count > 0)
             {
                 bitDisableConMechaConn = dt.Rows[0]["FLG_DISABLE_CON_MECHA_CONNECTION"].ToString();
@@ -628,7 +628,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dicArguments_4 = new Dictionary<string, string>();
             dicArguments_4.Add("ID_SERIES_CONTROLLER", noSeries);
             dicArguments_4.Add("ID_TYPE_CONTROLLER", noType);
-            string noController = DBAccessController.DBFunc.GetDataTable(24, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
+            string noController = DBFunc.GetDataTable(24, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
             DataTable dts = new DataTable();
             GetDBData(CondSetFile.enTblCalcStringTypes.TBL_CONTROLLER.ToString(), ref dts, null);
             DataRow[] drCtrl = dts.Select("ID_CONTROLLER=" + noController);
@@ -717,7 +717,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dicArguments_4 = new Dictionary<string, string>();
             dicArguments_4.Add("ID_SERIES_CONTROLLER", noSeries);
             dicArguments_4.Add("ID_TYPE_CONTROLLER", noType);
-            string noController = DBAccessController.DBFunc.GetDataTable(24, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
+            string noController = DBFunc.GetDataTable(24, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
 
             DataTable dtdr = new DataTable();
             GetDBData(CondSetFile.enTblCalcStringTypes.TBL_CONTROLLER_DRV.ToString(), ref dtdr, null);

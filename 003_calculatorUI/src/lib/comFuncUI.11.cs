@@ -65,13 +65,13 @@ namespace calculatorUI.lib
             Dictionary<string, string> cond = new Dictionary<string, string>();
             cond.Add("ID_SERIES_CONTROLLER", noSeries);
             cond.Add("ID_TYPE_CONTROLLER", noType);
-            DataTable dtblController = DBFunc.GetDataTable((int)DBFunc.GenericTable.Controller, cond);
+            DataTable dtblController = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, cond);
             // The series and type pair must resolve to a controller row, because an empty result
             // throws here.
             idController = dtblController.Rows[0]["ID_CONTROLLER"].ToString();
             Dictionary<string, string> cond2 = new Dictionary<string, string>();
             cond2.Add("ID_CONTROLLER", idController);
-            DataTable dtblController_All = DBFunc.GetDataTable((int)DBFunc.GenericTable.Controller_All, cond2);
+            DataTable dtblController_All = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, cond2);
             string idControllerUnit = dtblController_All.Rows[0]["ID_UNIT_CONTROLLER"].ToString();
 
             // The limit depends on both the controller unit and the supply voltage. The -1 result
@@ -451,7 +451,7 @@ namespace calculatorUI.lib
             // The limits come from the controller row with this fixed ID, whatever controller is
             // selected on screen. That row must exist, or Rows[0] throws.
             cond.Add("ID_CONTROLLER", "31");
-            DataTable dtblControllerAll = DBFunc.GetDataTable((int)DBFunc.GenericTable.Controller_All, cond);
+            DataTable dtblControllerAll = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, cond);
             //Get max connected axes
             int qtyMaxAxis = int.Parse(dtblControllerAll.Rows[0]["MAX_QNT_AXIS"].ToString());
 
@@ -516,7 +516,7 @@ namespace calculatorUI.lib
                 // WM_SETREDRAW with wParam 0 stops repainting until a matching ResumeRedraw call.
                 // DefWndProc hands the message to the default window procedure, bypassing any
                 // WndProc override of the control.
-                Message msgSuspend = Message.Create(control.Handle, WM_SETREDRAW, IntPtr.Zero, IntPtr.Zero);
+                Message msgSuspend = Message.Create(control.Handle, WndProc.WM_SETREDRAW, IntPtr.Zero, IntPtr.Zero);
                 System.Windows.Forms.NativeWindow window = System.Windows.Forms.NativeWindow.FromHandle(control.Handle);
                 window.DefWndProc(ref msgSuspend);
             }
@@ -535,7 +535,7 @@ namespace calculatorUI.lib
             {
                 // wParam 1 turns repainting back on. Every SuspendRedraw needs a matching call
                 // here, or the control stays frozen.
-                Message msgResume = Message.Create(control.Handle, WM_SETREDRAW, new IntPtr(1), IntPtr.Zero);
+                Message msgResume = Message.Create(control.Handle, WndProc.WM_SETREDRAW, new IntPtr(1), IntPtr.Zero);
                 System.Windows.Forms.NativeWindow window = System.Windows.Forms.NativeWindow.FromHandle(control.Handle);
                 window.DefWndProc(ref msgResume);
                 // Re-enabling redraw does not repaint what was skipped, so Refresh repaints the
@@ -543,6 +543,42 @@ namespace calculatorUI.lib
                 control.Refresh();
             }
         }//Resume display of the specified control.
+
+        /// <summary>
+        /// Enables double buffering on the specified control (DoubleBuffered is not public, so it is set through reflection).
+        /// </summary>
+        /// <param name="control">Target control</param>
+        public static void EnableDoubleBuffering(Control control)
+        {
+            control.GetType().InvokeMember("DoubleBuffered",
+                System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.SetProperty,
+                null, control, new object[] { true });
+        }//Enables double buffering on the specified control.
+
+        /// <summary>
+        /// Gets the upper-left and lower-right cells of the rectangle that encloses the selected cells.
+        /// Both stay as they are when no cell is selected.
+        /// </summary>
+        /// <param name="dgv">Target grid</param>
+        /// <param name="cellMin">Upper-left cell (smallest row and column)</param>
+        /// <param name="cellMax">Lower-right cell (largest row and column)</param>
+        public static void GetSelectedArea(DataGridView dgv, ref DataGridViewCell cellMin, ref DataGridViewCell cellMax)
+        {
+            if (dgv.SelectedCells.Count == 0)
+            {
+                return;
+            }
+            int iMinRow = int.MaxValue, iMinColumn = int.MaxValue, iMaxRow = -1, iMaxColumn = -1;
+            foreach (DataGridViewCell cell in dgv.SelectedCells)
+            {
+                iMinRow = Math.Min(iMinRow, cell.RowIndex);
+                iMinColumn = Math.Min(iMinColumn, cell.ColumnIndex);
+                iMaxRow = Math.Max(iMaxRow, cell.RowIndex);
+                iMaxColumn = Math.Max(iMaxColumn, cell.ColumnIndex);
+            }
+            cellMin = dgv[iMinColumn, iMinRow];
+            cellMax = dgv[iMaxColumn, iMaxRow];
+        }//Gets the rectangle of the selected cells.
 
         /// <summary>
         /// Recursively obtains and enumerates all child controls of the specified control, including the specified control.
@@ -873,6 +909,42 @@ namespace calculatorUI.lib
             return MaxQntDrvBrd_OnController;
         }
 
+        /// <summary>
+        /// Number of PSA24 units needed for the 24 V power (as text).
+        /// One unit covers up to its rated (average) and peak (maximum) wattage; beyond that 90% of
+        /// each figure is used per unit, and the larger count is taken. 0 W gives 0 units.
+        /// </summary>
+        /// <param name="drPSU">PSA24 row of TBL_PSU</param>
+        /// <param name="maxpower">Maximum power [W]</param>
+        /// <param name="avepower">Average power [W]</param>
+        public static string calcPS24A(DataRow drPSU, decimal maxpower, decimal avepower)
+        {
+            decimal wattageRated = decimal.Parse(drPSU["RATED__W"].ToString());
+            decimal wattagePeek = decimal.Parse(drPSU["PEEK__W"].ToString());
+
+            int countRated = 0;
+            if (avepower > 0)
+            {
+                countRated = 1;
+                if (avepower > wattageRated)
+                {
+                    countRated = (int)Math.Ceiling(avepower / (wattageRated * (decimal)0.9));
+                }
+            }
+
+            int countPeek = 0;
+            if (maxpower > 0)
+            {
+                countPeek = 1;
+                if (maxpower > wattagePeek)
+                {
+                    countPeek = (int)Math.Ceiling(maxpower / (wattagePeek * (decimal)0.9));
+                }
+            }
+
+            return Math.Max(countRated, countPeek).ToString();
+        }//Number of PSA24 units needed.
+
         //Refer to the maximum output power the controller ID
         public static decimal GetMaxTotalWattage(string idController, int voltageMotor)
         {
@@ -884,7 +956,7 @@ namespace calculatorUI.lib
             cond.Add("VOLTAGE_PWR_MOTOR__V", voltageMotor.ToString());
             cond.Add("ID_LANGUAGE", GetIdLanguage());
 
-            DataTable dtblWattage = DBFunc.GetDataTable((int)DBFunc.GenericTable.Controller_Axis, cond);
+            DataTable dtblWattage = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_VOLTAGE_PS_MOTOR, cond);
             if (dtblWattage.Rows.Count > 0)
             {
                 // Only the first row is used. The result is 0 W when no row matches this
@@ -1204,6 +1276,70 @@ namespace calculatorUI.lib
 
             return ret;
         }//Judge calculation module and compatibility of group
+
+        #region 列挙
+        /// <summary>
+        /// アクチュエータ
+        /// </summary>
+        public class ACTUATOR
+        {
+            /// <summary>
+            /// アクチュエータ種類（ID_GRP_MOTORの値、libUI.Const.MotorType）
+            /// </summary>
+            public enum actuatorType
+            {
+                STANDARD = libUI.Const.MotorType.ACServo200V,
+                TransFreeAxis = libUI.Const.MotorType.ACServo24V,
+                Gantry = libUI.Const.MotorType.Stepping24V,
+                Gantry_free = libUI.Const.MotorType.DCBrushLess24V,
+                GantryL = libUI.Const.MotorType.PMStepping24V,
+                GRP_KLA = libUI.Const.MotorType.BPStepping24V
+            }
+
+            /// <summary>
+            /// モータ種類（アクチュエータ表のMotorType、ID_GRP_MOTORの値）
+            /// </summary>
+            public enum motorType
+            {
+                STANDARD = actuatorType.STANDARD
+            }
+        }
+
+        /// <summary>
+        /// ドライバボード数を数えるモータグループ（ID_GRP_MOTORの値）
+        /// </summary>
+        public enum GroupMotor
+        {
+            OTHER = ACTUATOR.actuatorType.STANDARD,
+            ROTARY = ACTUATOR.actuatorType.TransFreeAxis,
+            AC = ACTUATOR.actuatorType.Gantry,
+            COIL = ACTUATOR.actuatorType.Gantry_free
+        }
+
+        /// <summary>
+        /// ブースト（FLG_BOOSTの値）
+        /// </summary>
+        public enum BOOST
+        {
+            NO_BOOST = 0,
+            BOOSTABLE = 1
+        }
+
+        /// <summary>
+        /// 電源
+        /// </summary>
+        public class LibPwr
+        {
+            /// <summary>
+            /// 主電源電圧[V]（VOLTAGE_PWR_MOTOR__Vの値）
+            /// </summary>
+            public enum MainPowerVoltage
+            {
+                Voltage_100 = 100,
+                Voltage_200 = 200
+            }
+        }
+        #endregion
     }
     
 }

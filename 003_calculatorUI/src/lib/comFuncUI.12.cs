@@ -15,6 +15,7 @@ using System.Windows.Forms;
 using System.Windows.Interop;
 using Color = System.Drawing.Color;
 using Size = System.Drawing.Size;
+using Const = calculatorUI.lib.libUI.Const;
 using static calculatorUI.lib.libUI;
 
 namespace calculatorUI.lib
@@ -408,6 +409,42 @@ namespace calculatorUI.lib
             return sTypeActuator;
         }
 
+        #region 型式のオプション
+        /// <summary>
+        /// ブレーキ（ID_BRAKEの値）
+        /// </summary>
+        public enum enBrake
+        {
+            NonBrake = 0,
+            BRAKE = 1
+        }
+
+        /// <summary>
+        /// クリープ（ID_CREEPの値）
+        /// </summary>
+        public enum enCreep
+        {
+            CREEP = 1
+        }
+
+        /// <summary>
+        /// 加減速（ID_HA_LAの値）
+        /// </summary>
+        public enum enHala
+        {
+            Ha = 0,
+            La = 1
+        }
+
+        /// <summary>
+        /// 薄型ベルト専用
+        /// </summary>
+        public enum enLS
+        {
+            LS = 1
+        }
+        #endregion
+
         /// <summary>
         /// 型式変換：文字列型No→選択用コンボボックス型No
         /// </summary>
@@ -514,7 +551,7 @@ namespace calculatorUI.lib
                     DataTable tmp;
 
                     // 書式区分
-                    tmp = DBFunc.GetDataTable((int)enGetDataTableNo.MstFormtypeCls, dicParam);
+                    tmp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetDBMST_TYPE, dicParam);
                     string form_type = tmp.Rows[0]["FORM_TYPE"].ToString();
 
                     Dictionary<string, string> argTypeTableList = new Dictionary<string, string>();
@@ -523,7 +560,7 @@ namespace calculatorUI.lib
                     DataRow[] matchRows;
 
                     // テーブル名に対して検索を行い、ix（SHAFTS_COMPOSITIONNO-1）を取得
-                    matchRows = DBFunc.GetDataTable((int)enGetDataTableNo.TypeTable, argTypeTableList).Select("TABLE_NAME LIKE '%ENCODER' OR " +
+                    matchRows = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetDBMST_FORM_TYPE_D, argTypeTableList).Select("TABLE_NAME LIKE '%ENCODER' OR " +
                                                                                                                "TABLE_NAME LIKE '%MOTOR' OR " +
                                                                                                                "TABLE_NAME LIKE '%SLOW_RATIO' OR " +
                                                                                                                "TABLE_NAME LIKE '%LEAD' OR " +
@@ -692,7 +729,7 @@ namespace calculatorUI.lib
                     }
                     else
                     {
-                        DataTable dtLead = DBFunc.GetDataTable((int)enGetDataTableNo.Lead, dicParam);
+                        DataTable dtLead = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicParam);
 
                         if (copositionName.Length > ixLead)
                         {
@@ -742,7 +779,7 @@ namespace calculatorUI.lib
                     }
                     else
                     {
-                        DataTable dtStroke = DBFunc.GetDataTable((int)enGetDataTableNo.Stroke, dicParam);
+                        DataTable dtStroke = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicParam);
 
                         if (copositionName.Length > ixStroke)
                         {
@@ -866,7 +903,7 @@ namespace calculatorUI.lib
                             // through to the later checks, is not recognised and is ignored.
                             if (!dicParam.ContainsKey("BRAKE"))
                             {
-                                DataTable dtBrake = DBFunc.GetDataTable((int)enGetDataTableNo.Lead, dicParam);
+                                DataTable dtBrake = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicParam);
 
                                 if (dtBrake == null)
                                 {
@@ -892,7 +929,7 @@ namespace calculatorUI.lib
                         // HA/LA
                         if (copositionName[ixName].Equals("HA") && !dicParam.ContainsKey("HALA"))
                         {
-                            DataTable dtMotor = DBFunc.GetDataTable((int)enGetDataTableNo.Lead, dicParam);
+                            DataTable dtMotor = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicParam);
 
                             // When no table comes back, the HA/LA suffix is skipped silently and
                             // no HALA key is added.
@@ -912,7 +949,7 @@ namespace calculatorUI.lib
                         }
                         else if (copositionName[ixName].Equals("LA") && !dicParam.ContainsKey("HALA"))
                         {
-                            DataTable dtMotor = DBFunc.GetDataTable((int)enGetDataTableNo.Lead, dicParam);
+                            DataTable dtMotor = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicParam);
 
                             if (dtMotor != null)
                             {
@@ -938,7 +975,7 @@ namespace calculatorUI.lib
                             {
                                 if (!dicParam.ContainsKey("CREEP"))
                                 {
-                                    DataTable dtCreep = DBFunc.GetDataTable((int)enGetDataTableNo.Stroke, dicParam);
+                                    DataTable dtCreep = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicParam);
 
                                     if (dtCreep == null)
                                     {
@@ -965,7 +1002,7 @@ namespace calculatorUI.lib
                             {
                                 if (!dicParam.ContainsKey("LS"))
                                 {
-                                    DataTable dtLS = DBFunc.GetDataTable((int)enGetDataTableNo.LS, dicParam);
+                                    DataTable dtLS = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE_WITH_ID_HA_LA, dicParam);
 
                                     if (dtLS != null)
                                     {

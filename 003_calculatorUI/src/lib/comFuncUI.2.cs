@@ -153,6 +153,115 @@ namespace calculatorUI.lib
             return Regex.IsMatch(s, pattern);
         }
 
+        /// <summary>
+        /// 数値チェック
+        /// </summary>
+        public static bool IsNumeric(string sTarget)
+        {
+            double result;
+            return double.TryParse(sTarget, out result);
+        }
+
+        /// <summary>
+        /// 数値変換（空文字は0）
+        /// </summary>
+        public static decimal chgNumeric(string sTarget)
+        {
+            if (sTarget.Equals(""))
+            {
+                return 0;
+            }
+            return decimal.Parse(sTarget);
+        }
+
+        /// <summary>
+        /// 四捨五入して整数に変換
+        /// </summary>
+        public static int intRounding(string sTarget)
+        {
+            return (int)Math.Round(double.Parse(sTarget), MidpointRounding.AwayFromZero);
+        }
+
+        /// <summary>
+        /// 指定桁数で切り捨て
+        /// </summary>
+        public static double ToRoundDown(double dValue, int iDigits)
+        {
+            double dCoef = Math.Pow(10, iDigits);
+            return dValue > 0 ? Math.Floor(dValue * dCoef) / dCoef : Math.Ceiling(dValue * dCoef) / dCoef;
+        }
+
+        /// <summary>
+        /// 空（null又は""）の場合は既定値を返す
+        /// </summary>
+        public static string SetIfEmpty(string sValue, string sDefault)
+        {
+            if (string.IsNullOrEmpty(sValue))
+            {
+                return sDefault;
+            }
+            return sValue;
+        }
+
+        /// <summary>
+        /// 空（null又は""）の場合は既定値を設定して返す
+        /// </summary>
+        public static string SetIfEmpty(ref string sValue, string sDefault)
+        {
+            sValue = SetIfEmpty(sValue, sDefault);
+            return sValue;
+        }
+
+        /// <summary>
+        /// DataTableをCSV出力（1行1レコード、列順）
+        /// iRecordIDが999以外の場合は先頭項目にレコードIDを出力
+        /// </summary>
+        public static void saveDataFile_tbl2csv(DataTable dtblTarget, ref StreamWriter swTarget, int iRecordID = 999)
+        {
+            foreach (DataRow dr in dtblTarget.Rows)
+            {
+                string[] sFields = new string[dtblTarget.Columns.Count];
+                for (int i = 0; i < dtblTarget.Columns.Count; i++)
+                {
+                    sFields[i] = ToCsvField(dr[i]);
+                }
+                if (iRecordID != 999)
+                {
+                    swTarget.Write(iRecordID.ToString() + ",");
+                }
+                swTarget.WriteLine(string.Join(",", sFields));
+            }
+        }
+
+        /// <summary>
+        /// DataRowをCSV出力（レコードID, 各列, の順で各項目の後に","）
+        /// </summary>
+        public static void saveDataRow2csv(DataRow[] drTarget, ref StreamWriter swTarget, int iRecordID)
+        {
+            foreach (DataRow dr in drTarget)
+            {
+                swTarget.Write(iRecordID.ToString() + ",");
+                for (int i = 0; i < dr.Table.Columns.Count; i++)
+                {
+                    swTarget.Write(ToCsvField(dr[i]) + ",");
+                }
+                swTarget.WriteLine();
+            }
+        }
+
+        /// <summary>
+        /// CSV項目に変換（","、"""、改行を含む場合は""で囲む）
+        /// </summary>
+        private static string ToCsvField(object oValue)
+        {
+            string sValue = oValue.ToString();
+            if (sValue.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) >= 0)
+            {
+                sValue = "\"" + sValue.Replace("\"", "\"\"") + "\"";
+            }
+            return sValue;
+        }
+
         public static bool SetCSV2Table(string sFilePath, ref DataTable dtblTarget)
         {
             
@@ -510,8 +619,13 @@ namespace calculatorUI.lib
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.DrawImage(bmpPrn, 0, 0, intBmpWidth, intBmpHeight);
 
-            // White is passed as the transparency colour for the converted image.
-            var image = iTextSharp.text.Image.GetInstance(bmpPrn2, iTextSharp.text.Color.WHITE);
+            // The bitmap is handed over as PNG bytes.
+            iTextSharp.text.Image image;
+            using (MemoryStream msImage = new MemoryStream())
+            {
+                bmpPrn2.Save(msImage, System.Drawing.Imaging.ImageFormat.Png);
+                image = iTextSharp.text.Image.GetInstance(msImage.ToArray());
+            }
             document.Add(image);
 
             // Header and footer are set on the document and also added as content. They must be

@@ -1016,5 +1016,29 @@ namespace calculatorUI.lib
             tName.Select(iselstart, iellength);
         }
 
+        /// <summary>
+        /// 軸名を表示用に変換する（タブ名の文字数を超える場合は切り詰めて"..."を付ける）
+        /// </summary>
+        public static string setAxisName(string sAxisName)
+        {
+            if (sAxisName.Length > libUI.Const.tabNameLen)
+            {
+                return sAxisName.Substring(0, libUI.Const.tabNameLen) + libUI.Const.NameOverChar;
+            }
+            return sAxisName;
+        }
+
+        /// <summary>
+        /// 計算結果画面のタブ名を表示用に変換する（文字数を超える場合は切り詰めて"..."を付ける）
+        /// </summary>
+        public static string setCalcResultName(string sResultName)
+        {
+            if (sResultName.Length > libUI.Const.CalcResult_TabNameLen)
+            {
+                return sResultName.Substring(0, libUI.Const.CalcResult_TabNameLen) + libUI.Const.NameOverChar;
+            }
+            return sResultName;
+        }
+
     }
 }

@@ -184,7 +184,7 @@ namespace calculatorUI.lib
             r_sMapDef = new Dictionary<String, String>();
             r_sMapDef.Add("ID_SERIES_CONTROLLER", liCombo[0].SelectedValue.ToString());
             r_sMapDef.Add("ID_TYPE_CONTROLLER", liCombo[1].SelectedValue.ToString());
-            dtblTmp = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMaxNoOfCntAxis, r_sMapDef);
+            dtblTmp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_TYPE_CONTROLLER, r_sMapDef);
             // A missing row or an empty MAX_QNT_AXIS leaves i at 0, so no axis counts are offered.
             // For example, MAX_QNT_AXIS = 4 gives the items "1" to "4".
             if (dtblTmp.Rows.Count >= 1 && dtblTmp.Rows[0]["MAX_QNT_AXIS"].ToString().Equals("") == false)
@@ -229,6 +229,64 @@ namespace calculatorUI.lib
         } // End of function
 
 
+
+        /// <summary>
+        /// ストローク情報の絞込み
+        /// 機種（SERIES、TYPE、ENCODER、MOTOR、LEAD）のストローク行（GET_STROKE_FROM_TYPE）を条件で絞り込む
+        /// STROKE：リード毎にストロークを含む最初の行（MAX_STROKE_SPTED__MMがストローク以上）
+        /// ID_POSTURE：0は横積み、それ以外は縦積みの最大搬送質量が0以上の行
+        /// その他のキー：同名の列が一致する行
+        /// 値が""の条件は使用しない
+        /// </summary>
+        /// <param name="dicActuatorType">機種</param>
+        /// <param name="dicNarrowDown">絞込み条件</param>
+        /// <returns>絞り込んだストローク行</returns>
+        public static DataTable GetInfoStrokeNarrowDown(Dictionary<string, string> dicActuatorType, Dictionary<string, string> dicNarrowDown)
+        {
+            DataTable dtblStroke = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicActuatorType);
+            DataTable dtblResult = dtblStroke.Clone();
+
+            // 行はMAX_STROKE_SPTED__MMの昇順なので、リード毎に最初にストローク以上となる行がそのストロークの行
+            List<string> lstLead = new List<string>();
+            foreach (DataRow dr in dtblStroke.Rows)
+            {
+                bool blMatch = true;
+                if (dicNarrowDown.ContainsKey("STROKE") && !dicNarrowDown["STROKE"].Equals(""))
+                {
+                    blMatch = !lstLead.Contains(dr["ID_MODEL_DTL_LEAD"].ToString())
+                        && decimal.Parse(dr["MAX_STROKE_SPTED__MM"].ToString()) >= decimal.Parse(dicNarrowDown["STROKE"]);
+                    if (blMatch)
+                    {
+                        lstLead.Add(dr["ID_MODEL_DTL_LEAD"].ToString());
+                    }
+                }
+                foreach (KeyValuePair<string, string> kvp in dicNarrowDown)
+                {
+                    if (!blMatch)
+                    {
+                        break;
+                    }
+                    if (kvp.Key.Equals("STROKE") || kvp.Value.Equals(""))
+                    {
+                        continue;
+                    }
+                    if (kvp.Key.Equals("ID_POSTURE"))
+                    {
+                        string sColumn = kvp.Value.Equals("0") ? "MAX_LOAD_CRRIER_HORZ__0001KG" : "MAX_LOAD_CRRIER_VERT__0001KG";
+                        blMatch = chgNumeric(dr[sColumn].ToString()) >= 0;
+                    }
+                    else
+                    {
+                        blMatch = dr[kvp.Key].ToString().Equals(kvp.Value);
+                    }
+                }
+                if (blMatch)
+                {
+                    dtblResult.ImportRow(dr);
+                }
+            }
+            return dtblResult;
+        }
 
         /// <summary>
         /// Returns dStroke plus the offset in column 2 of the stroke row. The result is halved when
@@ -461,7 +519,7 @@ namespace calculatorUI.lib
             mapSPtableselect.Add("ENCODER", row[6].ToString());
             mapSPtableselect.Add("MOTOR", row[7].ToString());
             mapSPtableselect.Add("LEAD", row[8].ToString());
-            DataTable dtMaxSpeed = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetCreepSpeed, mapSPtableselect);
+            DataTable dtMaxSpeed = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, mapSPtableselect);
 
             // Creep is supported only when a row exists and its creep speed does not convert to
             // -1.
@@ -484,7 +542,7 @@ namespace calculatorUI.lib
             mapSPtableselect.Add("ENCODER", strEncoder);
             mapSPtableselect.Add("MOTOR", strMotor);
             mapSPtableselect.Add("LEAD", strLead);
-            DataTable dtMaxSpeed = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetCreepSpeed, mapSPtableselect);
+            DataTable dtMaxSpeed = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, mapSPtableselect);
 
             if (dtMaxSpeed.Rows.Count > 0 &&
                 chgNumeric(dtMaxSpeed.Rows[0]["VEL_CREEP_MMpS"].ToString()).ToString() != "-1")
@@ -519,7 +577,7 @@ namespace calculatorUI.lib
             mapSPtableselect.Add("LEAD", row[8].ToString());
             mapSPtableselect.Add("BOOST", row[13].ToString());
             mapSPtableselect.Add("ID_HA_LA", row[14].ToString());
-            DataTable dtMaxSpeed = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMaxSpeed, mapSPtableselect);
+            DataTable dtMaxSpeed = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, mapSPtableselect);
             
             if (dtMaxSpeed.Rows.Count > 0)
             {
@@ -557,7 +615,7 @@ namespace calculatorUI.lib
             mapSPtableselect.Add("LEAD", row[8].ToString());
             mapSPtableselect.Add("BOOST", row[13].ToString());
             mapSPtableselect.Add("ID_HA_LA", row[14].ToString());
-            DataTable dtMaxSpeed = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMaxSpeed, mapSPtableselect);
+            DataTable dtMaxSpeed = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, mapSPtableselect);
 
             // Support means a row exists and MAX_CUR_RATE_STOP__PER does not convert to -1.
             if (dtMaxSpeed.Rows.Count > 0 &&
@@ -586,7 +644,7 @@ namespace calculatorUI.lib
             mapSPtableselect.Add("LEAD", row[8].ToString());
             mapSPtableselect.Add("BOOST", row[13].ToString());
             mapSPtableselect.Add("ID_HA_LA", row[14].ToString());
-            DataTable dtMaxSpeed = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMaxSpeed, mapSPtableselect);
+            DataTable dtMaxSpeed = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, mapSPtableselect);
 
             // Support means a row exists and MAX_VEL_PRESS__MMpS does not convert to -1.
             if (dtMaxSpeed.Rows.Count > 0 &&
@@ -681,7 +739,7 @@ namespace calculatorUI.lib
                 mapActData.Add("BOOST", drActuator[0][13].ToString());
                 mapActData.Add("ID_HA_LA", drActuator[0][14].ToString());
 
-                dtable = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetControllerAtStartUpByActuator, mapActData);
+                dtable = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, mapActData);
                 if (dtable.Rows.Count > 0)
                 {
                     strActSer= dtable.Rows[0]["ID_SERIES_CONTROLLER"].ToString();
@@ -707,7 +765,7 @@ namespace calculatorUI.lib
                     {
                         Dictionary<string, string> mapParam = new Dictionary<string, string>();
                         mapParam.Add("ID_CONTROLLER", unitCtrlID);
-                        string unitCtrl = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMotorNetworkDeviceAtStartUp, mapParam).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
+                        string unitCtrl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, mapParam).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
                         if (JudgeSupportActuator(dtblActuator_tmp, unitCtrl, iAxis.ToString()))
                         {
                             touchSV = true;
@@ -817,8 +875,8 @@ namespace calculatorUI.lib
             string strCntID = dt.Rows[0]["ID_CONTROLLER"].ToString();
 
             DataRow drCnt = dtblController_tmp.NewRow();
-            // TypeData 2 marks controller rows, and 3 marks controller-axis rows below.
-            drCnt.SetField<int>((int)CondSetFile.enControllerCol.TypeData, 2);
+            // RecordID 2 marks controller rows, and 3 marks controller-axis rows below.
+            drCnt.SetField<int>((int)CondSetFile.enControllerCol.RecordID, 2);
             //Set InitIndexController automatically
             int InitIndexController = 1;
             //Check Index controller
@@ -851,8 +909,8 @@ namespace calculatorUI.lib
             r_sMapDef.Add("ID_TYPE_CONTROLLER", strCntTypeID);
 
             int iDefaultContValue = comFuncUI.GetDefaultIoType(Settings.Default.Language, r_sMapDef);
-            drCnt.SetField<int>((int)CondSetFile.enControllerCol.IOAssign, iDefaultContValue);
-            drCnt.SetField<int>((int)CondSetFile.enControllerCol.IOAssignChange, 1);
+            drCnt.SetField<int>((int)CondSetFile.enControllerCol.IOType, iDefaultContValue);
+            drCnt.SetField<int>((int)CondSetFile.enControllerCol.ConnectingAxis, 1);
             //Default value for power voltage
             DataTable dtableTmp = DBFunc.GetcmbDataTable("cmbPowerSupplyVoltage", Settings.Default.Language, r_sMapDef);
             // The first voltage offered for this series and type becomes the default.
@@ -862,18 +920,18 @@ namespace calculatorUI.lib
             {
                 // Without a name to reuse, the controller is named after its number, for example
                 // "Ctrl3".
-                drCnt.SetField<string>((int)CondSetFile.enControllerCol.NameUnit, "Ctrl" + InitIndexController);
+                drCnt.SetField<string>((int)CondSetFile.enControllerCol.ControllerName, "Ctrl" + InitIndexController);
             }
             else
             {
-                drCnt.SetField<string>((int)CondSetFile.enControllerCol.NameUnit, nameCtrl);
+                drCnt.SetField<string>((int)CondSetFile.enControllerCol.ControllerName, nameCtrl);
             }
 
             dtblController_tmp.Rows.Add(drCnt);
 
             //Create new controller in dtblControllerAxis_tmp
             DataRow drCtrlAxis = dtblControllerAxis_tmp.NewRow();
-            drCtrlAxis.SetField<int>((int)CondSetFile.enControllerColAxis.TypeData, 3);
+            drCtrlAxis.SetField<int>((int)CondSetFile.enControllerColAxis.RecordID, 3);
             // The axis row uses the same Controller number as the row just added, which ties the
             // axis to the new controller.
             drCtrlAxis.SetField<int>((int)CondSetFile.enControllerColAxis.Controller, InitIndexController);
@@ -917,7 +975,7 @@ namespace calculatorUI.lib
                 }
                 map.Add("BOOST", dr[0][13].ToString());
                 map.Add("ID_HA_LA", dr[0][14].ToString());
-                dtable = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetControllerAtStartUpByActuator, map);
+                dtable = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, map);
                 strStroke = dr[0][9].ToString();
             }
 
@@ -956,7 +1014,7 @@ namespace calculatorUI.lib
                     {
                         Dictionary<string, string> mapParam = new Dictionary<string, string>();
                         mapParam.Add("ID_CONTROLLER", unitCtrlID);
-                        string unitCtrl = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMotorNetworkDeviceAtStartUp, mapParam).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
+                        string unitCtrl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, mapParam).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
                         if (JudgeSupportActuator(dtblActuator_tmp, unitCtrl, iAxis.ToString()))
                         {
                             touchSV = true;
@@ -1042,7 +1100,7 @@ namespace calculatorUI.lib
             }
             mapActType.Add("BOOST", drTarget[13].ToString());
             mapActType.Add("ID_HA_LA", drTarget[14].ToString());
-            DataTable dtMaxSpeed = DBFunc.GetDataTable(DBFunc.emGetTableType.emGetMaxSpeed, mapActType);
+            DataTable dtMaxSpeed = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, mapActType);
 
             // Rows are checked in the order the query returns them, so the first matching stroke
             // band wins. Rows with an empty max stroke are skipped.

@@ -247,11 +247,10 @@ namespace calculatorUI.lib
         {
             //***アクチュエータリスト(Actuatorを更新する)
             DataRow[] R_Actuator = stArgValues.dtblActuator.Select("", libUI.CondSetFile.enActuatorCol.DisplayOrder.ToString()); ;
-            // The sorted array only supplies the count; the new orders 1..n are written in the
-            // table's current row order, not the sorted order.
+            // The new orders 1..n follow the current display order.
             for (int i = 0; i < R_Actuator.Length; i++)
             {
-                stArgValues.dtblActuator.Rows[i][2] = (i + 1);
+                R_Actuator[i][2] = (i + 1);
             }
 
             //***アクチュエータ詳細情報(Detailsを更新する)

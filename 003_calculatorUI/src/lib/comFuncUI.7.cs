@@ -730,5 +730,526 @@ namespace calculatorUI.lib
             return str;
         }
 
+        #region DBデータ取得
+        /// <summary>
+        /// DB接続（DBライブラリが未生成の場合は生成して接続確認する）
+        /// </summary>
+        public static void DBConnect()
+        {
+            if (Program.LibDb == null || Program.LibDbCalc == null)
+            {
+                Program.CreateLibDb(true);
+            }
+        }
+
+        /// <summary>
+        /// DBのテーブルデータを取得する（テーブル名からGetDataTable/GetDataTableCalcの処理番号を決める）
+        /// 取得できない場合、dtblTargetは変更しない
+        /// </summary>
+        /// <param name="sTableName">テーブル名</param>
+        /// <param name="dtblTarget">取得先</param>
+        /// <param name="dicParam">条件（TBL_ACC_VEL_DPND_LOAD_CARRIER、TBL_ACTION_MODE、TBL_ACCELERATION_MODEで使用）</param>
+        public static void GetDBData(string sTableName, ref DataTable dtblTarget, Dictionary<string, string> dicParam = null)
+        {
+            int iFunction;
+            bool blCalc = false;
+
+            switch (sTableName)
+            {
+                case "TBL_LEAD":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_LEAD;
+                    break;
+                case "TBL_MOTOR":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_MOTOR;
+                    break;
+                case "TBL_ACT_COMPONENT_ACTUATOR":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_ACT_COMPONENT_ACTUATOR;
+                    break;
+                case "TBL_SCREW":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_ACT_SUPPORT_LENGTH;
+                    break;
+                case "TBL_REDUCER":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_ACT_REDUCTION_RATIO;
+                    break;
+                case "TBL_STROKE":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_STROKE;
+                    break;
+                case "MST_DAT_ACTUATOR":
+                    iFunction = (int)DBFunc.enSQLFunc.MST_DAT_ACTUATOR;
+                    break;
+                case "MNG_ID_MODEL_DTL_LEAD":
+                    iFunction = (int)DBFunc.enSQLFunc.MNG_ID_MODEL_DTL_LEAD;
+                    break;
+                case "TBL_ACT_SPT_OPTION":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_ACT_SPT_OPTION;
+                    break;
+                case "VIEW_GET_TBL_LEAD":
+                    iFunction = (int)DBFunc.enSQLFunc.VIEW_GET_TBL_LEAD;
+                    break;
+                case "TBL_ACC_VEL_DPND_LOAD_CARRIER":
+                    iFunction = (int)DBFunc.enSQLFunc.ACC_VEL_DPND_LOAD_CARRIER;
+                    break;
+                case "TBL_BOOSTUP_STP_MOTOR":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_BOOSTUP_STP_MOTOR;
+                    break;
+                case "TBL_BRAKE":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_BRAKE;
+                    break;
+                case "TBL_CNST_CALC_CAPA_AMP":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_CNST_CALC_CAPA_AMP;
+                    break;
+                case "TBL_CONTROLLER":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_CONTROLLER_IO_STF;
+                    break;
+                case "TBL_CONTROLLER_DRV":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_CONTROLLER_DRV;
+                    break;
+                case "TBL_TB":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_TB;
+                    break;
+                case "MNG_SPT_FAN":
+                    iFunction = (int)DBFunc.enSQLFunc.MNG_SPT_FAN;
+                    break;
+                case "TBL_FAN":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_FAN;
+                    break;
+                case "MNG_SPT_IO":
+                    iFunction = (int)DBFunc.enSQLFunc.MNG_SPT_IO;
+                    break;
+                case "TBL_MODULE_IO":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_MODULE_IO;
+                    break;
+                case "TBL_PWR_POLE_FINALY":
+                    iFunction = (int)DBFunc.enSQLFunc.TBL_PWR_POLE_FINALY;
+                    break;
+                case "MNG_NAME_ACTUATOR":
+                    iFunction = (int)DBFunc.enSQLFunc.MNG_NAME_ACTUATOR;
+                    break;
+                case "MNG_VERSION":
+                    iFunction = (int)DBFunc.enSQLFunc.MNG_VERSION;
+                    break;
+                case "TBL_PSU":
+                    iFunction = (int)DBFunc.enSQLFunc.MST_CHC_BCK_PWRSUP_PSU;
+                    break;
+                case "TBL_ACTION_MODE":
+                    iFunction = (int)DBFunc.enSQLFuncCalc.pfcActionMode;
+                    blCalc = true;
+                    break;
+                case "TBL_ACCELERATION_MODE":
+                    iFunction = (int)DBFunc.enSQLFuncCalc.pfcAccelerationMode;
+                    blCalc = true;
+                    break;
+                default:
+                    return;
+            }
+
+            DataTable dtbl;
+            if (blCalc)
+            {
+                dtbl = DBFunc.GetDataTableCalc(iFunction, dicParam);
+            }
+            else
+            {
+                dtbl = DBFunc.GetDataTable(iFunction, dicParam);
+            }
+
+            if (dtbl != null)
+            {
+                dtblTarget = dtbl;
+            }
+        }
+
+        /// <summary>
+        /// コンボボックスにDBの選択肢を設定する
+        /// コントロール名の最初の"_"より前（例：cmbSeries_1 → cmbSeries）で選択肢の種類を決める
+        /// </summary>
+        /// <param name="cmb">対象コンボボックス</param>
+        /// <param name="sLanguage">言語</param>
+        /// <param name="dicParam">絞込み条件</param>
+        public static void SetcmbData(ComboBox cmb, string sLanguage, Dictionary<string, string> dicParam = null)
+        {
+            string sCtrlName = cmb.Name.Split('_')[0];
+            string sDisplayMember;
+            string sValueMember;
+            DataTable dtbl;
+
+            switch (sCtrlName)
+            {
+                case "cmbMotorType":
+                    sDisplayMember = "NAME_GRP_MOTOR";
+                    sValueMember = "ID_GRP_MOTOR";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbSeries":
+                case "cmbActuatorSeries":
+                case "cmbActuatorSeriesEasyPowerConsumption":
+                    sDisplayMember = "SERIES";
+                    sValueMember = "SERIES";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbType":
+                case "cmbActuatorType":
+                    sDisplayMember = "TYPE";
+                    sValueMember = "TYPE";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbEncoder":
+                    sDisplayMember = "ENCODER";
+                    sValueMember = "ENCODER";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbMotor":
+                    sDisplayMember = "MOTOR";
+                    sValueMember = "MOTOR";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbControllerSeries":
+                case "cmbCtlSeriesEasyPower":
+                case "cmbControllerSeriesEasyCalcUnitResist":
+                    sDisplayMember = "NAME_SERIES";
+                    sValueMember = "ID_SERIES_CONTROLLER";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbControllerType":
+                case "cmbCtlTypeEasyPower":
+                    sDisplayMember = "NAME_TYPE_CONTROLLER";
+                    sValueMember = "ID_TYPE_CONTROLLER";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbPowerSupplyVoltage":
+                case "cmbPowerSupplyVoltageFromIdUnit":
+                    sDisplayMember = "VOLTAGE_PWR_MOTOR__V";
+                    sValueMember = "VOLTAGE_PWR_MOTOR__V";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbIOType":
+                    sDisplayMember = "NAME_NETWORK";
+                    sValueMember = "ID_MODULE_FB";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                case "cmbOperationMethod":
+                    sDisplayMember = "NAME_TYPE_POLE_FINALY";
+                    sValueMember = "ID_TYPE_POLE_FINALY";
+                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    break;
+                default:
+                    // 計算用DBの選択肢（ID_xx, ID_LANGUAGE, NAME）
+                    dtbl = DBFunc.GetcmbDataTableCalc(sCtrlName, sLanguage, dicParam);
+                    if (dtbl == null)
+                    {
+                        return;
+                    }
+                    // 駆動パターン・加減速モードはItemsに設定する（押付け非サポート時に項目を削除するため）
+                    if (sCtrlName.StartsWith("cmbActionMode") || sCtrlName.StartsWith("cmbAcceleMode"))
+                    {
+                        cmb.DataSource = null;
+                        cmb.Items.Clear();
+                        foreach (DataRow dr in dtbl.Rows)
+                        {
+                            cmb.Items.Add(dr["NAME"].ToString());
+                        }
+                        return;
+                    }
+                    sDisplayMember = "NAME";
+                    sValueMember = dtbl.Columns[0].ColumnName;
+                    break;
+            }
+
+            // 以前のデータソースを外してから表示・値の列を設定する
+            cmb.DataSource = null;
+            cmb.DisplayMember = sDisplayMember;
+            cmb.ValueMember = sValueMember;
+            cmb.DataSource = dtbl;
+            cmb.SelectedIndex = -1;
+        }
+        #endregion
+
+        #region 言語・ガイド・色設定データ取得
+        /// <summary>
+        /// 全画面共通の項目の画面番号
+        /// </summary>
+        private const int ID_SCREEN_ALL = 0;
+
+        /// <summary>
+        /// 画面名（CALFnnn_xxx）から画面番号nnnを取得する（取得できない場合は全画面共通）
+        /// </summary>
+        private static int GetScreenNo(string sFormName)
+        {
+            string sNo = new string(sFormName.Replace("CALF", "").TakeWhile(char.IsDigit).ToArray());
+            if (sNo.Equals(""))
+            {
+                return ID_SCREEN_ALL;
+            }
+            return int.Parse(sNo);
+        }
+
+        /// <summary>
+        /// 項目名称データ（TBL_ITEM_NAME：全画面共通＋指定画面）を取得する
+        /// </summary>
+        /// <param name="sLanguage">言語</param>
+        /// <param name="iScreenNo">画面番号</param>
+        /// <param name="dtblItemName">取得先</param>
+        public static void GetLanguageData(string sLanguage, int iScreenNo, ref DataTable dtblItemName)
+        {
+            Dictionary<string, string> dicWhere = new Dictionary<string, string>();
+            dicWhere.Add("ID_LANGUAGE", sLanguage);
+            dicWhere.Add("ID_SCREEN_ALL", ID_SCREEN_ALL.ToString());
+            dicWhere.Add("ID_SCREEN", iScreenNo.ToString());
+            DataTable dtbl = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.GetComponentControl, dicWhere);
+            if (dtbl != null)
+            {
+                dtblItemName = dtbl;
+            }
+        }
+
+        /// <summary>
+        /// 画面のコントロールに言語の項目名称を設定する
+        /// タブ毎に作成されたコントロールは名前の末尾にタブ番号（"_1"等）が付く
+        /// </summary>
+        /// <param name="ctlForm">対象画面</param>
+        /// <param name="sLanguage">言語</param>
+        /// <param name="iTabNo">タブ番号（0：タブなし）</param>
+        public static void SetLanguageData(Control ctlForm, string sLanguage, int iTabNo = 0)
+        {
+            DataTable dtblItemName = new DataTable();
+            GetLanguageData(sLanguage, GetScreenNo(ctlForm.Name), ref dtblItemName);
+
+            foreach (DataRow dr in dtblItemName.Rows)
+            {
+                string sItemName = dr["ID_ITEM_NAME"].ToString();
+                List<Control> lstTarget = new List<Control>(ctlForm.Controls.Find(sItemName, true));
+                if (iTabNo > 0)
+                {
+                    lstTarget.AddRange(ctlForm.Controls.Find(sItemName + "_" + iTabNo.ToString(), true));
+                }
+                foreach (Control ctl in lstTarget)
+                {
+                    ctl.Text = dr["NAME"].ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// ツールストリップの項目に言語の項目名称を設定する
+        /// </summary>
+        /// <param name="sFormName">画面名</param>
+        /// <param name="tsTarget">対象ツールストリップ</param>
+        /// <param name="sLanguage">言語</param>
+        public static void SetLanguageItem(string sFormName, ToolStrip tsTarget, string sLanguage)
+        {
+            DataTable dtblItemName = new DataTable();
+            GetLanguageData(sLanguage, GetScreenNo(sFormName), ref dtblItemName);
+
+            foreach (DataRow dr in dtblItemName.Rows)
+            {
+                foreach (ToolStripItem tsi in tsTarget.Items.Find(dr["ID_ITEM_NAME"].ToString(), true))
+                {
+                    tsi.Text = dr["NAME"].ToString();
+                }
+            }
+        }
+
+        /// <summary>
+        /// ガイドメッセージ（TBL_GUIDE）を取得する（ない場合は""）
+        /// </summary>
+        /// <param name="sItemName">項目名</param>
+        /// <param name="sLanguage">言語</param>
+        /// <param name="iScreenNo">画面番号</param>
+        public static string GetGuideData(string sItemName, string sLanguage, int iScreenNo)
+        {
+            Dictionary<string, string> dicWhere = new Dictionary<string, string>();
+            dicWhere.Add("ID_LANGUAGE", sLanguage);
+            dicWhere.Add("ID_SCREEN", iScreenNo.ToString());
+            dicWhere.Add("ID_ITEM_NAME", sItemName);
+            DataTable dtbl = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.GetGuidMessage, dicWhere);
+            if (dtbl == null || dtbl.Rows.Count == 0)
+            {
+                return "";
+            }
+            return dtbl.Rows[0]["MESSAGE"].ToString();
+        }
+
+        /// <summary>
+        /// 色セットデータ（VIEW_COLOR_SET）を取得する
+        /// </summary>
+        /// <param name="sLanguage">言語</param>
+        /// <param name="dtblColorSet">取得先</param>
+        public static void GetColorSetData(string sLanguage, ref DataTable dtblColorSet)
+        {
+            Dictionary<string, string> dicWhere = new Dictionary<string, string>();
+            dicWhere.Add("ID_LANGUAGE", sLanguage);
+            DataTable dtbl = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.pfcColorSet, dicWhere);
+            if (dtbl != null)
+            {
+                dtblColorSet = dtbl;
+            }
+        }
+        #endregion
+
+        #region プロジェクトファイル保存
+        /// <summary>
+        /// 相対パスを取得する（URIの相対パスのため"/"区切り、エスケープされた文字を含む場合がある）
+        /// </summary>
+        /// <param name="sBasePath">基準のフォルダ</param>
+        /// <param name="sTargetPath">対象のパス</param>
+        public static string GetRelativePath(string sBasePath, string sTargetPath)
+        {
+            Uri uriBase = new Uri(sBasePath.TrimEnd(System.IO.Path.DirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar);
+            Uri uriTarget = new Uri(sTargetPath);
+            return uriBase.MakeRelativeUri(uriTarget).ToString();
+        }
+
+        /// <summary>
+        /// ヒストリーファイル保存
+        /// プロジェクトIDが一致する履歴を更新し、ない場合は新しいIDで追加する（採番したIDはstProjectDataに設定）
+        /// </summary>
+        /// <param name="sXmlPath">ヒストリーファイル（XML）のパス</param>
+        /// <param name="stProjectData">プロジェクトデータ</param>
+        public static void saveHistoryFile(string sXmlPath, ref libUI.Const.St_ProjectData stProjectData)
+        {
+            System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
+            if (System.IO.File.Exists(sXmlPath))
+            {
+                xdoc.Load(sXmlPath);
+            }
+            else
+            {
+                xdoc.AppendChild(xdoc.CreateXmlDeclaration("1.0", "utf-8", null));
+                xdoc.AppendChild(xdoc.CreateElement(libUI.Const.St_ProjectNode.sDocumentElement));
+            }
+
+            System.Xml.XmlNode xnProject = null;
+            int iMaxID = 0;
+            foreach (System.Xml.XmlNode xn in xdoc.DocumentElement.SelectNodes(libUI.Const.St_ProjectNode.sProject))
+            {
+                string sID = xn.SelectSingleNode(libUI.Const.St_ProjectNode.sProjectID).InnerText;
+                iMaxID = Math.Max(iMaxID, int.Parse(sID));
+                if (sID.Equals(stProjectData.sProjectID))
+                {
+                    xnProject = xn;
+                }
+            }
+
+            string sNow = DateTime.Now.ToString("yyyyMMddHHmmss");
+            if (xnProject == null)
+            {
+                // 新規登録
+                stProjectData.sProjectID = (iMaxID + 1).ToString();
+                xnProject = xdoc.CreateElement(libUI.Const.St_ProjectNode.sProject);
+                foreach (string sNode in new string[] {
+                    libUI.Const.St_ProjectNode.sProjectID,
+                    libUI.Const.St_ProjectNode.sProjectName,
+                    libUI.Const.St_ProjectNode.sProjectPath,
+                    libUI.Const.St_ProjectNode.sUpdateTime,
+                    libUI.Const.St_ProjectNode.sLastAccessTime,
+                    libUI.Const.St_ProjectNode.sBookMarkFlg })
+                {
+                    xnProject.AppendChild(xdoc.CreateElement(sNode));
+                }
+                xnProject.SelectSingleNode(libUI.Const.St_ProjectNode.sProjectID).InnerText = stProjectData.sProjectID;
+                xnProject.SelectSingleNode(libUI.Const.St_ProjectNode.sBookMarkFlg).InnerText = SetIfEmpty(stProjectData.sBookMarkFlg, "0");
+                xdoc.DocumentElement.AppendChild(xnProject);
+            }
+            xnProject.SelectSingleNode(libUI.Const.St_ProjectNode.sProjectName).InnerText = stProjectData.sProjectName;
+            xnProject.SelectSingleNode(libUI.Const.St_ProjectNode.sProjectPath).InnerText = stProjectData.sProjectPath;
+            xnProject.SelectSingleNode(libUI.Const.St_ProjectNode.sUpdateTime).InnerText = sNow;
+            xnProject.SelectSingleNode(libUI.Const.St_ProjectNode.sLastAccessTime).InnerText = sNow;
+
+            xdoc.Save(sXmlPath);
+        }
+
+        /// <summary>
+        /// プロジェクトファイル保存（Zipに「プロジェクト名.iaclpj」のXMLを追加）
+        /// </summary>
+        /// <param name="sProjectFilePath">プロジェクトファイル（.iaclpja）のパス</param>
+        /// <param name="stProjectData">プロジェクトデータ</param>
+        /// <param name="zipFile">保存先Zip</param>
+        public static void saveProjectFile(string sProjectFilePath, ref libUI.Const.St_ProjectData stProjectData, ref ZipFile zipFile)
+        {
+            System.Xml.XmlDocument xdoc = new System.Xml.XmlDocument();
+            xdoc.AppendChild(xdoc.CreateXmlDeclaration("1.0", "utf-8", null));
+            System.Xml.XmlElement xeProject = xdoc.CreateElement(libUI.Const.St_ProjectChildNode.sProject);
+            xdoc.AppendChild(xeProject);
+
+            string[,] sNodes = new string[,] {
+                { libUI.Const.St_ProjectChildNode.sProjectFormatVersion, stProjectData.sProjectFormatVersion },
+                { libUI.Const.St_ProjectChildNode.sProjectID, stProjectData.sProjectID },
+                { libUI.Const.St_ProjectChildNode.sProjectName, stProjectData.sProjectName },
+                { libUI.Const.St_ProjectChildNode.sAxis, stProjectData.sAxis },
+                { libUI.Const.St_ProjectChildNode.sCycleTime, stProjectData.sCycleTime },
+                { libUI.Const.St_ProjectChildNode.sPowerCapacity, stProjectData.sPowerCapacity },
+                { libUI.Const.St_ProjectChildNode.sTimingChart, stProjectData.sTimingChart },
+                { libUI.Const.St_ProjectChildNode.sUnitResist, stProjectData.sUnitResist },
+                { libUI.Const.St_ProjectChildNode.sPowerConsumption, stProjectData.sPowerConsumption } };
+            for (int i = 0; i < sNodes.GetLength(0); i++)
+            {
+                System.Xml.XmlElement xe = xdoc.CreateElement(sNodes[i, 0]);
+                xe.InnerText = sNodes[i, 1];
+                xeProject.AppendChild(xe);
+            }
+
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            xdoc.Save(ms);
+            zipFile.AddEntry(System.IO.Path.GetFileNameWithoutExtension(sProjectFilePath) + ".iaclpj", ms.ToArray());
+        }
+
+        /// <summary>
+        /// 条件設定ファイル保存（Actuator、Controller、Controller_Axis、Details、Otherの順に
+        /// 1行1レコード、先頭項目はレコードID、Shift_JISのCSV）
+        /// </summary>
+        /// <param name="sEntryName">Zip内のファイル名</param>
+        /// <param name="stDataFile">条件設定データ</param>
+        /// <param name="zipFile">保存先Zip</param>
+        public static void saveConfigSetFile(string sEntryName, libUI.Const.St_DataFile stDataFile, ref ZipFile zipFile)
+        {
+            DataTable[] dtblList = new DataTable[] {
+                stDataFile.dtblActuator,
+                stDataFile.dtblController,
+                stDataFile.dtblController_Axis,
+                stDataFile.dtblDetails,
+                stDataFile.dtblOther };
+            CondSetFile.enRecordID[] enRecordIDList = new CondSetFile.enRecordID[] {
+                CondSetFile.enRecordID.Actuator,
+                CondSetFile.enRecordID.Controller,
+                CondSetFile.enRecordID.Controller_Axis,
+                CondSetFile.enRecordID.Details,
+                CondSetFile.enRecordID.Other };
+
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            System.IO.StreamWriter sw = new System.IO.StreamWriter(ms, System.Text.Encoding.GetEncoding("Shift_JIS"));
+            for (int iTable = 0; iTable < dtblList.Length; iTable++)
+            {
+                foreach (DataRow dr in dtblList[iTable].Rows)
+                {
+                    string[] sFields = new string[dtblList[iTable].Columns.Count];
+                    // 先頭列（レコードID）はテーブルの種類で決まる
+                    sFields[0] = ((int)enRecordIDList[iTable]).ToString();
+                    for (int i = 1; i < sFields.Length; i++)
+                    {
+                        sFields[i] = ToCsvField(dr[i]);
+                    }
+                    sw.WriteLine(string.Join(",", sFields));
+                }
+            }
+            sw.Flush();
+            zipFile.AddEntry(sEntryName, ms.ToArray());
+        }
+
+        /// <summary>
+        /// データファイル保存（位置決め・動作条件：1行1レコード、列順、Shift_JISのCSV）
+        /// </summary>
+        /// <param name="sEntryName">Zip内のファイル名</param>
+        /// <param name="dtblTarget">保存するデータ</param>
+        /// <param name="zipFile">保存先Zip</param>
+        public static void saveDataFile(string sEntryName, DataTable dtblTarget, ref ZipFile zipFile)
+        {
+            System.IO.MemoryStream ms = new System.IO.MemoryStream();
+            System.IO.StreamWriter sw = new System.IO.StreamWriter(ms, System.Text.Encoding.GetEncoding("Shift_JIS"));
+            saveDataFile_tbl2csv(dtblTarget, ref sw);
+            sw.Flush();
+            zipFile.AddEntry(sEntryName, ms.ToArray());
+        }
+        #endregion
+
     }
 }

@@ -259,11 +259,11 @@ namespace calculatorUI.lib
                 DataRow[] drscNotNull = dtblController.Select("DisplayOrder IS NOT NULL");
                 for (int i = 0; i < drscNotNull.Count(); i++)
                 {
-                    if (!dtblController.Rows[i][libUI.CondSetFile.enControllerCol.DisplayOrder.ToString()].ToString().Equals(""))
+                    if (!drscNotNull[i][libUI.CondSetFile.enControllerCol.DisplayOrder.ToString()].ToString().Equals(""))
                     {
-                        if (iNoNullDisplayOrder < (int)dtblController.Rows[i][libUI.CondSetFile.enControllerCol.DisplayOrder.ToString()])
+                        if (iNoNullDisplayOrder < (int)drscNotNull[i][libUI.CondSetFile.enControllerCol.DisplayOrder.ToString()])
                         {
-                            iNoNullDisplayOrder = (int)dtblController.Rows[i][libUI.CondSetFile.enControllerCol.DisplayOrder.ToString()];
+                            iNoNullDisplayOrder = (int)drscNotNull[i][libUI.CondSetFile.enControllerCol.DisplayOrder.ToString()];
                         }
                     }
                 }

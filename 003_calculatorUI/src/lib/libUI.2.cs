@@ -237,6 +237,8 @@ namespace calculatorUI.lib
             {
                 // ⅵUI 複数ファイルを開く方式 [CALF10_2]ファイルを開く際の最大数
                 public const int MaxOpenFile = 5;
+                // 軸動作ステータスチャートのY軸グリッド間隔（1軸あたりの帯の高さ）
+                public const int AXIS_GRID_INTERVAL = 2;
                 /// <summary>
                 /// This is the legend and title text for the summed power series. Peak, rated and
                 /// average lines each have their own show and hide pair below.

@@ -172,7 +172,7 @@ namespace calculatorUI.lib
             public static readonly string[] I057_002 = { "ポジション設定ファイルをエクスポートします", "Export the Position Setting File", "[G]ポジション設定ファイルをエクスポートします" };
 
             // 「ポジション設定エクスポートファイル(*.iaicpos)|*.iaicpos」
-            public static readonly string[] I057_003 = { "ポジション設定エクスポートファイル(*.iaicpos)|*.iaicpos", "Position Setting Export File (* .iaicpos)|* .iaicpos", "[G]ポジション設定エクスポートファイル(*.iaicpos)|*.iaicpos" };
+            public static readonly string[] I057_003 = { "ポジション設定エクスポートファイル(*.iaicpos)|*.iaicpos", "Position Setting Export File (* .iaicpos)|*.iaicpos", "[G]ポジション設定エクスポートファイル(*.iaicpos)|*.iaicpos" };
 
             // フォーム058
             // 「ポジション設定ファイルのインポート処理が完了しました」
@@ -182,7 +182,7 @@ namespace calculatorUI.lib
             public static readonly string[] I058_002 = { "ポジション設定ファイルをインポートします", "Import the Position Setting File", "[G]ポジション設定ファイルをインポートします" };
 
             // 「ポジション設定インポートファイル(*.iaicpos)|*.iaicpos」
-            public static readonly string[] I058_003 = { "ポジション設定インポートファイル(*.iaicpos)|*.iaicpos", "Position Setting Import File (* .iaicpos)|* .iaicpos", "[G]ポジション設定インポートファイル(*.iaicpos)|*.iaicpos" };
+            public static readonly string[] I058_003 = { "ポジション設定インポートファイル(*.iaicpos)|*.iaicpos", "Position Setting Import File (* .iaicpos)|*.iaicpos", "[G]ポジション設定インポートファイル(*.iaicpos)|*.iaicpos" };
 
             // フォーム059
             // 「動作パターン設定ファイルのエクスポート処理が完了しました」
@@ -212,7 +212,7 @@ namespace calculatorUI.lib
             public static readonly string[] I090_002 = { "サイクルタイム計算結果ファイル保存します", "Saves the Cycle Time Calculation Result File", "[G]サイクルタイム計算結果ファイル保存します" };
 
             // 「サイクルタイム結果(*.iaicalct)|*.iaicalct」
-            public static readonly string[] I090_003 = { "サイクルタイム結果(*.iaicalct)|*.iaicalct", "Cycle Time Results (* .iaicalct)|* .iaicalct", "[G]サイクルタイム結果(*.iaicalct)|*.iaicalct" };
+            public static readonly string[] I090_003 = { "サイクルタイム結果(*.iaicalct)|*.iaicalct", "Cycle Time Results (* .iaicalct)|*.iaicalct", "[G]サイクルタイム結果(*.iaicalct)|*.iaicalct" };
             // 飽和している場合のエラーメッセージ
             public static readonly string[] I090_004 = { "電流が飽和している為、実際には動作できない運転条件です。", "It is an operating condition that cannot actually operate because the current is saturated.", "[G]電流が飽和している為、実際には動作できない運転条件です。" };
 
@@ -234,7 +234,7 @@ namespace calculatorUI.lib
             public static readonly string[] I110_002 = { "タイミングチャート計算結果ファイル保存します", "Save the Timing Chart Calculation Result File", "[G]タイミングチャート計算結果ファイル保存します" };
 
             // 「タイミングチャート結果(*.iaicaltc)|*.iaicaltc」
-            public static readonly string[] I110_003 = { "タイミングチャート結果(*.iaicaltc)|*.iaicaltc", "Timing Chart Result (* .iaicaltc)|* .iaicaltc", "[G]タイミングチャート結果(*.iaicaltc)|*.iaicaltc" };
+            public static readonly string[] I110_003 = { "タイミングチャート結果(*.iaicaltc)|*.iaicaltc", "Timing Chart Result (* .iaicaltc)|*.iaicaltc", "[G]タイミングチャート結果(*.iaicaltc)|*.iaicaltc" };
 
             // フォーム120
             // 「回生抵抗計算結果ファイルを選択してください」
