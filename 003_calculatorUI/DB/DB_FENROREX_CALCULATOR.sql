@@ -2,8 +2,8 @@
 -- Item names, guide texts, colour sets and the selection lists of the calculation screens.
 -- Schema taken from the SQL in src/lib/DBFunc.cs; rows are made up. Built by DB/db.targets.
 -- Languages: 0 ja, 1 en, 2 de.
--- List IDs bound as combo values are TEXT (the screens compare SelectedValue with "0"),
--- except ID_ACTION_MODE and ID_ACCELERATION_MODE, which are compared unquoted in DataTable.Select.
+-- List IDs bound as combo values are TEXT (the screens compare SelectedValue and row values with
+-- "0"; DataTable.Select compares them quoted or unquoted alike).
 
 --------------------------------------------------------------------------------
 -- 画面項目名称（ID_ITEM_NAME = control name, ID_SCREEN = libUI.Const.FormNo, 0 = all screens）
@@ -256,17 +256,17 @@ INSERT INTO TBL_ELECTRICAL_BRAKE VALUES
     ('1', 0, 'あり', 2), ('1', 1, 'With brake', 2), ('1', 2, 'Mit Bremse', 2);
 
 -- 動作モード: 0 positioning, 1 pushing
-CREATE TABLE TBL_ACTION_MODE (ID_ACTION_MODE INTEGER, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
+CREATE TABLE TBL_ACTION_MODE (ID_ACTION_MODE TEXT, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
 INSERT INTO TBL_ACTION_MODE VALUES
-    (0, 0, '位置決め', 1), (0, 1, 'Positioning', 1), (0, 2, 'Positionieren', 1),
-    (1, 0, '押付け', 2), (1, 1, 'Pushing', 2), (1, 2, 'Drücken', 2);
+    ('0', 0, '位置決め', 1), ('0', 1, 'Positioning', 1), ('0', 2, 'Positionieren', 1),
+    ('1', 0, '押付け', 2), ('1', 1, 'Pushing', 2), ('1', 2, 'Drücken', 2);
 
 -- 加速モード: 0 trapezoid, 1 S-curve, 2 first-order filter
-CREATE TABLE TBL_ACCELERATION_MODE (ID_ACCELERATION_MODE INTEGER, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
+CREATE TABLE TBL_ACCELERATION_MODE (ID_ACCELERATION_MODE TEXT, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
 INSERT INTO TBL_ACCELERATION_MODE VALUES
-    (0, 0, '台形', 1), (0, 1, 'Trapezoid', 1), (0, 2, 'Trapez', 1),
-    (1, 0, 'S字', 2), (1, 1, 'S-curve', 2), (1, 2, 'S-Kurve', 2),
-    (2, 0, '一次遅れフィルタ', 3), (2, 1, 'First-order filter', 3), (2, 2, 'Filter erster Ordnung', 3);
+    ('0', 0, '台形', 1), ('0', 1, 'Trapezoid', 1), ('0', 2, 'Trapez', 1),
+    ('1', 0, 'S字', 2), ('1', 1, 'S-curve', 2), ('1', 2, 'S-Kurve', 2),
+    ('2', 0, '一次遅れフィルタ', 3), ('2', 1, 'First-order filter', 3), ('2', 2, 'Filter erster Ordnung', 3);
 
 CREATE TABLE TBL_CREEP (ID_CREEP TEXT, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
 INSERT INTO TBL_CREEP VALUES

@@ -263,7 +263,7 @@ namespace calculatorUI.form
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerSeries, "");
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerType, "");
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.PowerVoltage, "");
-                _row_Controller.SetField((int)CondSetFile.enControllerCol.IOType, (int)Common.enIoType.PIO);
+                _row_Controller.SetField((int)CondSetFile.enControllerCol.IOType, Const.Def_IOType);
                 // 接続軸数（軸なし）
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.ConnectingAxis, 0);
                 _row_Controller.SetField((int)CondSetFile.enControllerCol.ControllerName, "Ctrl" + 1.ToString());

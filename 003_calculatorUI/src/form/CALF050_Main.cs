@@ -650,7 +650,7 @@ namespace calculatorUI.form
                     DataTable dtblMotor = DBFunc.GetMotorData(drsD[0][Cal050.enActuatorCol.Series.ToString()].ToString(), drsD[0][Cal050.enActuatorCol.Type.ToString()].ToString(), drsD[0][Cal050.enActuatorCol.Motor.ToString()].ToString());
                     if (dtblMotor.Rows.Count > 0)
                     {
-                        if (dtblMotor.Rows[0]["ID_GRP_MOTOR"].ToString().Equals(((int)GroupMotor.AC).ToString()))
+                        if (dtblMotor.Rows[0]["ID_GRP_MOTOR"].ToString().Equals(((int)comFuncUI.GroupMotor.AC).ToString()))
                         {
                             dr[Cal050.enDetails.StopMode.ToString()] = Cal050.enStopMode.CompleteStop.ToString();
                         }
@@ -865,7 +865,7 @@ namespace calculatorUI.form
                                 Dictionary<string, string> customDBGet2 = new Dictionary<string, string>();
                                 customDBGet2.Add("ID_CONTROLLER", dre[0][(int)Cal050.enControllerCol.ControllerID].ToString());
                                 //ドライバ設定取得
-                               string drConnectorNum = DBFunc.GetDataTable((int)DBFunc.SqlStatement.PRODUCT_CT_AXIS_SEARCH,customDBGet2).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
+                               string drConnectorNum = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER,customDBGet2).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
 
                                 //'モータ側型式が設定されたコネクタをコントローラ軸構成に登録できる場合は登録する。
                                 if (comFuncUI.JudgeSupportActuator(m_dtblActuator,drConnectorNum, drCA[2].ToString()))
@@ -904,7 +904,7 @@ namespace calculatorUI.form
                             {
                                 // A motor in the AC servo 100 W and above group gets CompleteStop.
                                 // Every other motor group gets FullServo.
-                                if (dtblMotor.Rows[0]["ID_GRP_MOTOR"].ToString().Equals(((int)GroupMotor.AC).ToString()))
+                                if (dtblMotor.Rows[0]["ID_GRP_MOTOR"].ToString().Equals(((int)comFuncUI.GroupMotor.AC).ToString()))
                                 {
                                     drD[Cal050.enDetails.StopMode.ToString()] = Cal050.enStopMode.CompleteStop.ToString();
                                 }

@@ -665,19 +665,19 @@ namespace calculatorUI.form
                         m_iNoTabSelected = m_iNoTabSelected_KeyPress;
                         m_iNoCategorySelected_KeyPress = -1;
                         m_iNoTabSelected_KeyPress = -1;
-                        if (m_iNoCategorySelected == (int)eTreeViewSelectedIndex.ACTUATOR)
+                        if (m_iNoCategorySelected == (int)enCategory.Actuator)
                         {
                             treConfiguration.SelectedNode = treConfiguration.Nodes["NodeActuaterAxis"].Nodes[m_iNoTabSelected - 1];
                         }
-                        else if (m_iNoCategorySelected == (int)eTreeViewSelectedIndex.CONTROLLER)
+                        else if (m_iNoCategorySelected == (int)enCategory.Controller)
                         {
                             treConfiguration.SelectedNode = treConfiguration.Nodes["NodeControllerAxis"].Nodes[m_iNoTabSelected - 1];
                         }
-                        else if (m_iNoCategorySelected == (int)eTreeViewSelectedIndex.DETAILS)
+                        else if (m_iNoCategorySelected == (int)enCategory.Detail)
                         {
                             treConfiguration.SelectedNode = treConfiguration.Nodes["NodeDetailAxis"].Nodes[m_iNoTabSelected - 1];
                         }
-                        else if (m_iNoCategorySelected == (int)eTreeViewSelectedIndex.OTHER)
+                        else if (m_iNoCategorySelected == (int)enCategory.Other)
                         {
                             treConfiguration.SelectedNode = treConfiguration.Nodes["NodeOther"];
                         }

@@ -620,7 +620,7 @@ namespace calculatorUI.form
             // empty strings.
             if (iStrokeIndex >= 0) // ストロークコンボボックスインデックスが無効ではない場合
             {
-                DataTable dt = DBFunc.GetDataTable(MaxNoCellsUnit, arrDefault);
+                DataTable dt = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, arrDefault);
 
                 foreach (DataRow dr in dt.Rows)
                 {

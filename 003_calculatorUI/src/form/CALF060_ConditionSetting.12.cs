@@ -72,7 +72,7 @@ namespace calculatorUI.form
             #region 更新して表示が変わったかどうかチェック
             switch (e.ColumnIndex)
             {
-                case (int)(CondSetFile.enActuator.MotorType):
+                case (int)(endgvActuatorCol.clmMotorType):
                     // The cell shows a language-dependent label, but the saved row holds an id, so
                     // the label is mapped back to an id before comparing.
                     string dispMotorType = comFuncUI.getMotorType_Id(checkValue, m_sLanguage);
@@ -92,7 +92,7 @@ namespace calculatorUI.form
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Series):
+                case (int)(endgvActuatorCol.clmSeries):
                     // Series, Type, Encoder, Motor, Lead and Stroke are compared as displayed
                     // text, with no id mapping.
                     if (!checkValue.Equals(selectRow[0][CondSetFile.enActuatorCol.Series.ToString()].ToString()))
@@ -100,37 +100,37 @@ namespace calculatorUI.form
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Type):
+                case (int)(endgvActuatorCol.clmType):
                     if (!checkValue.Equals(selectRow[0][CondSetFile.enActuatorCol.Type.ToString()].ToString()))
                     {
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Encoder):
+                case (int)(endgvActuatorCol.clmEncoder):
                     if (!checkValue.Equals(selectRow[0][CondSetFile.enActuatorCol.Encoder.ToString()].ToString()))
                     {
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Motor):
+                case (int)(endgvActuatorCol.clmMotor):
                     if (!checkValue.Equals(selectRow[0][CondSetFile.enActuatorCol.Motor.ToString()].ToString()))
                     {
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Lead):
+                case (int)(endgvActuatorCol.clmLead):
                     if (!checkValue.Equals(selectRow[0][CondSetFile.enActuatorCol.Lead.ToString()].ToString()))
                     {
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Stroke):
+                case (int)(endgvActuatorCol.clmStroke):
                     if (!checkValue.Equals(selectRow[0][CondSetFile.enActuatorCol.Stroke.ToString()].ToString()))
                     {
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Postural):
+                case (int)(endgvActuatorCol.clmPosture):
                     // Posture, Brake, Boost and HALA show labels and store ids, so each is mapped
                     // through its own lookup in the current language first.
                     string dispPost = comFuncUI.getPosture_Id(checkValue, m_sLanguage);
@@ -140,7 +140,7 @@ namespace calculatorUI.form
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Brake):
+                case (int)(endgvActuatorCol.clmBrake):
                     string dispBrake = getBrake_Id(checkValue, m_sLanguage);
                     string bkBrake = selectRow[0][CondSetFile.enActuatorCol.Brake.ToString()].ToString();
                     if (!dispBrake.Equals(bkBrake))
@@ -148,7 +148,7 @@ namespace calculatorUI.form
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.Boost):
+                case (int)(endgvActuatorCol.clmBoost):
                     string dispPowTrans = comFuncUI.getBoost_Id(checkValue, m_sLanguage);
                     string bkPowTrans = selectRow[0][CondSetFile.enActuatorCol.Boost.ToString()].ToString();
                     if (!dispPowTrans.Equals(bkPowTrans))
@@ -156,7 +156,7 @@ namespace calculatorUI.form
                         bChangeFlg = true;
                     }
                     break;
-                case (int)(CondSetFile.enActuator.HALA):
+                case (int)(endgvActuatorCol.clmHALA):
                     string dispHala = comFuncUI.getHALA_Id(checkValue, m_sLanguage);
                     // The HALA column is compared against the AccelerationDeceleration field of
                     // the saved row.
@@ -387,7 +387,7 @@ namespace calculatorUI.form
             switch (e.ColumnIndex)
             {
                 //「clmControllerSeries」
-                case (int)(CondSetFile.enController.ControllerSeries):
+                case (int)(endgvControllerCol.clmControllerSeries):
                     // The displayed series is turned into an id using the row, since the same
                     // label can map differently per row.
                     string checkIdSeriesController = getIdSeriesController(checkValue, e.RowIndex);
@@ -398,7 +398,7 @@ namespace calculatorUI.form
                     }
                     break;
                 //「clmControllerType」
-                case (int)(CondSetFile.enController.ControllerType):
+                case (int)(endgvControllerCol.clmControllerType):
                     string checkIdTypeController = getIdTypeController(checkValue, e.RowIndex);
 
                     if (!checkIdTypeController.Equals(selectRow[0][CondSetFile.enControllerCol.ControllerType.ToString()].ToString()))
@@ -407,7 +407,7 @@ namespace calculatorUI.form
                     }
                     break;
                 //「clmPowerSupplyVoltage」
-                case (int)(CondSetFile.enController.PowerVoltage):
+                case (int)(endgvControllerCol.clmPowerSupplyVoltage):
                     // The voltage id is looked up with the saved series and type, not with the
                     // values now shown, and it goes through the same lookup used for the I/O type.
                     if (!getControllerIOTypeId(selectRow[0][CondSetFile.enControllerCol.ControllerSeries.ToString()].ToString(),
@@ -418,7 +418,7 @@ namespace calculatorUI.form
                     }
                     break;
                 //「clmIOType」
-                case (int)(CondSetFile.enController.IOType):
+                case (int)(endgvControllerCol.clmIOType):
                     if (!getControllerIOTypeId(selectRow[0][CondSetFile.enControllerCol.ControllerSeries.ToString()].ToString(),
                         selectRow[0][CondSetFile.enControllerCol.ControllerType.ToString()].ToString(), checkValue, m_sLanguage).Equals(selectRow[0][CondSetFile.enControllerCol.IOType.ToString()].ToString()))
                     {
@@ -673,14 +673,14 @@ namespace calculatorUI.form
 
             // Rows[0] assumes the series and type pair always has a form type; an empty result
             // would throw here.
-            DataTable dtSelect = DBFunc.GetDataTable(CommonProperty.sqlManager.SEL_ACTUATOR_NO4_FORMTYPE, dicCmb);
+            DataTable dtSelect = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetDBMST_TYPE, dicCmb);
             string sFormType = dtSelect.Rows[0]["FORM_TYPE"].ToString();
 
             //分岐①コンボ設定用辞書
             Dictionary<string, string> dicBRANCH = new Dictionary<string, string>();
             dicBRANCH.Add("FORM_TYPE", sFormType);
             //分岐を調査するために使用
-            dtFormType = DBFunc.GetDataTable(CommonProperty.sqlManager.SEL_FORM_TYPE_NO1, dicBRANCH);
+            dtFormType = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetDBMST_FORM_TYPE_D, dicBRANCH);
 
             // Encoder, motor and lead start locked, and each is unlocked only when the form type
             // lists its master table. Stroke keeps whatever ReadOnly state it already had.

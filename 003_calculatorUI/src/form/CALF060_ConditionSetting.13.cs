@@ -66,7 +66,7 @@ namespace calculatorUI.form
             dicWhere.Add("MOTOR", cmbMotor.EditedFormattedValue.ToString());
             // The model query filters on series, type, encoder and motor only; lead is not a
             // filter here because this method builds the lead list.
-            dtTBL_GOOD_MODEL = DBFunc.GetDataTable(sSpName: Define.ProStr1_42, dicParam: dicWhere);
+            dtTBL_GOOD_MODEL = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicWhere);
             // No model matches the current selection, so an error is shown and every dependent
             // cell keeps its old state.
             if (dtTBL_GOOD_MODEL.Rows.Count == 0)
@@ -337,7 +337,7 @@ namespace calculatorUI.form
             {
                 dicWhere.Add("LEAD", cmbLead.EditedFormattedValue.ToString());
             }
-            dtTBL_GOOD_MODEL = DBFunc.GetDataTable(sSpName: Define.ProStr1_7, dicParam: dicWhere);
+            dtTBL_GOOD_MODEL = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicWhere);
             if (dtTBL_GOOD_MODEL.Rows.Count == 0)
             {
                 MessageBox.Show(calculatorUI.lib.libUI.Message.E000_006[int.Parse(m_sLanguage)], Message.E[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Error);
@@ -437,7 +437,7 @@ namespace calculatorUI.form
                         DataRow[] dR0 = m_dtblTBL_POSTURE.Select("ID_POSTURE = '1'");
                         if (dR0.Length > 0)
                         {
-                            cmbPostural.Value = dR0[0][CateProRes.cNAME].ToString();
+                            cmbPostural.Value = dR0[0]["NAME"].ToString();
                         }
                     }
                 }
@@ -448,7 +448,7 @@ namespace calculatorUI.form
                         DataRow[] dR0 = m_dtblTBL_POSTURE.Select("ID_POSTURE = '0'");
                         if (dR0.Length > 0)
                         {
-                            cmbPostural.Value = dR0[0][CateProRes.cNAME].ToString();
+                            cmbPostural.Value = dR0[0]["NAME"].ToString();
                         }
                     }
                 }
@@ -591,7 +591,7 @@ namespace calculatorUI.form
             {
                 dicWhere.Add("LEAD", cmbLead.EditedFormattedValue.ToString());
             }
-            dtTBL_GOOD_MODEL = DBFunc.GetDataTable(sSpName: Define.ProStr1_7, dicParam: dicWhere);
+            dtTBL_GOOD_MODEL = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicWhere);
             // When no model matches, the method returns without a message, because the stroke
             // update has already reported this case.
             if (dtTBL_GOOD_MODEL.Rows.Count == 0)
@@ -618,11 +618,11 @@ namespace calculatorUI.form
                             // The warning appears only when the posture actually changes. The
                             // value is then forced to the allowed posture, even if the user just
                             // picked a different one.
-                            if (cmbPostural.Value.ToString() != dR0[0][CateProRes.cNAME].ToString())
+                            if (cmbPostural.Value.ToString() != dR0[0]["NAME"].ToString())
                             {
                                 MessageBox.Show(Message.W021_004[int.Parse(m_sLanguage)], Message.W[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
-                            cmbPostural.Value = dR0[0][CateProRes.cNAME].ToString();
+                            cmbPostural.Value = dR0[0]["NAME"].ToString();
                             return;
                         }
                     }
@@ -634,11 +634,11 @@ namespace calculatorUI.form
                         DataRow[] dR0 = m_dtblTBL_POSTURE.Select("ID_POSTURE = '0'");
                         if (dR0.Length > 0)
                         {
-                            if (cmbPostural.Value.ToString() != dR0[0][CateProRes.cNAME].ToString())
+                            if (cmbPostural.Value.ToString() != dR0[0]["NAME"].ToString())
                             {
                                 MessageBox.Show(Message.W021_004[int.Parse(m_sLanguage)], Message.W[int.Parse(m_sLanguage)], MessageBoxButtons.OK, MessageBoxIcon.Warning);
                             }
-                            cmbPostural.Value = dR0[0][CateProRes.cNAME].ToString();
+                            cmbPostural.Value = dR0[0]["NAME"].ToString();
                         }
                     }
                 }
@@ -656,7 +656,7 @@ namespace calculatorUI.form
             DataTable dtTBL_SERIES_CONTROLLER = calculatorUI.lib.DBFunc.GetcmbDataTable("cmbControllerSeries", m_sLanguage, null);
             foreach (var dr in dtTBL_SERIES_CONTROLLER.Rows)
             {
-                cmbControllerSeriescell.Items.Add(((DataRow)dr)[CateProRes.cNAME_SERIES].ToString());
+                cmbControllerSeriescell.Items.Add(((DataRow)dr)[CondSetFile.enControllerDriverCol.NAME_SERIES.ToString()].ToString());
             }
             // Each tab stores its own copy of the series table, indexed by tab as the grid row is,
             // so later lookups match the names in this cell.
@@ -666,10 +666,10 @@ namespace calculatorUI.form
             // display language changes. An unknown id leaves the cell empty.
             if (!sControllerSeriesId.Equals(""))
             {
-                DataRow[] dr0 = dtTBL_SERIES_CONTROLLER.Select(CateProRes.cID_SERIES_CONTROLLER + " = '" + sControllerSeriesId + "'");
+                DataRow[] dr0 = dtTBL_SERIES_CONTROLLER.Select(CondSetFile.enControllerDriverCol.ID_SERIES_CONTROLLER + " = '" + sControllerSeriesId + "'");
                 if (dr0.Count() > 0)
                 {
-                    cmbControllerSeriescell.Value = dr0[0][CateProRes.cNAME_SERIES].ToString();
+                    cmbControllerSeriescell.Value = dr0[0][CondSetFile.enControllerDriverCol.NAME_SERIES.ToString()].ToString();
                 }
             }
         }

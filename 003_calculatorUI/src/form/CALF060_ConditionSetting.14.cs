@@ -14,16 +14,16 @@ namespace calculatorUI.form
         #region "Bulk Func "
         private void setControllerSeriesAfter_Bulk(DataGridView dgvController, string sControllerType, int iTabNo, string m_sLanguage)
         {
-            const enCtrlCol enColControllerSeries = enCtrlCol.ControllerSeriesName;    //コントローラシリーズ
+            const endgvControllerCol enColControllerSeries = endgvControllerCol.clmControllerSeries;    //コントローラシリーズ
 
             // iTabNo is one-based, because every cell is read from row iTabNo - 1. A value of 0,
             // or one past the row count, throws.
             DataGridViewComboBoxCell cellControllerSeries = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerSeries];
-            const enCtrlCol enColControllerType = enCtrlCol.ControllerTypeName;
+            const endgvControllerCol enColControllerType = endgvControllerCol.clmControllerType;
             DataGridViewComboBoxCell cellControllerType = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerType];
-            const enCtrlCol enColControllerVoltage = enCtrlCol.ControllerVoltageName;
+            const endgvControllerCol enColControllerVoltage = endgvControllerCol.clmPowerSupplyVoltage;
             DataGridViewComboBoxCell cellControllerVoltage = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerVoltage];
-            const enCtrlCol enColControllerIOType = enCtrlCol.ControllerIOTypeName;
+            const endgvControllerCol enColControllerIOType = endgvControllerCol.clmIOType;
             DataGridViewComboBoxCell cellControllerIOType = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerIOType];
 
             //エラー制御
@@ -92,13 +92,13 @@ namespace calculatorUI.form
 
         private void setControllerTypeAfter_Bulk( DataGridView dgvController, string sControllerIOType, string sPowerSupplyVoltage, int iTabNo, string m_sLanguage)
         {
-            const enCtrlCol enColControllerSeries = enCtrlCol.ControllerSeriesName;    //コントローラシリーズ
+            const endgvControllerCol enColControllerSeries = endgvControllerCol.clmControllerSeries;    //コントローラシリーズ
             DataGridViewComboBoxCell cellControllerSeries = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerSeries];
-            const enCtrlCol enColControllerType = enCtrlCol.ControllerTypeName;
+            const endgvControllerCol enColControllerType = endgvControllerCol.clmControllerType;
             DataGridViewComboBoxCell cellControllerType = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerType];
-            const enCtrlCol enColControllerVoltage = enCtrlCol.ControllerVoltageName;
+            const endgvControllerCol enColControllerVoltage = endgvControllerCol.clmPowerSupplyVoltage;
             DataGridViewComboBoxCell cellControllerVoltage = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerVoltage];
-            const enCtrlCol enColControllerIOType = enCtrlCol.ControllerIOTypeName;
+            const endgvControllerCol enColControllerIOType = endgvControllerCol.clmIOType;
             DataGridViewComboBoxCell cellControllerIOType = (DataGridViewComboBoxCell)dgvController.Rows[iTabNo - 1].Cells[(int)enColControllerIOType];
 
             //エラー制御
@@ -185,7 +185,7 @@ namespace calculatorUI.form
         /// <param name="m_sLanguage"></param>
         private void setBoost_Bulk(DataGridView dgvActuator, string sBoost, int iTabNo, string m_sLanguage)
         {
-            const enCondCol enColBoost = enCondCol.BoostName;   //ブースト
+            const endgvActuatorCol enColBoost = endgvActuatorCol.clmBoost;   //ブースト
             DataGridViewComboBoxCell cellBoost = (DataGridViewComboBoxCell)dgvActuator.Rows[iTabNo - 1].Cells[(int)enColBoost];
             cellBoost.Items.Clear();
             DataTable dtbl = (DataTable)DBFunc.GetcmbDataTableCalc("cmbBoost", m_sLanguage, null);
@@ -195,7 +195,7 @@ namespace calculatorUI.form
             }
             // Starts at the Normal boost name. A saved id replaces it only when a row matches.
             // GetHashCode on an enum gives its underlying integer value.
-            cellBoost.Value = getBoost_Name(enBoost.Normal.GetHashCode().ToString(), m_sLanguage);
+            cellBoost.Value = getBoost_Name(libUI.Const.Boost.OFF.GetHashCode().ToString(), m_sLanguage);
 
             if (!sBoost.Equals(""))
             {
@@ -216,7 +216,7 @@ namespace calculatorUI.form
         /// <param name="m_sLanguage"></param>
         private void setHALA_Bulk(DataGridView dgvActuator, string sHALA, int iTabNo, string m_sLanguage)
         {
-            const enCondCol enColHALA = enCondCol.AccelerationDecelerationName; //加減速モード
+            const endgvActuatorCol enColHALA = endgvActuatorCol.clmHALA; //加減速モード
             DataGridViewComboBoxCell cellHALA = (DataGridViewComboBoxCell)dgvActuator.Rows[iTabNo - 1].Cells[(int)enColHALA];
             cellHALA.Items.Clear();
             DataTable dtbl = (DataTable)DBFunc.GetcmbDataTableCalc("cmbAccelerationDeceleration", m_sLanguage, null);
@@ -225,7 +225,7 @@ namespace calculatorUI.form
                 cellHALA.Items.Add(row["NAME"].ToString());
             }
             // Starts at the HAPx mode name. A saved id replaces it only when a row matches.
-            cellHALA.Value = getHALA_Name(enHALA.HAPx.GetHashCode().ToString(), m_sLanguage);
+            cellHALA.Value = getHALA_Name(comFuncUI.enHala.Ha.GetHashCode().ToString(), m_sLanguage);
 
             if (!sHALA.Equals(""))
             {
@@ -323,7 +323,7 @@ namespace calculatorUI.form
         private string getBrake_Id(string sBrake, string m_sLanguage)
         {
             // Falls back to the no-brake id when the name is empty or not found.
-            string sReturn = enBrake.NonBrake.GetHashCode().ToString();
+            string sReturn = comFuncUI.enBrake.NonBrake.GetHashCode().ToString();
             if (!sBrake.Equals(""))
             {
                 Dictionary<string, string> cond = new Dictionary<string, string>();
@@ -348,16 +348,16 @@ namespace calculatorUI.form
         {
             DataTable dtSeries;
 
-            const enCondCol enColMotorType = enCondCol.MotorTypeName;
-            const enCondCol enColSeries = enCondCol.Series;
-            const enCondCol enColPostural = enCondCol.Postural;
-            const enCondCol enColCreep = enCondCol.Creep;
-            const enCondCol enColPressingSpeed = enCondCol.PressingSpeed;
-            const enCondCol enColStopCurrentLimit = enCondCol.StopCurrentLimit;
-            const enCondCol enColHomeReturnCurrentLimit = enCondCol.HomeReturnCurrentLimit;
-            const enCondCol enColBrake = enCondCol.Brake;
-            const enCondCol enColBoost = enCondCol.BoostName;
-            const enCondCol enColHALA_Mode = enCondCol.AccelerationDecelerationName;
+            const endgvActuatorCol enColMotorType = endgvActuatorCol.clmMotorType;
+            const endgvActuatorCol enColSeries = endgvActuatorCol.clmSeries;
+            const endgvActuatorCol enColPostural = endgvActuatorCol.clmPosture;
+            const endgvActuatorCol enColCreep = endgvActuatorCol.clmCreep;
+            const endgvActuatorCol enColPressingSpeed = endgvActuatorCol.clmPressingSpeed;
+            const endgvActuatorCol enColStopCurrentLimit = endgvActuatorCol.clmStopCurrentLimit;
+            const endgvActuatorCol enColHomeReturnCurrentLimit = endgvActuatorCol.clmHomeReturnCurrentLimit;
+            const endgvActuatorCol enColBrake = endgvActuatorCol.clmBrake;
+            const endgvActuatorCol enColBoost = endgvActuatorCol.clmBoost;
+            const endgvActuatorCol enColHALA_Mode = endgvActuatorCol.clmHALA;
 
             DataGridViewComboBoxCell cellMotorType = (DataGridViewComboBoxCell)dgvActuator.Rows[iTabNo - 1].Cells[(int)enColMotorType];
             DataGridViewComboBoxCell cellSeries = (DataGridViewComboBoxCell)dgvActuator.Rows[iTabNo - 1].Cells[(int)enColSeries];
@@ -446,7 +446,7 @@ namespace calculatorUI.form
         /// <param name="m_sLanguage"></param>
         private void setBrake_Bulk(DataGridView dgvActuator, string sBrake, int iTabNo, string m_sLanguage)
         {
-            const enCondCol enColBrake = enCondCol.Brake;   //ブレーキ
+            const endgvActuatorCol enColBrake = endgvActuatorCol.clmBrake;   //ブレーキ
             DataGridViewComboBoxCell cellBrake = (DataGridViewComboBoxCell)dgvActuator.Rows[iTabNo - 1].Cells[(int)enColBrake];
             cellBrake.Items.Clear();
             DataTable dtbl = (DataTable)DBFunc.GetcmbDataTableCalc("cmbBrake", m_sLanguage, null);
@@ -455,7 +455,7 @@ namespace calculatorUI.form
                 cellBrake.Items.Add(row["NAME"].ToString());
             }
             // Starts at the no-brake name. A saved id replaces it only when a row matches.
-            cellBrake.Value = getBrake_Name(enBrake.NonBrake.GetHashCode().ToString(), m_sLanguage);
+            cellBrake.Value = getBrake_Name(comFuncUI.enBrake.NonBrake.GetHashCode().ToString(), m_sLanguage);
 
             if (!sBrake.Equals(""))
             {

@@ -571,9 +571,9 @@ namespace calculatorUI.form
 
 
 
-            // Tag must hold a boxed int, or the cast throws. The detached style undocks the button
-            // panel and lays it out by hand.
-            if ((int)btnDispChange.Tag == (int)Properties.Settings.Default.CALF060_ConditionSetting_settingDisplayStyle.DETACH)
+            // Tag must hold a boxed int, or the cast throws. The individual view (個別設定) undocks
+            // the button panel and lays it out by hand.
+            if ((int)btnDispChange.Tag == (int)EnumDispChange.個別設定)
             {
                 // 独立設計
                 pnlButton.Dock = DockStyle.None;

@@ -39,7 +39,12 @@ namespace calculatorUI.form
             /// </summary>
             clmSeries, clmHyphen1, clmType, clmHyphen2,
             clmEncoder, clmHyphen3, clmMotor, clmHyphen4,
-            clmLead, clmHyphen5, clmStroke, clmPosture, clmBrake, clmBoost, clmHALA
+            clmLead, clmHyphen5, clmStroke, clmPosture, clmBrake, clmBoost, clmHALA,
+            /// <summary>
+            /// Detail columns that setMotorTypeAfter_Bulk also resets. The designer builds only the
+            /// 16 columns above, so these indexes have no cell in the current grid.
+            /// </summary>
+            clmCreep, clmPressingSpeed, clmStopCurrentLimit, clmHomeReturnCurrentLimit
         };
         // controllerグリッド
         enum endgvControllerCol
@@ -49,6 +54,25 @@ namespace calculatorUI.form
             /// </summary>
             clmControllerSeries = 0,
             clmControllerHyphen, clmControllerType, clmControllerHyphen2, clmPowerSupplyVoltage, clmIOType
+        };
+        // 選択カテゴリ（m_iNoCategorySelected、ツリーの選択ノード）
+        enum enCategory
+        {
+            /// <summary>
+            /// Values of m_iNoCategorySelected: 1 actuator, 2 controller, 3 details, 4 other.
+            /// </summary>
+            Actuator = 1,
+            Controller = 2,
+            Detail = 3,
+            Other = 4
+        };
+        // 表示形式（btnDispChange.Tag、m_iDispType）
+        enum EnumDispChange
+        {
+            /// <summary>
+            /// 0 is the individual view (one tab per axis); 1 is the list view.
+            /// </summary>
+            個別設定 = 0
         };
     }
 

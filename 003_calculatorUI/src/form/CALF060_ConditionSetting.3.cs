@@ -211,11 +211,11 @@ namespace calculatorUI.form
             // cds stays "" when no axis row or no controller row is found.
             // IsSupportSvOnDelayAdjust then decides with an empty status.
             string cds = "";
-            string motorType = drSelected[0][(int)enActuatorCol.MotorType].ToString();
-            string idgrpMotor = GetIdGrpMotor(m_dtblActuator_tmp, int.Parse(motorType));
-            // The controller is found in two steps: the axis table maps this MotorType to a
-            // controller number, then the controller table gives its CreateDataStatus.
-            DataRow[] drCtrlAxis = m_dtblControllerAxis_tmp.Select(enControllerColAxis.Axis.ToString() + " = '" + motorType + "'");
+            string sAxis = drSelected[0][(int)enActuatorCol.Axis].ToString();
+            string idgrpMotor = GetIdGrpMotor(m_dtblActuator_tmp, int.Parse(sAxis));
+            // The controller is found in two steps: the axis table maps this axis to a
+            // controller number, then the controller table gives its controller ID.
+            DataRow[] drCtrlAxis = m_dtblControllerAxis_tmp.Select(enControllerColAxis.Axis.ToString() + " = '" + sAxis + "'");
             if (drCtrlAxis.Length > 0)
             {
                 int controllerConnected = int.Parse(drCtrlAxis[0][(int)enControllerColAxis.Controller].ToString());

@@ -290,7 +290,7 @@ namespace calculatorUI.form
 				{
 					m_txtDefControllerName = ((RichTextBox)array[0]).Text;
 				}
-				RefreshDisplay(applyFlg: false, tagFlg: true);
+				RefreshDisplay(false, true);
 				treConfiguration.SelectedNode = treConfiguration.Nodes["NodeControllerAxis"].Nodes[0];
 			}
 			else
@@ -338,7 +338,7 @@ namespace calculatorUI.form
 					break;
 				}
 			}
-			RefreshDisplay(applyFlg: false, tagFlg: true);
+			RefreshDisplay(false, true);
 			pnlController.Visible = false;
 			pnlActuator.Visible = false;
 			pnlDetailSetting.Visible = false;
@@ -694,7 +694,7 @@ namespace calculatorUI.form
 				// m_bTabSelectChange is preserved across RefreshDisplay because the refresh sets
 				// it as a side effect of reselecting tabs.
 				bool tabSelectChange = m_bTabSelectChange;
-				RefreshDisplay(applyFlg: false, tagFlg: true);
+				RefreshDisplay(false, true);
 				// Actuator tab captions are rebuilt from column 10 of the row whose DisplayOrder
 				// equals the saved tab number. The same caption goes on the matching detail tab.
 				if (num6 == 1)

@@ -16,6 +16,7 @@ using static calculatorUI.lib.comFuncUI;
 using static calculatorUI.lib.libUI.CALF060;
 using static calculatorUI.lib.libUI.CondSetFile;
 using Message = calculatorUI.lib.libUI.Message;
+using Const = calculatorUI.lib.libUI.Const;
 
 namespace calculatorUI.form
 {

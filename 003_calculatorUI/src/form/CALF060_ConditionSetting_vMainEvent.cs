@@ -51,11 +51,11 @@ namespace calculatorUI.form
                     List<ComboBox> lstComboBox = getActuatorComboBox(iTabNo);
 
                     // シリーズ
-                    dicParam.Add("SERIES", lstComboBox[(int)enComboBox.Series].Text);
+                    dicParam.Add("SERIES", lstComboBox[(int)libUI.Const.enActuatorCmbName.Series].Text);
                     // タイプ
-                    dicParam.Add("TYPE", lstComboBox[(int)enComboBox.Type].Text);
+                    dicParam.Add("TYPE", lstComboBox[(int)libUI.Const.enActuatorCmbName.Type].Text);
                     // エンコーダが表示されているとき
-                    if (!lstComboBox[(int)enComboBox.Encoder].Visible)
+                    if (!lstComboBox[(int)libUI.Const.enActuatorCmbName.Encoder].Visible)
                     {
                         // 「None」の場合はスペースをセット
                         dicParam.Add("ENCODER", " ");
@@ -64,10 +64,10 @@ namespace calculatorUI.form
                     {
                         // Only a visible combo contributes its text. A hidden one is treated the
                         // same as "None".
-                        dicParam.Add("ENCODER", lstComboBox[(int)enComboBox.Encoder].Text);
+                        dicParam.Add("ENCODER", lstComboBox[(int)libUI.Const.enActuatorCmbName.Encoder].Text);
                     }
                     // モーターが表示されているとき
-                    if (!lstComboBox[(int)enComboBox.Motor].Visible)
+                    if (!lstComboBox[(int)libUI.Const.enActuatorCmbName.Motor].Visible)
                     {
                         // 「None」の場合はスペースをセット
                         dicParam.Add("MOTOR", " ");
@@ -75,10 +75,10 @@ namespace calculatorUI.form
                     else
                     {
                         // Same visibility rule as the encoder.
-                        dicParam.Add("MOTOR", lstComboBox[(int)enComboBox.Motor].Text);
+                        dicParam.Add("MOTOR", lstComboBox[(int)libUI.Const.enActuatorCmbName.Motor].Text);
                     }
                     // リードが表示されているとき
-                    if (!lstComboBox[(int)enComboBox.Lead].Visible)
+                    if (!lstComboBox[(int)libUI.Const.enActuatorCmbName.Lead].Visible)
                     {
                         // 「None」の場合はスペースをセット
                         dicParam.Add("LEAD", " ");
@@ -86,53 +86,53 @@ namespace calculatorUI.form
                     else
                     {
                         // Same visibility rule as the encoder.
-                        dicParam.Add("LEAD", lstComboBox[(int)enComboBox.Lead].Text);
+                        dicParam.Add("LEAD", lstComboBox[(int)libUI.Const.enActuatorCmbName.Lead].Text);
                     }
 
                     // Boost, acceleration and posture use SelectedValue, which holds the ID, not
                     // the shown text. This matches the ID lookups done by name in the bulk branch.
-                    sBoost = lstComboBox[(int)enComboBox.Boost].SelectedValue.ToString();
-                    sHaLa = lstComboBox[(int)enComboBox.HaLa].SelectedValue.ToString();
-                    sGravityCentore = lstComboBox[(int)enComboBox.Posture].SelectedValue.ToString();
+                    sBoost = lstComboBox[(int)libUI.Const.enActuatorCmbName.Boost].SelectedValue.ToString();
+                    sHaLa = lstComboBox[(int)libUI.Const.enActuatorCmbName.AccelerationDeceleration].SelectedValue.ToString();
+                    sGravityCentore = lstComboBox[(int)libUI.Const.enActuatorCmbName.Postural].SelectedValue.ToString();
                 }
                 else
                 { // 表一括表示
                     // シリーズ
-                    if (this.dgvActuator[(int)enBulkCol.Series, iTabNo].Value == null)
+                    if (this.dgvActuator[(int)endgvActuatorCol.clmSeries, iTabNo].Value == null)
                         dicParam.Add("SERIES", " ");
                     else
-                        dicParam.Add("SERIES", this.dgvActuator[(int)enBulkCol.Series, iTabNo].Value.ToString());
+                        dicParam.Add("SERIES", this.dgvActuator[(int)endgvActuatorCol.clmSeries, iTabNo].Value.ToString());
                     
                     // タイプ
-                    if (this.dgvActuator[(int)enBulkCol.Type, iTabNo].Value == null)
+                    if (this.dgvActuator[(int)endgvActuatorCol.clmType, iTabNo].Value == null)
                         dicParam.Add("TYPE", " ");
                     else
-                        dicParam.Add("TYPE", this.dgvActuator[(int)enBulkCol.Type, iTabNo].Value.ToString());
+                        dicParam.Add("TYPE", this.dgvActuator[(int)endgvActuatorCol.clmType, iTabNo].Value.ToString());
                     
                     // エンコーダ
-                    if (this.dgvActuator[(int)enBulkCol.Encoder, iTabNo].Value == null)
+                    if (this.dgvActuator[(int)endgvActuatorCol.clmEncoder, iTabNo].Value == null)
                         dicParam.Add("ENCODER", " ");
                     else
-                        dicParam.Add("ENCODER", this.dgvActuator[(int)enBulkCol.Encoder, iTabNo].Value.ToString());
+                        dicParam.Add("ENCODER", this.dgvActuator[(int)endgvActuatorCol.clmEncoder, iTabNo].Value.ToString());
                     
                     // モーター
-                    if (this.dgvActuator[(int)enBulkCol.Motor, iTabNo].Value == null)
+                    if (this.dgvActuator[(int)endgvActuatorCol.clmMotor, iTabNo].Value == null)
                         dicParam.Add("MOTOR", " ");
                     else
-                        dicParam.Add("MOTOR", this.dgvActuator[(int)enBulkCol.Motor, iTabNo].Value.ToString());
+                        dicParam.Add("MOTOR", this.dgvActuator[(int)endgvActuatorCol.clmMotor, iTabNo].Value.ToString());
                     
                     // リード
-                    if (this.dgvActuator[(int)enBulkCol.Lead, iTabNo].Value == null)
+                    if (this.dgvActuator[(int)endgvActuatorCol.clmLead, iTabNo].Value == null)
                         dicParam.Add("LEAD", " ");
                     else
-                        dicParam.Add("LEAD", this.dgvActuator[(int)enBulkCol.Lead, iTabNo].Value.ToString());
+                        dicParam.Add("LEAD", this.dgvActuator[(int)endgvActuatorCol.clmLead, iTabNo].Value.ToString());
 
                     // ブースト
-                    sBoost = m_dtblTBLBOOST.Select("NAME = '" + dgvActuator.Rows[iTabNo].Cells[(int)enBulkCol.Boost].Value + "'")[0]["ID_BOOST"].ToString();
+                    sBoost = m_dtblTBLBOOST.Select("NAME = '" + dgvActuator.Rows[iTabNo].Cells[(int)endgvActuatorCol.clmBoost].Value + "'")[0]["ID_BOOST"].ToString();
                     // 加減速
-                    sHaLa = m_dtblTBL_ACCELERATION_DECELERATION.Select("NAME = '" + dgvActuator.Rows[iTabNo].Cells[(int)enBulkCol.HalaChusa].Value + "'")[0]["ID_ACCELERATION_DECELERATION"].ToString();
+                    sHaLa = m_dtblTBL_ACCELERATION_DECELERATION.Select("NAME = '" + dgvActuator.Rows[iTabNo].Cells[(int)endgvActuatorCol.clmHALA].Value + "'")[0]["ID_ACCELERATION_DECELERATION"].ToString();
                     // 重心位置
-                    sGravityCentore = m_dtblTBL_POSTURE.Select("NAME = '" + dgvActuator.Rows[iTabNo].Cells[(int)enBulkCol.Posture].Value + "'")[0]["ID_POSTURE"].ToString();
+                    sGravityCentore = m_dtblTBL_POSTURE.Select("NAME = '" + dgvActuator.Rows[iTabNo].Cells[(int)endgvActuatorCol.clmPosture].Value + "'")[0]["ID_POSTURE"].ToString();
 
                 }
                 // 「アクチュエータ最大可搬質量」テーブルをシリーズ〜リードで絞り込み

@@ -780,7 +780,7 @@ namespace calculatorUI.form
 					// Which columns are validated depends on the row's action mode. Columns 7 and
 					// 8 are skipped for rows in m_sActionModeDef mode, and columns 1 and 6 for
 					// other rows. Pasting from column 0 takes the mode from the pasted text,
-					// otherwise it comes from the grid's current value.
+					// otherwise it comes from the grid's current value in the row this line goes to.
 					if (pasteDataCol.Equals(0))
 					{
 						//貼付けで直接値を編集する場合項目が９の場合にのみ強制を変更
@@ -793,7 +793,7 @@ namespace calculatorUI.form
 							blCheckPatternAL = false;
 						}
 					}
-					else if (dgvPosition01[0, pasteDataRow].Value == null)
+					else if (pasteDataRow + line > dgvPosition01.Rows.Count - 1 || dgvPosition01[0, pasteDataRow + line].Value == null)
 					{
 						//貼付け当項目は位置決めの項目がない場合
 						if (pasteDataCol.Equals(7) || pasteDataCol.Equals(8))
@@ -805,7 +805,7 @@ namespace calculatorUI.form
 							blCheckPatternAL = true;
 						}
 					}
-					else if (dgvPosition01[0, pasteDataRow].Value.Equals(m_sActionModeDef))
+					else if (dgvPosition01[0, pasteDataRow + line].Value.Equals(m_sActionModeDef))
 					{
 						blCheckPatternAL = true;
 					}

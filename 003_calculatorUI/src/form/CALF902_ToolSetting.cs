@@ -84,9 +84,9 @@ namespace calculatorUI.form
             rdoColorSetWhite.Checked = Properties.Settings.Default.ColorSet.Equals(libUI.Const.ColorSet.sWhite);
             rdoColorSetRed.Checked = Properties.Settings.Default.ColorSet.Equals(libUI.Const.ColorSet.sRed);
             rdoColorSetBlack.Checked = !rdoColorSetWhite.Checked && !rdoColorSetRed.Checked;
-            rdoLanguageJapanese.Checked = m_MainForm.temporaryLanguageSelect.ToString().Equals(libUI.Const.Language.JAPANESE);
-            rdoLanguageEnglish.Checked = m_MainForm.temporaryLanguageSelect.ToString().Equals(libUI.Const.Language.ENGLISH);
-            rdoLanguageGerman.Checked = m_MainForm.temporaryLanguageSelect.ToString().Equals(libUI.Const.Language.GERMAN);
+            rdoLanguageJapanese.Checked = m_MainForm.temporaryLanguageSelect == int.Parse(libUI.Const.Language.JAPANESE);
+            rdoLanguageEnglish.Checked = m_MainForm.temporaryLanguageSelect == int.Parse(libUI.Const.Language.ENGLISH);
+            rdoLanguageGerman.Checked = m_MainForm.temporaryLanguageSelect == int.Parse(libUI.Const.Language.GERMAN);
 
             comFuncUI.SetControlColor(this);
             comFuncUI.SetControlFont(this, null);

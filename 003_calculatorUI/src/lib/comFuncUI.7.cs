@@ -872,6 +872,8 @@ namespace calculatorUI.lib
             string sDisplayMember;
             string sValueMember;
             DataTable dtbl;
+            // 製品の絞込みリスト（シリーズ、タイプ等）は未選択、モータ種類（すべて）と計算用リストは先頭を選択した状態にする
+            bool blNoSelect = true;
 
             switch (sCtrlName)
             {
@@ -879,6 +881,15 @@ namespace calculatorUI.lib
                     sDisplayMember = "NAME_GRP_MOTOR";
                     sValueMember = "ID_GRP_MOTOR";
                     dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                    // 先頭は「すべて」（ID_GRP_MOTOR：-1、全モータ種類のシリーズ・タイプを対象とする）
+                    if (dtbl != null)
+                    {
+                        DataRow drAll = dtbl.NewRow();
+                        drAll["ID_GRP_MOTOR"] = libUI.Const.MotorType.All;
+                        drAll["NAME_GRP_MOTOR"] = libUI.CALF021.ALL_MOTORS[int.Parse(sLanguage)];
+                        dtbl.Rows.InsertAt(drAll, 0);
+                    }
+                    blNoSelect = false;
                     break;
                 case "cmbSeries":
                 case "cmbActuatorSeries":
@@ -952,6 +963,7 @@ namespace calculatorUI.lib
                     }
                     sDisplayMember = "NAME";
                     sValueMember = dtbl.Columns[0].ColumnName;
+                    blNoSelect = false;
                     break;
             }
 
@@ -960,27 +972,25 @@ namespace calculatorUI.lib
             cmb.DisplayMember = sDisplayMember;
             cmb.ValueMember = sValueMember;
             cmb.DataSource = dtbl;
-            cmb.SelectedIndex = -1;
+            if (blNoSelect)
+            {
+                cmb.SelectedIndex = -1;
+            }
         }
         #endregion
 
         #region 言語・ガイド・色設定データ取得
         /// <summary>
-        /// 全画面共通の項目の画面番号
-        /// </summary>
-        private const int ID_SCREEN_ALL = 0;
-
-        /// <summary>
-        /// 画面名（CALFnnn_xxx）から画面番号nnnを取得する（取得できない場合は全画面共通）
+        /// 画面名から画面番号（libUI.Const.FormNoの同名の定数）を取得する（ない場合は全画面共通）
         /// </summary>
         private static int GetScreenNo(string sFormName)
         {
-            string sNo = new string(sFormName.Replace("CALF", "").TakeWhile(char.IsDigit).ToArray());
-            if (sNo.Equals(""))
+            System.Reflection.FieldInfo fiFormNo = typeof(libUI.Const.FormNo).GetField(sFormName);
+            if (fiFormNo == null)
             {
-                return ID_SCREEN_ALL;
+                return libUI.Const.FormNo.CALF000_ALL;
             }
-            return int.Parse(sNo);
+            return (int)fiFormNo.GetValue(null);
         }
 
         /// <summary>
@@ -993,7 +1003,7 @@ namespace calculatorUI.lib
         {
             Dictionary<string, string> dicWhere = new Dictionary<string, string>();
             dicWhere.Add("ID_LANGUAGE", sLanguage);
-            dicWhere.Add("ID_SCREEN_ALL", ID_SCREEN_ALL.ToString());
+            dicWhere.Add("ID_SCREEN_ALL", libUI.Const.FormNo.CALF000_ALL.ToString());
             dicWhere.Add("ID_SCREEN", iScreenNo.ToString());
             DataTable dtbl = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.GetComponentControl, dicWhere);
             if (dtbl != null)
