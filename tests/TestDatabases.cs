@@ -3,6 +3,9 @@ using System.Reflection;
 using calculatorUI;
 using calculatorUI.lib;
 
+// Program.LibDb / LibDbCalc each hold one current command, so the tests run one at a time.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace calculatorTests
 {
     /// <summary>

@@ -242,13 +242,13 @@ INSERT INTO TBL_BOOST VALUES
     ('0', 0, '通常', 1), ('0', 1, 'Normal', 1), ('0', 2, 'Normal', 1),
     ('1', 0, 'ブースト', 2), ('1', 1, 'Boost', 2), ('1', 2, 'Boost', 2);
 
--- 加減速度（ID_HA_LA）: 0 high, 1 low, 2 regular
+-- 加減速度（ID_HA_LA, libUI.Const.HALA）: 0 regular, 1 high (HA), 2 low (LA)
 CREATE TABLE TBL_ACCELERATION_DECELERATION (
     ID_ACCELERATION_DECELERATION TEXT, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
 INSERT INTO TBL_ACCELERATION_DECELERATION VALUES
-    ('2', 0, 'レギュラー', 1), ('2', 1, 'Regular', 1), ('2', 2, 'Regulär', 1),
-    ('0', 0, '高加減速', 2), ('0', 1, 'High acceleration', 2), ('0', 2, 'Hohe Beschleunigung', 2),
-    ('1', 0, '低加減速', 3), ('1', 1, 'Low acceleration', 3), ('1', 2, 'Niedrige Beschleunigung', 3);
+    ('0', 0, 'レギュラー', 1), ('0', 1, 'Regular', 1), ('0', 2, 'Regulär', 1),
+    ('1', 0, '高加減速', 2), ('1', 1, 'High acceleration', 2), ('1', 2, 'Hohe Beschleunigung', 2),
+    ('2', 0, '低加減速', 3), ('2', 1, 'Low acceleration', 3), ('2', 2, 'Niedrige Beschleunigung', 3);
 
 CREATE TABLE TBL_ELECTRICAL_BRAKE (ID_BRAKE TEXT, ID_LANGUAGE INTEGER, NAME TEXT, DISPLAY_ORDER INTEGER);
 INSERT INTO TBL_ELECTRICAL_BRAKE VALUES

@@ -69,13 +69,13 @@ INSERT INTO MST_DAT_ACTUATOR VALUES
     (3, 1, 50, 600, 80, 0, 600, 0, 0), (4, 2, 100, 800, 82, 0, 600, 0, 0),
     (5, 3, 360, 360, 70, 1, 600, 0, 0), (6, 4, 360, 360, 70, 1, 600, 0, 0);
 
--- FLG_BOOST 0/1, ID_HA_LA 0 high / 1 low / 2 regular acceleration
+-- FLG_BOOST 0/1, ID_HA_LA 0 regular / 1 high (HA) / 2 low (LA) acceleration (libUI.Const.HALA)
 CREATE TABLE MNG_ID_MODEL_DETAIL (
     ID_MODEL_DETAIL INTEGER, ID_MODEL INTEGER, FLG_BOOST INTEGER, ID_HA_LA INTEGER,
     ID_CONTROLLER_DEF INTEGER, FLG_DELETE INTEGER);
 INSERT INTO MNG_ID_MODEL_DETAIL VALUES
-    (1, 1, 0, 2, 1, 0), (2, 1, 0, 0, 1, 0), (3, 2, 0, 2, 1, 0), (4, 2, 1, 2, 1, 0),
-    (5, 3, 0, 2, 1, 0), (6, 4, 0, 2, 1, 0), (7, 5, 0, 2, 2, 0), (8, 6, 0, 2, 2, 0);
+    (1, 1, 0, 0, 1, 0), (2, 1, 0, 1, 1, 0), (3, 2, 0, 0, 1, 0), (4, 2, 1, 0, 1, 0),
+    (5, 3, 0, 0, 1, 0), (6, 4, 0, 0, 1, 0), (7, 5, 0, 0, 2, 0), (8, 6, 0, 0, 2, 0);
 
 -- LEAD: mm per turn for the sliders, reduction ratio for the rotary tables
 CREATE TABLE MNG_ID_MODEL_DTL_LEAD (
@@ -304,7 +304,9 @@ CREATE TABLE TBL_CONTROLLER (
     WATTAGE_GW__W REAL, WATTAGE_FAN_INTERNAL_PSU__W REAL, FLG_DELETE INTEGER);
 INSERT INTO TBL_CONTROLLER VALUES
     (1, 1, 1, 1, 1, 0, 0, 2, NULL, 1000, 0, 0, 30, 28, 0, 0, 0, 0, 85, 100, 0, 0, 0),
-    (2, 2, 4, 4, 4, 2, 3, 2, 1, 660, 100, 20, 390, 370, 50, 100, 80, 50, 90, 60, 3.5, 2.0, 0);
+    (2, 2, 4, 4, 4, 2, 3, 2, 1, 660, 100, 20, 390, 370, 50, 100, 80, 50, 90, 60, 3.5, 2.0, 0),
+    -- PS200 direct-connect limits (libUI.Const.IdController_str.PSA_200; read by comFuncUI.CheckDrivePossibleOnlyPS200, offered by no list)
+    (31, 31, 2, 4, 4, 2, 3, 2, 1, 660, 100, 20, 390, 370, 50, 100, 80, 50, 90, 60, 3.5, 2.0, 0);
 
 CREATE TABLE TBL_CONTROLLER_DRV (
     ID_CONTROLLER INTEGER, MAX_QNT_AXIS INTEGER, WATTAGE_DRV__W REAL, CAPA_CONDENSER__UF REAL,
@@ -327,7 +329,13 @@ INSERT INTO TBL_VOLTAGE_PS_MOTOR VALUES
     (2, 2, '200', '3', 'Dreiphasig AC 200 V', 800, 1, '', 0),
     (2, 0, '100', '1', '単相AC100V', 400, 2, '', 0),
     (2, 1, '100', '1', 'Single-phase AC 100 V', 400, 2, '', 0),
-    (2, 2, '100', '1', 'Einphasig AC 100 V', 400, 2, '', 0);
+    (2, 2, '100', '1', 'Einphasig AC 100 V', 400, 2, '', 0),
+    (31, 0, '200', '1', '単相AC200V', 200, 1, '', 0),
+    (31, 1, '200', '1', 'Single-phase AC 200 V', 200, 1, '', 0),
+    (31, 2, '200', '1', 'Einphasig AC 200 V', 200, 1, '', 0),
+    (31, 0, '100', '1', '単相AC100V', 100, 2, '', 0),
+    (31, 1, '100', '1', 'Single-phase AC 100 V', 100, 2, '', 0),
+    (31, 2, '100', '1', 'Einphasig AC 100 V', 100, 2, '', 0);
 
 CREATE TABLE TBL_MODULE_IO (
     ID_MODULE_FB INTEGER, ID_LANGUAGE INTEGER, NAME_NETWORK TEXT, WATTAGE_FB REAL, FLG_DELETE INTEGER);
@@ -378,10 +386,12 @@ INSERT INTO MST_WATT_IO_MODULE_24V_DEPEND_CONTROLLER VALUES (1, 1, 1.0), (1, 2, 
 CREATE TABLE MST_EXTRA_RULE_EASY_CALC_REU (ID_CONTROLLER INTEGER, ID_MODEL_DTL_LEAD INTEGER, ID_EXTRA_RULE INTEGER);
 
 CREATE TABLE TBL_QNT_REGENERATIVE_RESISTER_BASIC_RULES (
-    ID_CONTROLLER INTEGER, ENABLE_TOTAL_WATTAGE INTEGER, ENABLE_TOTAL_HA INTEGER,
+    ID_CONTROLLER INTEGER, ENABLE_TOTAL_WATTAGE TEXT, ENABLE_TOTAL_HA INTEGER,
     REQUIRE_QNT_REGENERATIVE_RESISTER INTEGER);
+-- ENABLE_TOTAL_WATTAGE: H<watts> horizontal / V<watts> vertical capacity (Thor EasyCalculation rule 1), '-1' for HA rows
 INSERT INTO TBL_QNT_REGENERATIVE_RESISTER_BASIC_RULES VALUES
-    (2, 200, -1, 0), (2, 400, -1, 1), (2, 800, -1, 2), (2, -1, 2, 1), (2, -1, 4, 2);
+    (2, 'H200', -1, 0), (2, 'H400', -1, 1), (2, 'H800', -1, 2),
+    (2, 'V200', -1, 0), (2, 'V400', -1, 1), (2, 'V800', -1, 2), (2, '-1', 2, 1), (2, '-1', 4, 2);
 
 CREATE TABLE MST_SRV_ON_DELAY_ADJUSTMENT (
     ID_CONTROLLER INTEGER, ID_GRP_MOTOR INTEGER, FLG_SPT_SRV_ON_DELAY_ADJUSTMENT INTEGER,

@@ -225,7 +225,7 @@ namespace calculatorUI.form
                 cellHALA.Items.Add(row["NAME"].ToString());
             }
             // Starts at the HAPx mode name. A saved id replaces it only when a row matches.
-            cellHALA.Value = getHALA_Name(comFuncUI.enHala.Ha.GetHashCode().ToString(), m_sLanguage);
+            cellHALA.Value = getHALA_Name(libUI.Const.HALA.HA.ToString(), m_sLanguage);
 
             if (!sHALA.Equals(""))
             {

@@ -386,7 +386,7 @@ namespace calculatorUI.lib
 
                                 if (dicParam.ContainsKey("HALA"))
                                 {
-                                    if (dicParam["HALA"].Equals(((int)enHala.Ha).ToString()))
+                                    if (dicParam["HALA"].Equals(libUI.Const.HALA.HA.ToString()))
                                     {
                                         // HA
                                         sTypeActuator += "-" + "HA";
@@ -425,15 +425,6 @@ namespace calculatorUI.lib
         public enum enCreep
         {
             CREEP = 1
-        }
-
-        /// <summary>
-        /// 加減速（ID_HA_LAの値）
-        /// </summary>
-        public enum enHala
-        {
-            Ha = 0,
-            La = 1
         }
 
         /// <summary>
@@ -935,7 +926,7 @@ namespace calculatorUI.lib
                             // no HALA key is added.
                             if (dtMotor != null)
                             {
-                                int checkCount = dtMotor.Select("ID_HA_LA = '" + ((int)enHala.Ha).ToString() + "'").Count();
+                                int checkCount = dtMotor.Select("ID_HA_LA = '" + libUI.Const.HALA.HA.ToString() + "'").Count();
 
                                 if (checkCount == 0)
                                 {
@@ -944,7 +935,7 @@ namespace calculatorUI.lib
                                     return false;
                                 }
 
-                                dicParam.Add("HALA", ((int)enHala.Ha).ToString());
+                                dicParam.Add("HALA", libUI.Const.HALA.HA.ToString());
                             }
                         }
                         else if (copositionName[ixName].Equals("LA") && !dicParam.ContainsKey("HALA"))
@@ -954,7 +945,7 @@ namespace calculatorUI.lib
                             if (dtMotor != null)
                             {
                                 int checkCount =
-                                    dtMotor.Select("ID_HA_LA = '" + ((int)enHala.La).ToString() + "'")
+                                    dtMotor.Select("ID_HA_LA = '" + libUI.Const.HALA.LA.ToString() + "'")
                                         .Count();
 
                                 if (checkCount == 0)
@@ -964,7 +955,7 @@ namespace calculatorUI.lib
                                     return false;
                                 }
 
-                                dicParam.Add("HALA", ((int)enHala.La).ToString());
+                                dicParam.Add("HALA", libUI.Const.HALA.LA.ToString());
                             }
                         }
                         else
