@@ -11,7 +11,6 @@ namespace calculatorTests.Core
     /// with the keys the screens pass (comFuncUI.3/.4, CALF021), on the shipped DB_FENROREX_PRODUCT.db,
     /// in Japanese ("0") and English ("1"). Expected rows are read off DB/DB_FENROREX_PRODUCT.sql.
     /// </summary>
-    [Collection("Program.LibDb")]
     public class CatalogueCascadeTests
     {
         public CatalogueCascadeTests() { TestDatabases.Open(); }

@@ -12,7 +12,6 @@ namespace calculatorTests.Core
     /// series XSL (24 V servo, group 1: types W40/W60) and XRT (200 V servo, group 0: T20/T40);
     /// controller series SX (id 1) and MN (id 2).
     /// </summary>
-    [Collection("Program.LibDb")]
     public class ComFuncUITests
     {
         public ComFuncUITests() { TestDatabases.Open(); }
@@ -107,9 +106,10 @@ namespace calculatorTests.Core
         public void AMalformedModelStringIsRefusedAtTheFirstBadPart()
         {
             Dictionary<string, string> dic;
-            // W99 is no type of XSL.
+            // W99 is no type of XSL: marked for the caller's warning.
             Assert.False(comFuncUI.ConvertTypeActuatorStringToChoicesCmb("XSL-W99-I-20-12-300", out dic, "1"));
             Assert.Equal("_error_", dic["TYPE"]);
+            Assert.False(dic.ContainsKey("ENCODER"));        // the parts after it are not read
 
             // 350 is not on the stroke list 50..300 (step 50), 400..600 (step 100).
             Assert.False(comFuncUI.ConvertTypeActuatorStringToChoicesCmb("XSL-W40-I-20-12-350", out dic, "1"));

@@ -13,20 +13,9 @@ namespace calculatorTests.Core
     /// Dialogs the main window opens that hold no WPF field, driven through their handlers without
     /// being shown (a modal dialog would block under Xvfb).
     /// </summary>
-    [Collection("Program.LibDb")]
     public class MainDialogsTests
     {
         public MainDialogsTests() { TestDatabases.Open(); }
-
-        private static void Handler(Form form, string sName, EventArgs e)
-        {
-            form.GetType().GetMethod(sName, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e });
-        }
-
-        private static T Field<T>(Form form, string sName)
-        {
-            return (T)form.GetType().GetField(sName, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
-        }
 
         [Fact]
         public void TheCheckedMessageBoxReturnsTheAnswerAndTurnsOffItsSetting()
@@ -41,9 +30,9 @@ namespace calculatorTests.Core
                 using (var box = new CALF904_CheckedMessageBox("1", 50, "message"))
                 {
                     Assert.Equal((int)CALF904_CheckedMessageBox.MESSAGEANSWER.MESSAGENO, box.m_iReturn);
-                    Field<CheckBox>(box, "chkNotShow").Checked = true;
-                    Handler(box, "btnYes_Click", EventArgs.Empty);
-                    Handler(box, "CALF904_CheckedMessageBox_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
+                    Priv.Get<CheckBox>(box, "chkNotShow").Checked = true;
+                    Priv.Call(box, "btnYes_Click", box, EventArgs.Empty);
+                    Priv.Call(box, "CALF904_CheckedMessageBox_FormClosing", box, new FormClosingEventArgs(CloseReason.UserClosing, false));
                     Assert.Equal((int)CALF904_CheckedMessageBox.MESSAGEANSWER.MESSAGEYES, box.m_iReturn);
                     Assert.True(box.m_bCheck);
                     Assert.Equal("0", Settings.Default.MessageMain);
@@ -53,8 +42,8 @@ namespace calculatorTests.Core
                 // Easy calculation (40): "No" without the tick -> MESSAGENO, no check, MessageEasy stays.
                 using (var box = new CALF904_CheckedMessageBox("1", libUI.Const.FormNo.CALF040_EasySetting, "message"))
                 {
-                    Handler(box, "btnNo_Click", EventArgs.Empty);
-                    Handler(box, "CALF904_CheckedMessageBox_FormClosing", new FormClosingEventArgs(CloseReason.UserClosing, false));
+                    Priv.Call(box, "btnNo_Click", box, EventArgs.Empty);
+                    Priv.Call(box, "CALF904_CheckedMessageBox_FormClosing", box, new FormClosingEventArgs(CloseReason.UserClosing, false));
                     Assert.Equal((int)CALF904_CheckedMessageBox.MESSAGEANSWER.MESSAGENO, box.m_iReturn);
                     Assert.False(box.m_bCheck);
                     Assert.Equal("1", Settings.Default.MessageEasy);
@@ -87,8 +76,8 @@ namespace calculatorTests.Core
 
             using (var calf905 = new CALF905_TableCorrespondenceAxisAndFunction("1", dtblActuator))
             {
-                Handler(calf905, "CALF905_TableCorrespondenceAxisAndFunction_Load", EventArgs.Empty);
-                var dgv = Field<DataGridView>(calf905, "dgvCorrespondence");
+                Priv.Call(calf905, "CALF905_TableCorrespondenceAxisAndFunction_Load", calf905, EventArgs.Empty);
+                var dgv = Priv.Get<DataGridView>(calf905, "dgvCorrespondence");
 
                 // Columns: axis, cycle time, power capacity, timing chart, regenerative unit, power consumption.
                 // XSL-W40-20 is motor group 1 (24 V): all but the regenerative unit; XRT-T20-50 is group 0

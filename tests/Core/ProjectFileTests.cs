@@ -1,11 +1,7 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Reflection;
-using System.Runtime.Serialization;
 using System.Text;
-using System.Xml;
-using calculatorUI.form;
 using calculatorUI.lib;
 using Ionic.Zip;
 using Microsoft.VisualBasic.FileIO;
@@ -16,9 +12,8 @@ namespace calculatorTests.Core
 {
     /// <summary>
     /// Save writes the project zip as CALF050_Main.3.cs (Save) does: saveProjectFile, saveConfigSetFile and
-    /// saveDataFile with the entry names "\DataFile\&lt;name&gt;_CS.csv" etc. Open reads it back as the
-    /// program does: the project XML through CALF021_NewCreateProject.SetProjectFileToStreamReader (the
-    /// program's own reader, CALF021.18), and the CSVs along the parsing path of CALF050_Main.ReadSettingFile
+    /// saveDataFile with the entry names "\DataFile\&lt;name&gt;_CS.csv" etc. Open reads the tables back
+    /// (the project XML's side is tests/Wizard/CALF021Tests) along the parsing path of CALF050_Main.ReadSettingFile
     /// and GetPositionFile/GetPatternFile (same entry lookup "DataFile/&lt;name&gt;_X.csv", code page 932,
     /// TextFieldParser settings and record-id dispatch), because CALF050_Main itself can't be loaded by Mono.
     /// </summary>
@@ -112,22 +107,6 @@ namespace calculatorTests.Core
             }
             zip.Save(sPath);
             zip.Dispose();
-
-            // Open: the project XML through CALF021's reader, read as CALF021_NewCreateProject.3.cs does
-            var calf021 = FormatterServices.GetUninitializedObject(typeof(CALF021_NewCreateProject));
-            var args = new object[] { sPath, new MemoryStream() };
-            var sr = (StreamReader)typeof(CALF021_NewCreateProject)
-                .GetMethod("SetProjectFileToStreamReader", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(calf021, args);
-            var xDoc = new XmlDocument();
-            xDoc.Load(sr);
-            XmlNode projectInfo = xDoc.SelectSingleNode("descendant::project");
-            Assert.Equal("3", projectInfo.SelectSingleNode("projectFormatVersion").InnerText);
-            Assert.Equal("2", projectInfo.SelectSingleNode("numAxis").InnerText);
-            Assert.Equal("1", projectInfo.SelectSingleNode("cycleTime").InnerText);
-            Assert.Equal("0", projectInfo.SelectSingleNode("powerCapacity").InnerText);
-            Assert.Equal("1", projectInfo.SelectSingleNode("timingChart").InnerText);
-            Assert.Equal("0", projectInfo.SelectSingleNode("unitResist").InnerText);
-            Assert.Equal("1", projectInfo.SelectSingleNode("powerConsumption").InnerText);
 
             // The _CS file: the record id in field 0 picks the table (ReadSettingFile, format 2/3)
             var read = new DataTable[5];

@@ -29,10 +29,10 @@ namespace calculatorTests.Editors
         /// <summary>CALF05A.btnOpen_Click's read: the _FR tables, a cp932 TextFieldParser, setDatatable.</summary>
         private static bool Import(string path, out CALF05A_OperationImport form)
         {
-            form = Forms.Uninitialised<CALF05A_OperationImport>();
-            Forms.Set(form, "m_dtblOperationSetting_FR", Table("OperationSetting").Clone());
-            Forms.Set(form, "m_dtblOperationSetting_Axis_FR", Table("OperationSetting_Axis_Exp"));
-            Forms.Set(form, "m_dtblOperationSetting_Ope_FR", Table("OperationSetting_Ope").Clone());
+            form = Priv.Uninitialised<CALF05A_OperationImport>();
+            Priv.Set(form, "m_dtblOperationSetting_FR", Table("OperationSetting").Clone());
+            Priv.Set(form, "m_dtblOperationSetting_Axis_FR", Table("OperationSetting_Axis_Exp"));
+            Priv.Set(form, "m_dtblOperationSetting_Ope_FR", Table("OperationSetting_Ope").Clone());
             // the parser type as setDatatable takes it (Microsoft.VisualBasic.FileIO.TextFieldParser)
             Type parserType = typeof(CALF05A_OperationImport).GetMethod("setDatatable", BindingFlags.NonPublic | BindingFlags.Instance).GetParameters()[0].ParameterType;
             object parser = Activator.CreateInstance(parserType, path, Encoding.GetEncoding(932));
@@ -40,7 +40,7 @@ namespace calculatorTests.Editors
             parserType.GetProperty("Delimiters").SetValue(parser, new[] { "," });
             parserType.GetProperty("HasFieldsEnclosedInQuotes").SetValue(parser, true);
             parserType.GetProperty("TrimWhiteSpace").SetValue(parser, false);
-            bool ok = (bool)Forms.Call(form, "setDatatable", parser);
+            bool ok = (bool)Priv.Call(form, "setDatatable", parser);
             ((IDisposable)parser).Dispose();
             return ok;
         }
@@ -94,9 +94,9 @@ namespace calculatorTests.Editors
             // every line has columns + 2 fields, so all of pattern 2 is read back: 1 pattern, 2 axes, 2 steps,
             // the Japanese names through Shift_JIS/cp932 and the quoted commas and quotes intact; an unset
             // UserIOName (DBNull) comes back as ""
-            var fr = (DataTable)Forms.Get(form, "m_dtblOperationSetting_FR");
-            var axisFr = (DataTable)Forms.Get(form, "m_dtblOperationSetting_Axis_FR");
-            var opeFr = (DataTable)Forms.Get(form, "m_dtblOperationSetting_Ope_FR");
+            var fr = Priv.Get<DataTable>(form, "m_dtblOperationSetting_FR");
+            var axisFr = Priv.Get<DataTable>(form, "m_dtblOperationSetting_Axis_FR");
+            var opeFr = Priv.Get<DataTable>(form, "m_dtblOperationSetting_Ope_FR");
             Assert.Single(fr.Rows);
             Assert.Equal(Text(patterns.Rows[1]), Text(fr.Rows[0]));
             Assert.Equal(2, axisFr.Rows.Count);

@@ -19,35 +19,34 @@ namespace calculatorTests.Editors
     /// uninitialised form: checkDgvData on the cells that setDgvPosition01 splits from the clipboard text,
     /// and prtHeader/setBrankLine into a document set up as btnPrint_Click sets it up.
     /// </summary>
-    [Collection("Program.LibDb")]
     public class PositionSettingTests
     {
         /// <summary>The fields checkDgvData reads, as the constructor sets them (English, action modes from the DB).</summary>
         private static CALF070_PositionSetting PasteForm()
         {
             TestDatabases.Open();
-            var form = Forms.Uninitialised<CALF070_PositionSetting>();
-            Forms.Set(form, "m_sLanguage", "1");
+            var form = Priv.Uninitialised<CALF070_PositionSetting>();
+            Priv.Set(form, "m_sLanguage", "1");
             DataTable modes = new DataTable();
             comFuncUI.GetDBData("TBL_ACTION_MODE", ref modes, new Dictionary<string, string> { { "Language", "1" } });
-            Forms.Set(form, "m_dtblActionMode", modes);
-            Forms.Set(form, "m_dtblAccelarationMode", new DataTable());
-            Forms.Set(form, "timer", new Timer());
+            Priv.Set(form, "m_dtblActionMode", modes);
+            Priv.Set(form, "m_dtblAccelarationMode", new DataTable());
+            Priv.Set(form, "timer", new Timer());
             var grid = new VisualDataGridView1();
             foreach (string name in PositionTableData.strUnitName)
                 grid.Columns.Add(new DataGridViewTextBoxColumn { Name = name });
-            Forms.Set(form, "dgvPosition01", grid);
+            Priv.Set(form, "dgvPosition01", grid);
             // limits of the actuator: load 10 kg, stroke 100 mm, speed 500 mm/s, 1 G
-            Forms.Set(form, "m_dblMaxTransportLoad", 10.0);
-            Forms.Set(form, "m_dblMaxStroke", 100.0);
-            Forms.Set(form, "m_dblMaxSpeed", 500.0);
-            Forms.Set(form, "m_dblMaxG", 1.0);
+            Priv.Set(form, "m_dblMaxTransportLoad", 10.0);
+            Priv.Set(form, "m_dblMaxStroke", 100.0);
+            Priv.Set(form, "m_dblMaxSpeed", 500.0);
+            Priv.Set(form, "m_dblMaxG", 1.0);
             return form;
         }
 
-        private static bool Check(CALF070_PositionSetting form, int column, string value) => (bool)Forms.Call(form, "checkDgvData", column, value);
+        private static bool Check(CALF070_PositionSetting form, int column, string value) => (bool)Priv.Call(form, "checkDgvData", column, value);
 
-        private static string Mode(CALF070_PositionSetting form) => ((DataTable)Forms.Get(form, "m_dtblActionMode")).Select("ID_ACTION_MODE = '0'")[0]["NAME"].ToString();
+        private static string Mode(CALF070_PositionSetting form) => (Priv.Get<DataTable>(form, "m_dtblActionMode")).Select("ID_ACTION_MODE = '0'")[0]["NAME"].ToString();
 
         [Fact]
         public void ATwoRowPasteIsRefusedAtTheBadCellOfItsSecondLine()
@@ -68,9 +67,9 @@ namespace calculatorTests.Editors
             Assert.True(Check(form, 1, second[1]));
             Assert.False(Check(form, 2, second[2]));
             // range message with the limits in the column's F2 format: 0.00 .. 100.00
-            Assert.Equal(string.Format(Message.E070_005[1], "0.00", "100.00"), Forms.Get(form, "m_sValidatingMessage"));
-            Assert.True((bool)Forms.Get(form, "m_blSaveChkError"));
-            ((Timer)Forms.Get(form, "timer")).Dispose();
+            Assert.Equal(string.Format(Message.E070_005[1], "0.00", "100.00"), Priv.Get<string>(form, "m_sValidatingMessage"));
+            Assert.True(Priv.Get<bool>(form, "m_blSaveChkError"));
+            (Priv.Get<Timer>(form, "timer")).Dispose();
         }
 
         [Theory]
@@ -93,8 +92,8 @@ namespace calculatorTests.Editors
                 : message == "E070_006" ? string.Format(Message.E070_006[1], 2)
                 : message == "E070_005" ? string.Format(Message.E070_005[1], "0.01", "1.00")
                 : string.Format(Message.E070_002[1], "1", "160");
-            Assert.Equal(expected, Forms.Get(form, "m_sValidatingMessage") ?? "");
-            ((Timer)Forms.Get(form, "timer")).Dispose();
+            Assert.Equal(expected, Priv.Get<string>(form, "m_sValidatingMessage") ?? "");
+            (Priv.Get<Timer>(form, "timer")).Dispose();
         }
 
         [Theory]
@@ -104,10 +103,10 @@ namespace calculatorTests.Editors
         [InlineData("1", false, 10)]
         public void ThePrintWritesAReadablePdfWhoseRowsFillTheColumns(string view, bool detail, int columns)
         {
-            var form = Forms.Uninitialised<CALF070_PositionSetting>();
-            Forms.Set(form, "m_sLanguage", "1");
-            Forms.Set(form, "tsbDispChange", new ToolStripButton { Tag = view });
-            Forms.Set(form, "chkShowDetail", new CheckBox { Checked = detail });
+            var form = Priv.Uninitialised<CALF070_PositionSetting>();
+            Priv.Set(form, "m_sLanguage", "1");
+            Priv.Set(form, "tsbDispChange", new ToolStripButton { Tag = view });
+            Priv.Set(form, "chkShowDetail", new CheckBox { Checked = detail });
 
             string path = Path.Combine(Path.GetTempPath(), "t-editors-" + Guid.NewGuid().ToString("N") + ".pdf");
             var doc = new Document(PageSize.A4.Rotate(), 36, 36, 72, 36);
@@ -117,9 +116,9 @@ namespace calculatorTests.Editors
             var tbl = new PdfPTable(columns) { LockedWidth = true, TotalWidth = 780f };
             tbl.DefaultCell.Padding = 4;
             object[] header = { writer.DirectContent, font, "2024/01/01", "Project X", "Axis 01", tbl, 0 };
-            Forms.Call(form, "prtHeader", header);
+            Priv.Call(form, "prtHeader", header);
             // position 1 has no data: a blank line holding only its number
-            Forms.Call(form, "setBrankLine", 1, tbl, font);
+            Priv.Call(form, "setBrankLine", 1, tbl, font);
             tbl.WriteSelectedRows(0, -1, 36, (int)header[6], writer.DirectContent);
             doc.Close();
 

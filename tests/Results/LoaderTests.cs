@@ -2,11 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using Calculator.Thor;
 using calculatorUI.form;
 using calculatorUI.lib;
 using Xunit;
+using static calculatorTests.Priv;
 using ConstVidar = Calculator.Vidar.NormalCalculation.ConstVidar;
 
 namespace calculatorTests.Results
@@ -19,17 +19,6 @@ namespace calculatorTests.Results
     /// </summary>
     public class LoaderTests
     {
-        private const BindingFlags Any = BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic;
-
-        private static object Call(object o, string method, params object[] args)
-        {
-            try { return typeof(CALF901_Loader).GetMethod(method, Any).Invoke(o, args); }
-            catch (TargetInvocationException ex) { throw ex.InnerException; }
-        }
-
-        private static void Set(object o, string field, object value) => typeof(CALF901_Loader).GetField(field, Any).SetValue(o, value);
-        private static T Get<T>(object o, string field) => (T)typeof(CALF901_Loader).GetField(field, Any).GetValue(o);
-
         /// <summary>
         /// One horizontal slider (XSL-W40, lead 12, stroke 300, brake) on axis 1 of pattern 0, servo on and homed at 0 mm;
         /// steps: 1 move to P1 (10 mm), 2 move to P2 (0 mm), 3 wait 0.02 s. 1 ms sampling, complete stop while waiting.

@@ -47,14 +47,6 @@ namespace calculatorTests.Wizard
             Assert.True(comFuncUI.ConvertTypeActuatorStringToChoicesCmb("XRT-T20-I-50-30-360", out Dictionary<string, string> rotary, sLanguage));
             Assert.Equal(new[] { "XRT", "T20", "I", "50", "30", "360", "0" },
                 Array.ConvertAll(new[] { "SERIES", "TYPE", "ENCODER", "MOTOR", "LEAD", "STROKE", "ID_GRP_MOTOR" }, k => rotary[k]));
-
-            // an unknown part is marked for the caller's warning and the parts after it are not read
-            Assert.False(comFuncUI.ConvertTypeActuatorStringToChoicesCmb("XSL-W99-I-20", out Dictionary<string, string> wrong, sLanguage));
-            Assert.Equal("_error_", wrong["TYPE"]);
-            Assert.False(wrong.ContainsKey("ENCODER"));
-            // a stroke between the 50 mm steps is not one of the choices
-            Assert.False(comFuncUI.ConvertTypeActuatorStringToChoicesCmb("XSL-W40-I-20-12-320", out Dictionary<string, string> stroke, sLanguage));
-            Assert.Equal("_error_", stroke["STROKE"]);
         }
 
         [Fact]
