@@ -522,7 +522,7 @@ namespace calculatorUI.form
             System.Windows.Forms.Control control = (System.Windows.Forms.Control)this.Controls.Find(m_sTxtName + "01", true)[0];
             this.m_sTxtUseIO = new System.Drawing.Size(this.m_sTxtUseIO.Width, control.Height);
 
-            List<System.Windows.Forms.Control> cons = new List<System.Windows.Forms.Control>(comFuncUI.GetAllControls(this));
+            System.Windows.Forms.Control[] cons = comFuncUI.GetAllControls(this);
             foreach (System.Windows.Forms.Control con in cons)
             {
                 if (con.GetType().Equals(typeof(System.Windows.Forms.Button)))

@@ -18,7 +18,6 @@ namespace calculatorUI.form
         private string m_sLanguage;                      //現在の言語
         private int m_iOperationNo;                      //現在のOperationNo行番号
         private string m_sAxis;                          //現在の軸名
-        private int m_iAxisNo;                           //現在の軸行番号
         private int m_iStepNo;                           //現在のステップ列番号
         private bool m_bIsLockedParts;                   //部品一覧からの新規配置
         private int m_iTag;                              //部品種別
@@ -45,7 +44,6 @@ namespace calculatorUI.form
             m_sLanguage = sLanguage;
             m_iOperationNo = iOperationNo;
             m_sAxis = sAxis;
-            m_iAxisNo = iAxisNo;
             m_iStepNo = iColNo;
             m_bIsLockedParts = bIsLockedParts;
             m_iTag = iTag;

@@ -919,31 +919,30 @@ namespace calculatorUI.lib
         /// <param name="avepower">Average power [W]</param>
         public static string calcPS24A(DataRow drPSU, decimal maxpower, decimal avepower)
         {
-            decimal wattageRated = decimal.Parse(drPSU["RATED__W"].ToString());
-            decimal wattagePeek = decimal.Parse(drPSU["PEEK__W"].ToString());
-
-            int countRated = 0;
-            if (avepower > 0)
-            {
-                countRated = 1;
-                if (avepower > wattageRated)
-                {
-                    countRated = (int)Math.Ceiling(avepower / (wattageRated * (decimal)0.9));
-                }
-            }
-
-            int countPeek = 0;
-            if (maxpower > 0)
-            {
-                countPeek = 1;
-                if (maxpower > wattagePeek)
-                {
-                    countPeek = (int)Math.Ceiling(maxpower / (wattagePeek * (decimal)0.9));
-                }
-            }
+            int countRated = countPS24A(avepower, decimal.Parse(drPSU["RATED__W"].ToString()));
+            int countPeek = countPS24A(maxpower, decimal.Parse(drPSU["PEEK__W"].ToString()));
 
             return Math.Max(countRated, countPeek).ToString();
         }//Number of PSA24 units needed.
+
+        /// <summary>
+        /// Number of PSA24 units for one figure: 0 for 0 W, 1 up to the unit wattage, beyond that
+        /// the power divided by 90% of the unit wattage, rounded up.
+        /// </summary>
+        /// <param name="power">Power [W]</param>
+        /// <param name="wattageUnit">Wattage of one unit [W]</param>
+        private static int countPS24A(decimal power, decimal wattageUnit)
+        {
+            if (power <= 0)
+            {
+                return 0;
+            }
+            if (power <= wattageUnit)
+            {
+                return 1;
+            }
+            return (int)Math.Ceiling(power / (wattageUnit * (decimal)0.9));
+        }
 
         //Refer to the maximum output power the controller ID
         public static decimal GetMaxTotalWattage(string idController, int voltageMotor)

@@ -214,7 +214,7 @@ namespace calculatorUI.lib
 
         /// <summary>
         /// DataTableをCSV出力（1行1レコード、列順）
-        /// iRecordIDが999以外の場合は先頭項目にレコードIDを出力
+        /// iRecordIDが999以外の場合は先頭項目（レコードIDの列）にiRecordIDを出力
         /// </summary>
         public static void saveDataFile_tbl2csv(DataTable dtblTarget, ref StreamWriter swTarget, int iRecordID = 999)
         {
@@ -227,7 +227,7 @@ namespace calculatorUI.lib
                 }
                 if (iRecordID != 999)
                 {
-                    swTarget.Write(iRecordID.ToString() + ",");
+                    sFields[0] = iRecordID.ToString();
                 }
                 swTarget.WriteLine(string.Join(",", sFields));
             }

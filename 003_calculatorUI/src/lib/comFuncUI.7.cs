@@ -871,7 +871,7 @@ namespace calculatorUI.lib
             string sCtrlName = cmb.Name.Split('_')[0];
             string sDisplayMember;
             string sValueMember;
-            DataTable dtbl;
+            DataTable dtbl = null;
             // 製品の絞込みリスト（シリーズ、タイプ等）は未選択、モータ種類（すべて）と計算用リストは先頭を選択した状態にする
             bool blNoSelect = true;
 
@@ -880,15 +880,6 @@ namespace calculatorUI.lib
                 case "cmbMotorType":
                     sDisplayMember = "NAME_GRP_MOTOR";
                     sValueMember = "ID_GRP_MOTOR";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
-                    // 先頭は「すべて」（ID_GRP_MOTOR：-1、全モータ種類のシリーズ・タイプを対象とする）
-                    if (dtbl != null)
-                    {
-                        DataRow drAll = dtbl.NewRow();
-                        drAll["ID_GRP_MOTOR"] = libUI.Const.MotorType.All;
-                        drAll["NAME_GRP_MOTOR"] = libUI.CALF021.ALL_MOTORS[int.Parse(sLanguage)];
-                        dtbl.Rows.InsertAt(drAll, 0);
-                    }
                     blNoSelect = false;
                     break;
                 case "cmbSeries":
@@ -896,52 +887,43 @@ namespace calculatorUI.lib
                 case "cmbActuatorSeriesEasyPowerConsumption":
                     sDisplayMember = "SERIES";
                     sValueMember = "SERIES";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbType":
                 case "cmbActuatorType":
                     sDisplayMember = "TYPE";
                     sValueMember = "TYPE";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbEncoder":
                     sDisplayMember = "ENCODER";
                     sValueMember = "ENCODER";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbMotor":
                     sDisplayMember = "MOTOR";
                     sValueMember = "MOTOR";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbControllerSeries":
                 case "cmbCtlSeriesEasyPower":
                 case "cmbControllerSeriesEasyCalcUnitResist":
                     sDisplayMember = "NAME_SERIES";
                     sValueMember = "ID_SERIES_CONTROLLER";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbControllerType":
                 case "cmbCtlTypeEasyPower":
                     sDisplayMember = "NAME_TYPE_CONTROLLER";
                     sValueMember = "ID_TYPE_CONTROLLER";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbPowerSupplyVoltage":
                 case "cmbPowerSupplyVoltageFromIdUnit":
                     sDisplayMember = "VOLTAGE_PWR_MOTOR__V";
                     sValueMember = "VOLTAGE_PWR_MOTOR__V";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbIOType":
                     sDisplayMember = "NAME_NETWORK";
                     sValueMember = "ID_MODULE_FB";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 case "cmbOperationMethod":
                     sDisplayMember = "NAME_TYPE_POLE_FINALY";
                     sValueMember = "ID_TYPE_POLE_FINALY";
-                    dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
                     break;
                 default:
                     // 計算用DBの選択肢（ID_xx, ID_LANGUAGE, NAME）
@@ -965,6 +947,20 @@ namespace calculatorUI.lib
                     sValueMember = dtbl.Columns[0].ColumnName;
                     blNoSelect = false;
                     break;
+            }
+
+            // 製品DBの選択肢（計算用DBの選択肢はdefaultで取得済み）
+            if (dtbl == null)
+            {
+                dtbl = DBFunc.GetcmbDataTable(sCtrlName, sLanguage, dicParam);
+                // モータ種類の先頭は「すべて」（ID_GRP_MOTOR：-1、全モータ種類のシリーズ・タイプを対象とする）
+                if (sCtrlName.Equals("cmbMotorType") && dtbl != null)
+                {
+                    DataRow drAll = dtbl.NewRow();
+                    drAll["ID_GRP_MOTOR"] = libUI.Const.MotorType.All;
+                    drAll["NAME_GRP_MOTOR"] = libUI.CALF021.ALL_MOTORS[int.Parse(sLanguage)];
+                    dtbl.Rows.InsertAt(drAll, 0);
+                }
             }
 
             // 以前のデータソースを外してから表示・値の列を設定する
@@ -1229,17 +1225,8 @@ namespace calculatorUI.lib
             System.IO.StreamWriter sw = new System.IO.StreamWriter(ms, System.Text.Encoding.GetEncoding("Shift_JIS"));
             for (int iTable = 0; iTable < dtblList.Length; iTable++)
             {
-                foreach (DataRow dr in dtblList[iTable].Rows)
-                {
-                    string[] sFields = new string[dtblList[iTable].Columns.Count];
-                    // 先頭列（レコードID）はテーブルの種類で決まる
-                    sFields[0] = ((int)enRecordIDList[iTable]).ToString();
-                    for (int i = 1; i < sFields.Length; i++)
-                    {
-                        sFields[i] = ToCsvField(dr[i]);
-                    }
-                    sw.WriteLine(string.Join(",", sFields));
-                }
+                // 先頭列（レコードID）はテーブルの種類で決まる
+                saveDataFile_tbl2csv(dtblList[iTable], ref sw, (int)enRecordIDList[iTable]);
             }
             sw.Flush();
             zipFile.AddEntry(sEntryName, ms.ToArray());
