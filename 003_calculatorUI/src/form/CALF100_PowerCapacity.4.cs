@@ -589,8 +589,5 @@ namespace calculatorUI.form
         private System.Windows.Forms.ContextMenuStrip cmsCursorPower;
         private System.Windows.Forms.ContextMenuStrip cmsCursorStatus;
         private System.Windows.Forms.Label lblTitle100;
-        private System.Drawing.Size ClientSize;
-        private System.Drawing.Font Font;
-        private System.Windows.Forms.Padding Margin;
     }
 }

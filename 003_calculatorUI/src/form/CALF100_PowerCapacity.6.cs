@@ -271,17 +271,7 @@ namespace calculatorUI.form
 
             // The theme colours override the plain scroll-bar colours set above. With an unknown
             // ColorSet value, the white and silver defaults stay.
-            if (calculatorUI.Properties.Settings.Default.ColorSet.Equals(Const.ColorSet.sDefault))
-            {
-                chrPower.ChartAreas[0].AxisX.ScrollBar.BackColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sBlack07);
-                chrPower.ChartAreas[0].AxisX.ScrollBar.ButtonColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sBlack04);
-                chrPower.ChartAreas[0].AxisX.ScrollBar.LineColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sColor000000);
-
-                chrPower.ChartAreas[0].AxisY.ScrollBar.BackColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sBlack07);
-                chrPower.ChartAreas[0].AxisY.ScrollBar.ButtonColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sBlack04);
-                chrPower.ChartAreas[0].AxisY.ScrollBar.LineColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sColor000000);
-            }
-            else if(calculatorUI.Properties.Settings.Default.ColorSet.Equals(Const.ColorSet.sBlack))
+            if (calculatorUI.Properties.Settings.Default.ColorSet.Equals(Const.ColorSet.sDefault) || calculatorUI.Properties.Settings.Default.ColorSet.Equals(Const.ColorSet.sBlack))
             {
                 chrPower.ChartAreas[0].AxisX.ScrollBar.BackColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sBlack07);
                 chrPower.ChartAreas[0].AxisX.ScrollBar.ButtonColor = System.Drawing.ColorTranslator.FromHtml(Const.Color.sBlack04);

@@ -22,7 +22,7 @@ namespace calculatorUI.form
         {
             // The guide text is only replaced when data is found; null keeps the text that is
             // already shown.
-            string sGuideText = comFuncUI.GetGuideData(Name, m_sLanguage, 120);
+            string sGuideText = comFuncUI.GetGuideData(Name, m_sLanguage, 100);
             if (sGuideText != null)
                 MainForm.frm055_Guide.SetGuideText(sGuideText);
 
