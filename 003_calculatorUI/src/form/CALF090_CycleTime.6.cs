@@ -555,11 +555,7 @@ namespace calculatorUI.form {
                 iTextSharp.text.Image pic;
 
                 //PDFに印刷用のチャートを追加
-                using (MemoryStream msImage = new MemoryStream())
-                {
-                    imgAll.Save(msImage, ImageFormat.Png);
-                    pic = iTextSharp.text.Image.GetInstance(msImage.ToArray());
-                }
+                pic = comFuncUI.GetPdfImage(imgAll);
                 doc.Add(pic);
 
                 //使用したアプリケーションの解放

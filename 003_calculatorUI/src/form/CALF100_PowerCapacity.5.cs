@@ -228,7 +228,6 @@ namespace calculatorUI.form
                 iTextSharp.text.pdf.ColumnText ct = new iTextSharp.text.pdf.ColumnText(cb);
 
                 Font oFontO = new Font("ＭＳ ゴシック", 9f);
-                Font oFontC = new Font("ＭＳ ゴシック", 12f, FontStyle.Bold);
                 // This off-screen Graphics is used only to measure strings in the same GDI+ fonts
                 // that are used for drawing.
                 Graphics oGrphMeasure = Graphics.FromImage(new Bitmap(595, 842));
@@ -377,10 +376,11 @@ namespace calculatorUI.form
 
                 System.Collections.Generic.List<Label[]>[] lGroups = { lResultRows, lPS24ARows };
                 string[] sCaptions = { sFrmCaption, sFrmCaptionPS };
+                SizeF[] oSizeCaptions = { oSizeCaption, oSizeCaptionPS };
                 for (int g = 0; g < lGroups.Length; g++)
                 {
                     float x0 = iXPrintPos + g * (iSySizeW + 10f);
-                    SizeF oSizeCap = oGrphMeasure.MeasureString(sCaptions[g], oFontO);
+                    SizeF oSizeCap = oSizeCaptions[g];
 
                     // 箱の印刷領域
                     oGrphO2.FillRectangle(wBrsL, x0, iConArrY, iSySizeW, iSySizeH);
@@ -607,12 +607,7 @@ namespace calculatorUI.form
                 this.WindowState = oOldWinMode;
 
                 // 作成した印刷用イメージをページに書き込む
-                iTextSharp.text.Image tmpImage;
-                using (MemoryStream msImage = new MemoryStream())
-                {
-                    oOrgBmp.Save(msImage, System.Drawing.Imaging.ImageFormat.Png);
-                    tmpImage = iTextSharp.text.Image.GetInstance(msImage.ToArray());
-                }
+                iTextSharp.text.Image tmpImage = comFuncUI.GetPdfImage(oOrgBmp);
                 document.Add(tmpImage);
                 document.Close();
 

@@ -822,12 +822,7 @@ namespace calculatorUI.form
 						}
 
 						// Bitmap からiTextSharp の Image インスタンスに変換
-						iTextSharp.text.Image bmpImg;
-						using (MemoryStream msImage = new MemoryStream())
-						{
-							posbmp2.Save(msImage, ImageFormat.Png);
-							bmpImg = iTextSharp.text.Image.GetInstance(msImage.ToArray());
-						}
+						iTextSharp.text.Image bmpImg = lib.comFuncUI.GetPdfImage(posbmp2);
 						// 画像をドキュメントに追加
 						doc.Add(bmpImg);
 					}

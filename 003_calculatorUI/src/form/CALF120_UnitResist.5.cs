@@ -703,12 +703,7 @@ namespace calculatorUI.form
                 this.WindowState = oOldWinMode;
 
                 // 作成した印刷用イメージをページに書き込む
-                iTextSharp.text.Image tmpImage;
-                using (MemoryStream msImage = new MemoryStream())
-                {
-                    oOrgBmp.Save(msImage, System.Drawing.Imaging.ImageFormat.Png);
-                    tmpImage = iTextSharp.text.Image.GetInstance(msImage.ToArray());
-                }
+                iTextSharp.text.Image tmpImage = comFuncUI.GetPdfImage(oOrgBmp);
                 document.Add(tmpImage);
                 document.Close();
 

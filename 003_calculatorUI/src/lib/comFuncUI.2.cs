@@ -539,6 +539,18 @@ namespace calculatorUI.lib
 
 
         /// <summary>
+        /// 画像をPDF用のイメージに変換（PNGのバイト列で渡す）
+        /// </summary>
+        public static iTextSharp.text.Image GetPdfImage(System.Drawing.Image imgSource)
+        {
+            using (MemoryStream msImage = new MemoryStream())
+            {
+                imgSource.Save(msImage, System.Drawing.Imaging.ImageFormat.Png);
+                return iTextSharp.text.Image.GetInstance(msImage.ToArray());
+            }
+        }
+
+        /// <summary>
         /// 引数画面表示形式でプリントスクリーン
         /// </summary>
         public static void PrintScreen(int iFormNo, Form fTarget)
@@ -619,13 +631,7 @@ namespace calculatorUI.lib
             g.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
             g.DrawImage(bmpPrn, 0, 0, intBmpWidth, intBmpHeight);
 
-            // The bitmap is handed over as PNG bytes.
-            iTextSharp.text.Image image;
-            using (MemoryStream msImage = new MemoryStream())
-            {
-                bmpPrn2.Save(msImage, System.Drawing.Imaging.ImageFormat.Png);
-                image = iTextSharp.text.Image.GetInstance(msImage.ToArray());
-            }
+            var image = GetPdfImage(bmpPrn2);
             document.Add(image);
 
             // Header and footer are set on the document and also added as content. They must be
