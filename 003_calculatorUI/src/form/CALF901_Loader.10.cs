@@ -22,8 +22,8 @@ namespace calculatorUI.form
             PropertyOfVidar objReturn = new PropertyOfVidar();
             DataRow drController = this.m_dtblController.Select("CONTROLLER = '" + Controller + "'")[0];
             string sControllerID = drController[CondSetFile.enControllerCol.ControllerID.ToString()].ToString();
-            DataTable dtControllerSpec = DBFunc.GetDataTable(45, null);   //コントローラー仕様情報
-            DataTable dtInternalSpec = DBFunc.GetDataTable(46, null);   //内部回路機能情報
+            DataTable dtControllerSpec = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER_IO_STF, null);   //コントローラー仕様情報
+            DataTable dtInternalSpec = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER_DRV, null);   //内部回路機能情報
             // Picks every unit in the same group as the selected controller that runs on 200 V or
             // 100 V input. Capacitance, resistance, wattage and fan counts are then summed over
             // these units.

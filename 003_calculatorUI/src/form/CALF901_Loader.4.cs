@@ -1919,6 +1919,10 @@ namespace calculatorUI.form
             // 指令と応答のサンプル数を揃える
             CorrectResult();
 
+            // ステップ中は負荷条件が変わらないため、等価慣性はステップごとに1回求める
+            double Jeqvu = comFuncDLL.calEquivalentInertia(parameter.Type, parameter.Jm, parameter.Jfix, parameter.Nnum, parameter.Nden, parameter.Mslider, parameter.Bd, parameter.l,
+                                                           parameter.Correct_stroke, parameter.Kstroke, parameter.Ystroke, parameter.P, parameter.M);
+
             for (int i = 1; i < v.Count; i++)
             {
                 V.Add(direction * v[i]);
@@ -1930,11 +1934,10 @@ namespace calculatorUI.form
 
                 step.Add(stepNo);
 
-                double Jeqvu = comFuncDLL.calEquivalentInertia(parameter.Type, parameter.Jm, parameter.Jfix, parameter.Nnum, parameter.Nden, parameter.Mslider, parameter.Bd, parameter.l,
-                                                               parameter.Correct_stroke, parameter.Kstroke, parameter.Ystroke, parameter.P, parameter.M);
+                ConstThor.EMoveStat_UpDown moveStat = JudgeMoveStat_UpDown(parameter.state, S_R[S_R.Count - 2], S_R[S_R.Count - 1]);
                 list_InertiaTotal_kgm2.Add(Jeqvu);
                 list_LoadCarrier_kg.Add(parameter.M);
-                list_MoveStat_UpDown.Add(JudgeMoveStat_UpDown(parameter.state, S_R[S_R.Count - 2], S_R[S_R.Count - 1]));
+                list_MoveStat_UpDown.Add(moveStat);
                 list_TorqueCommand_Nm.Add(normalThor.CalculateTorque_Nm(V_R[S_R.Count - 2] * 1000, V_R[S_R.Count - 1] * 1000,
                                             parameter.M + parameter.Mslider,
                                             parameter.P,
@@ -1944,7 +1947,7 @@ namespace calculatorUI.form
                                             parameter.B,
                                             parameter.TorD,
                                             RegenerativePower_TypeAxis[tcc - 1],
-                                            JudgeMoveStat_UpDown(parameter.state, S_R[S_R.Count - 2], S_R[S_R.Count - 1]),
+                                            moveStat,
                                             parameter.ts));
             }
         }
