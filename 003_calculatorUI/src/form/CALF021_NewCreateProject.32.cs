@@ -104,47 +104,28 @@ namespace calculatorUI.form
         /// <param name="iDirection">1:下から上へ、-1:上から下へ</param>
         private void DrumRollOneScreen(int iDirection)
         {
-            long Timer = 0;
-            long FreqTimer = 0;
-            long PerformanceCount;
             Panel[] arrPanel = GetPanelFlow();
+            int iHeight = pnlOpenOrMake.Height;
 
             // 移動後の位置
             LinkingPanel((NoViewMonit)FlgViewMonit);
 
-            //PerformanceCounterの値を用いてマルチメディアタイマーを取得する
-            if (QueryPerformanceFrequency(out PerformanceCount) == false)
-            {
-                System.Console.WriteLine(CALF021.NOT_SUPPORTED_HIGH_PERFORMANCE_COUNTER[int.Parse(m_sLanguage)]);
-                return;
-            }
-
-            // 1画面分ずらしたところから動かす
-            int iHeight = pnlOpenOrMake.Height;
-            foreach (Panel pnl in arrPanel)
-            {
-                pnl.Top += iHeight * iDirection;
-            }
-
-            //パネル変形
-            for (int ii = 0; ii < 10; ii++)
-            {
-                //取得開始
-                QueryPerformanceCounter(out Timer);
-
-                //パネルオフセット
-                foreach (Panel pnl in arrPanel)
+            DrumRollTenSteps(
+                () =>
                 {
-                    pnl.Top -= (iHeight / 10) * iDirection;
-                }
-                this.Update();
-
-                //任意の時間が経過するまでループ
-                do
+                    // 1画面分ずらしたところから動かす
+                    foreach (Panel pnl in arrPanel)
+                    {
+                        pnl.Top += iHeight * iDirection;
+                    }
+                },
+                ii =>
                 {
-                    QueryPerformanceCounter(out FreqTimer);
-                } while (((double)(FreqTimer - Timer) / (double)PerformanceCount) <= 20.0 / 1000);
-            }
+                    foreach (Panel pnl in arrPanel)
+                    {
+                        pnl.Top -= (iHeight / 10) * iDirection;
+                    }
+                });
 
             // 端数を合わせる
             LinkingPanel((NoViewMonit)FlgViewMonit);
@@ -187,42 +168,19 @@ namespace calculatorUI.form
         /// <param name="iDirection">1:下から上へ、-1:上から下へ</param>
         private void DrumRollOneScreenTypeAct(int iDirection)
         {
-            long Timer = 0;
-            long FreqTimer = 0;
-            long PerformanceCount;
-
-            //PerformanceCounterの値を用いてマルチメディアタイマーを取得する
-            if (QueryPerformanceFrequency(out PerformanceCount) == false)
-            {
-                System.Console.WriteLine(CALF021.NOT_SUPPORTED_HIGH_PERFORMANCE_COUNTER[int.Parse(m_sLanguage)]);
-                SetLocationActTypeIn(FlgViewMonitTypeAct);
-                return;
-            }
-
-            // 1画面分ずらしたところから動かす
-            SetLocationActTypeIn(FlgViewMonitTypeAct - iDirection);
             int iHeight = pnlActTypeIn_On_pnlActType.Height;
 
-            //パネル変形
-            for (int ii = 0; ii < 10; ii++)
-            {
-                //取得開始
-                QueryPerformanceCounter(out Timer);
-
-                //パネルオフセット
-                for (int i = 0; i < 16; i++)
+            DrumRollTenSteps(
+                // 1画面分ずらしたところから動かす
+                () => SetLocationActTypeIn(FlgViewMonitTypeAct - iDirection),
+                ii =>
                 {
-                    gpxActuatorType_On_pnlActTypeIn[i].Top -= (iHeight / 10) * iDirection;
-                    gpxActuatorInfo_On_pnlActTypeIn[i].Top -= (iHeight / 10) * iDirection;
-                }
-                this.Update();
-
-                //任意の時間が経過するまでループ
-                do
-                {
-                    QueryPerformanceCounter(out FreqTimer);
-                } while (((double)(FreqTimer - Timer) / (double)PerformanceCount) <= 20.0 / 1000);
-            }
+                    for (int i = 0; i < 16; i++)
+                    {
+                        gpxActuatorType_On_pnlActTypeIn[i].Top -= (iHeight / 10) * iDirection;
+                        gpxActuatorInfo_On_pnlActTypeIn[i].Top -= (iHeight / 10) * iDirection;
+                    }
+                });
 
             // 端数を合わせる
             SetLocationActTypeIn(FlgViewMonitTypeAct);
@@ -250,25 +208,12 @@ namespace calculatorUI.form
         /// <param name="iLeftAfter">移動後の左端</param>
         private void DrumRollOneScreenEasyCalc(int iLeftAfter)
         {
-            long Timer = 0;
-            long FreqTimer = 0;
-            long PerformanceCount;
             Panel[] arrPanel = { pnlEasyPower, pnlEasyCalcUnitResist, pnlEasyCalcPowerConsumption };
 
-            //PerformanceCounterの値を用いてマルチメディアタイマーを取得する
-            if (QueryPerformanceFrequency(out PerformanceCount) == false)
-            {
-                System.Console.WriteLine(CALF021.NOT_SUPPORTED_HIGH_PERFORMANCE_COUNTER[int.Parse(m_sLanguage)]);
-            }
-            else
-            {
-                //パネル変形
-                for (int ii = 0; ii < 10; ii++)
+            DrumRollTenSteps(
+                () => { },
+                ii =>
                 {
-                    //取得開始
-                    QueryPerformanceCounter(out Timer);
-
-                    //パネルオフセット
                     foreach (Panel pnl in arrPanel)
                     {
                         if (pnl.Visible)
@@ -276,15 +221,7 @@ namespace calculatorUI.form
                             pnl.Left += (iLeftAfter - pnl.Left) / (10 - ii);
                         }
                     }
-                    this.Update();
-
-                    //任意の時間が経過するまでループ
-                    do
-                    {
-                        QueryPerformanceCounter(out FreqTimer);
-                    } while (((double)(FreqTimer - Timer) / (double)PerformanceCount) <= 20.0 / 1000);
-                }
-            }
+                });
 
             foreach (Panel pnl in arrPanel)
             {
@@ -292,6 +229,45 @@ namespace calculatorUI.form
                 {
                     pnl.Left = iLeftAfter;
                 }
+            }
+        }
+
+        /// <summary>
+        /// パネルを10回に分けて動かす（1回ごとに描画し、20ms待つ）。
+        /// 高分解能タイマーが使えなければ動かさずに戻る（最後の位置合わせは呼び出し側）。
+        /// </summary>
+        /// <param name="moveStart">動かし始める位置へ置く</param>
+        /// <param name="moveStep">1回分動かす（引数は0から数えた回数）</param>
+        private void DrumRollTenSteps(Action moveStart, Action<int> moveStep)
+        {
+            long Timer = 0;
+            long FreqTimer = 0;
+            long PerformanceCount;
+
+            //PerformanceCounterの値を用いてマルチメディアタイマーを取得する
+            if (QueryPerformanceFrequency(out PerformanceCount) == false)
+            {
+                System.Console.WriteLine(CALF021.NOT_SUPPORTED_HIGH_PERFORMANCE_COUNTER[int.Parse(m_sLanguage)]);
+                return;
+            }
+
+            moveStart();
+
+            //パネル変形
+            for (int ii = 0; ii < 10; ii++)
+            {
+                //取得開始
+                QueryPerformanceCounter(out Timer);
+
+                //パネルオフセット
+                moveStep(ii);
+                this.Update();
+
+                //任意の時間が経過するまでループ
+                do
+                {
+                    QueryPerformanceCounter(out FreqTimer);
+                } while (((double)(FreqTimer - Timer) / (double)PerformanceCount) <= 20.0 / 1000);
             }
         }
 
