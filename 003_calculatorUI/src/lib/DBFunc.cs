@@ -920,10 +920,10 @@ namespace calculatorUI.lib
                         // division here. For example, 5500 becomes 5, not 5.5.
                         strText.Append("     LOAD_CARRIER__0001KG / 1000 as LOAD_CARRIER__1KG,");
                         // The stored acceleration is divided by 1000 twice and then by
-                        // calculatorDLL.Common.g to express it in units of g, and the result is
+                        // libUI.Const.dblGravitational to express it in units of g, and the result is
                         // rounded to 3 decimals. The constant is written into the SQL as text, so
                         // its string form must be a valid SQL number.
-                        strText.Append("     ROUND(MAX_ACC__0001MMpS2 / 1000 / 1000 / " + calculatorDLL.Common.g.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 3) as MAX_ACC__1G,");
+                        strText.Append("     ROUND(MAX_ACC__0001MMpS2 / 1000 / 1000 / " + libUI.Const.dblGravitational.ToString(System.Globalization.CultureInfo.InvariantCulture) + ", 3) as MAX_ACC__1G,");
                         strText.Append("     MAX_VEL__MMpS,");
                         strText.Append("     FLG_DELETE");
                         strText.Append(" from");
