@@ -1325,7 +1325,7 @@ namespace calculatorUI.form
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "StartWizrd";
             Activated += CreateNewOperationForm_Activated;
-            FormClosing += CALF021_NewCreateProject_FormClosing;
+            FormClosing += CALF081_CreateNewOperation_FormClosing;
             FormClosed += CreateNewOperationForm_FormClosed;
             Load += CALF087_NewCreateNewOperation_Load;
             Shown += CALF087_NewCreateNewOperation_Shown;
