@@ -19,7 +19,7 @@ namespace calculatorUI.form
         /// <summary>
         /// 空のセルを判別し現在のコマンド要素追加場所を記憶する
         /// </summary>
-        private int FindEmptyCol(int iNoColEmpty)
+        internal int FindEmptyCol(int iNoColEmpty)
         {
             //もともと置いてあったコマンドをドラッグ中に属性が変わった場合は空の場所に戻す
             //ドラッグ中は作成的な意味合いで扱うため、対応する属性の空いているマスを割り当てる
@@ -85,7 +85,7 @@ namespace calculatorUI.form
         /// <summary>
         /// 空のセルを判別し、PosColをずらす
         /// </summary>
-        private void ChangePanelIndex(int iNoColEmpty, int iAxisNo, int iColNo)
+        internal void ChangePanelIndex(int iNoColEmpty, int iAxisNo, int iColNo)
         {
             //空白セルを右にずらす
             for (int i = iNoColEmpty; i > iColNo; i--)

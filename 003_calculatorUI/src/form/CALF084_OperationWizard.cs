@@ -19,6 +19,7 @@ namespace calculatorUI.form
         private int m_iOperationNo;                      //現在のOperationNo行番号
         private string m_sAxis;                          //現在の軸名
         private int m_iStepNo;                           //現在のステップ列番号
+        private int m_iAxisNo;                           //現在の軸行番号
         private bool m_bIsLockedParts;                   //部品一覧からの新規配置
         private int m_iTag;                              //部品種別
         private bool m_bIsAxis;
@@ -44,6 +45,7 @@ namespace calculatorUI.form
             m_sLanguage = sLanguage;
             m_iOperationNo = iOperationNo;
             m_sAxis = sAxis;
+            m_iAxisNo = iAxisNo;
             m_iStepNo = iColNo;
             m_bIsLockedParts = bIsLockedParts;
             m_iTag = iTag;
@@ -84,8 +86,9 @@ namespace calculatorUI.form
                 m_bIsAxis = true;
             }
 
-            // A part taken from the parts list always makes a new row; otherwise an existing row
-            // of the cell is edited in place, so its comment is kept.
+            // A part taken from the parts list always makes a new row (the parts of an occupied
+            // cell move on when it is written); otherwise an existing row of the cell is edited in
+            // place, so its comment is kept.
             m_bIsUpdate = (dtRowInit.Length != 0) && !m_bIsLockedParts;
 
             switch (m_iTag)
@@ -371,6 +374,19 @@ namespace calculatorUI.form
 
             if (!m_bIsUpdate)
             {
+                // 配置先のセルが埋まっている場合は、基本部品のドロップと同じく次の空きステップまでの部品を一つ後ろへずらす
+                if (dtRowInit.Length != 0)
+                {
+                    int iNoColEmpty = m_frmCALF80.FindEmptyCol(m_iStepNo);
+                    m_frmCALF80.ChangePanelIndex(iNoColEmpty, m_iAxisNo, m_iStepNo);
+                    foreach (DataRow dr in m_frmCALF80.m_frmCALF050.m_dtblOperationSetting_Ope.Select(
+                        libUI.enOperationSetting_Ope.Pattern + " = " + m_iOperationNo + " AND " +
+                        (m_bIsAxis ? libUI.enOperationSetting_Ope.Axis + " = " + m_sAxis : libUI.enOperationSetting_Ope.UserIO + " = '" + m_sAxis + "'") +
+                        " AND " + libUI.enOperationSetting_Ope.Step + " >= " + (m_iStepNo + 1) + " AND " + libUI.enOperationSetting_Ope.Step + " < " + (iNoColEmpty + 1)))
+                    {
+                        dr[(int)libUI.enOperationSetting_Ope.Step] = int.Parse(dr[(int)libUI.enOperationSetting_Ope.Step].ToString()) + 1;
+                    }
+                }
                 m_frmCALF80.m_frmCALF050.m_dtblOperationSetting_Ope.Rows.Add(drStep);
             }
 
