@@ -7,7 +7,8 @@ namespace calculatorUI.form
     /// <summary>
     /// 動作パターン画面の軸名称タイトル (WPF UserControl、XAMLなし)
     /// Vertical axis or user I/O name at the left of each row of CALF080, hosted in an ElementHost
-    /// of 21 x 128 pixels. The name is turned 90 degrees to the left and centred.
+    /// in a 21 x 128 pixel panel (the host keeps its default width). The name is turned 90 degrees to the
+    /// left, centred in height and put at the left edge, so that it shows in the panel's 21 px.
     /// </summary>
     public class CALW080_AxisTitle : UserControl
     {
@@ -20,7 +21,7 @@ namespace calculatorUI.form
         public CALW080_AxisTitle()
         {
             m_tbAxisName = new TextBlock();
-            m_tbAxisName.HorizontalAlignment = HorizontalAlignment.Center;
+            m_tbAxisName.HorizontalAlignment = HorizontalAlignment.Left;
             m_tbAxisName.VerticalAlignment = VerticalAlignment.Center;
             m_tbAxisName.TextAlignment = TextAlignment.Center;
             m_tbAxisName.TextTrimming = TextTrimming.CharacterEllipsis;
