@@ -17,7 +17,8 @@ namespace calculatorTests.Editors
     /// CALF070_PositionSetting: the paste validation and the PDF print. The form's constructor, paste
     /// (setDgvPosition01) and btnPrint_Click read CALF050_Main, so the tests call the methods below them on an
     /// uninitialised form: checkDgvData on the cells that setDgvPosition01 splits from the clipboard text,
-    /// and prtHeader/setBrankLine into a document set up as btnPrint_Click sets it up.
+    /// and prtHeader/setBrankLine into a document set up as btnPrint_Click sets it up. CALF071_LoadCapacity, which
+    /// the list view's load cell opens, is made on such a form and its OK is pressed.
     /// </summary>
     public class PositionSettingTests
     {
@@ -93,6 +94,42 @@ namespace calculatorTests.Editors
                 : message == "E070_005" ? string.Format(Message.E070_005[1], "0.01", "1.00")
                 : string.Format(Message.E070_002[1], "1", "160");
             Assert.Equal(expected, Priv.Get<string>(form, "m_sValidatingMessage") ?? "");
+            (Priv.Get<Timer>(form, "timer")).Dispose();
+        }
+
+        [Theory]
+        // the shipped table for lead 1, horizontal: 0 kg 0.5 G 600 mm/s, 3 kg 0.4 G 600 mm/s, 6 kg 0.3 G 500 mm/s
+        [InlineData("6", "500", "0.3", null)]
+        [InlineData("3", "600", "0.4", null)]
+        [InlineData("6", "600", "0.5", "0.3")]
+        [InlineData("6", "600", "0.3", "500")]
+        public void TheLoadCapacityDialogTakesOnlyWhatThePayloadTableAllows(string load, string speed, string acc, string limit)
+        {
+            var form = PasteForm();
+            Priv.Set(form, "m_sLead", "1");
+            Priv.Set(form, "m_sPostural", "0");
+            var grid = Priv.Get<DataGridView>(form, "dgvPosition01");
+            grid.Rows.Add();
+            // as the load cell's click opens it (070.11): axis limits 6 kg and 1 G
+            using (var dlg = new CALF071_LoadCapacity(form, load, speed, acc, 6.0, 1.0))
+            {
+                dlg.Show();
+                // a refusal's MessageBox is Mono's MessageBoxForm: read its text and close it from its own loop
+                string shown = null;
+                var closer = new Timer { Interval = 50 };
+                closer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms)
+                        if (f.GetType().Name == "MessageBoxForm") { shown = Priv.Get<string>(f, "msgbox_text"); f.Close(); break; }
+                };
+                closer.Start();
+                Priv.Call(dlg, "btnOK_Click", dlg, EventArgs.Empty);
+                closer.Dispose();
+                // refused: the dialog's range message with the table's limit, and nothing written back
+                Assert.Equal(limit == null ? null : string.Format(Message.E070_005[1], 0, limit), shown);
+                Assert.Equal(limit == null ? speed + ".00" : null, grid[3, 0].Value);
+                Assert.Equal(limit == null, dlg.IsDisposed);
+            }
             (Priv.Get<Timer>(form, "timer")).Dispose();
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Data;
 using System.Reflection;
 using System.Resources;
 using System.Windows.Forms;
@@ -34,6 +36,11 @@ namespace calculatorUI.form
         private double m_dblMaxG;
 
         /// <summary>
+        /// 速度・加速度別可搬質量（軸のリード・設置姿勢の分）
+        /// </summary>
+        private DataTable m_dtblCapacity = new DataTable();
+
+        /// <summary>
         /// コンストラクタ
         /// </summary>
         /// <param name="frmPosition">呼び出し元のポジション設定画面</param>
@@ -50,6 +57,7 @@ namespace calculatorUI.form
             m_sLanguage = frmPosition.m_sLanguage;
             m_dblMaxLoad = dblMaxLoad;
             m_dblMaxG = dblMaxG;
+            comFuncUI.GetDBData("TBL_ACC_VEL_DPND_LOAD_CARRIER", ref m_dtblCapacity, new Dictionary<string, string> { { "ID_MODEL_DTL_LEAD", frmPosition.m_sLead }, { "DIR_INSTALL", frmPosition.m_sPostural } });
 
             // 項目名は呼び出し元グリッドの列見出し（名称＋単位）を使う
             lblLoadCapacity.Text = frmPosition.dgvPosition01.Columns["dgvtxtTransportLoad"].HeaderText.Replace("\n", " ");
@@ -100,6 +108,20 @@ namespace calculatorUI.form
             if (!comFuncUI.IsNumeric(txtAcceleration.Text) || double.Parse(txtAcceleration.Text) < 0 || double.Parse(txtAcceleration.Text) > m_dblMaxG)
             {
                 ShowRangeError(txtAcceleration, m_dblMaxG);
+                return;
+            }
+            // 速度・加速度別可搬質量：搬送負荷を運べる行の加速度まで、その加速度を満たす行の速度まで（該当行の無い負荷は確認しない）
+            string sCapacity = "LOAD_CARRIER__1KG >= " + double.Parse(txtLoadCapacity.Text);
+            DataRow[] rows = m_dtblCapacity.Select(sCapacity, "MAX_ACC__1G desc");
+            if (rows.Length != 0 && double.Parse(txtAcceleration.Text) > double.Parse(rows[0]["MAX_ACC__1G"].ToString()))
+            {
+                ShowRangeError(txtAcceleration, double.Parse(rows[0]["MAX_ACC__1G"].ToString()));
+                return;
+            }
+            rows = m_dtblCapacity.Select(sCapacity + " and MAX_ACC__1G >= " + double.Parse(txtAcceleration.Text), "MAX_VEL__MMpS desc");
+            if (rows.Length != 0 && double.Parse(txtSpeed.Text) > double.Parse(rows[0]["MAX_VEL__MMpS"].ToString()))
+            {
+                ShowRangeError(txtSpeed, double.Parse(rows[0]["MAX_VEL__MMpS"].ToString()));
                 return;
             }
 
