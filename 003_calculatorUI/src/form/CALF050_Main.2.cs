@@ -154,6 +154,8 @@ namespace calculatorUI.form
                     {
                         this.CALW052_Ribbon.rmbUnitResist.IsEnabled = true;
                         this.CALW052_Ribbon.rgPrj_ShowResult.IsEnabled = true;
+                        // コントローラごとの結果メニューを作り直す
+                        RefreshUnitResist();
                     }
                 }
                 else
