@@ -466,6 +466,7 @@ namespace calculatorUI.form
                 else if (frm is CALF070_PositionSetting) ((CALF070_PositionSetting)frm).setColorSet();
                 else if (frm is CALF080_OperationSetting) ((CALF080_OperationSetting)frm).setColorSet();
                 else if (frm is CALF090_CycleTime) ((CALF090_CycleTime)frm).setColorSet();
+                else if (frm is CALF100_PowerCapacity) ((CALF100_PowerCapacity)frm).setColorSet();
                 else if (frm is CALF110_TimingChart) ((CALF110_TimingChart)frm).setColorSet();
                 else if (frm is CALF111_SignalSelect) ((CALF111_SignalSelect)frm).setColorSet();
                 else if (frm is CALF120_UnitResist) ((CALF120_UnitResist)frm).setColorSet();
