@@ -178,6 +178,8 @@ namespace calculatorUI
             Application.SetCompatibleTextRenderingDefault(false);
 
             comFuncUI.SetColor(Settings.Default.Language);
+            // 保存したフォント（ツール設定）
+            comFuncUI.SetFont();
 
             frmCALF010 = new CALF010_Splash();
             frmCALF010.Show();
