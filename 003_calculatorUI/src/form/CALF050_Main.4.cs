@@ -897,6 +897,8 @@ namespace calculatorUI.form
       OpenChildForm(60, 903);
       // 軸の変更を条件設定に反映する。
       SetCalSuppo();
+      // 軸の変更をリボンの軸メニューに反映する。
+      SetRibbon("");
     }
 
     /// <summary>

@@ -605,6 +605,8 @@ namespace calculatorUI.form
 
             // メイン画面の軸数変更
             MainForm.m_iAxis = m_dtblActuator_tmp.Rows.Count;
+            // リボンの軸メニュー（ポジション）を新しいアクチュエータテーブルで作り直す
+            MainForm.SetRibbon("");
 
             // 軸割り一括変更実施可否を更新
             SetEnableAxisAllocationCollective();
