@@ -472,12 +472,16 @@ namespace calculatorUI.form
             MainForm.m_dtblResult_PowerCapacity.Clear();
             MainForm.m_dtblResult_TimingChart.Clear();
             MainForm.m_dtblCalculateUnitResist.Clear();
+            MainForm.m_dtblResult_UnitResist.Clear();
+            MainForm.m_dtblTimingChart_SelectSignal.Clear();
+            MainForm.m_clssResult_PowerConsumption = null;
 
             MainForm.m_lCycletime.Clear();
             MainForm.m_lPowercapacity.Clear();
             MainForm.m_lTimingchart.Clear();
             MainForm.m_lUnitResist.Clear();
             MainForm.m_lUnitResistFullState.Clear();
+            MainForm.m_InformationRegenerativePower.Clear();
         }
 
         #endregion
