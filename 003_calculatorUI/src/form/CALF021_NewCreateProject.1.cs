@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using calculatorUI.common;
 using calculatorUI.lib;
@@ -280,6 +281,22 @@ namespace calculatorUI.form
 
             // 2軸目以降のアクチュエータ画面（1軸目の配置が決まってから作る）
             CreateActTypeIn();
+
+            // かんたん設定：FinWorkは各軸の画面からアクチュエータを作り直すため、プロジェクトの各軸を先に画面へ表示する
+            if (m_StateOpen == FuncState.cCALF050_STEP4)
+            {
+                int iTypeActBefore = FlgViewMonitTypeAct;
+                m_dtblReflectAnotherAxis = MainForm.m_dtblActuator.Copy();
+                foreach (DataRow dr in m_dtblReflectAnotherAxis.Rows)
+                {
+                    FlgViewMonitTypeAct = int.Parse(dr[CondSetFile.enActuatorCol.DisplayOrder.ToString()].ToString());
+                    // 他軸から取り込みと同じ（シリーズ～ストロークの機種コード、姿勢・ブレーキ・ブースト・加減速）
+                    setActuatorCD("ReflectAnotherAxis", dr.ItemArray.Skip((int)CondSetFile.enActuatorCol.Series).Take(6).Select(o => o.ToString()).ToArray());
+                    setActuatorData(dr[CondSetFile.enActuatorCol.Axis.ToString()].ToString());
+                    getRTxtName("txtActuator_", FlgViewMonitTypeAct).Text = dr[CondSetFile.enActuatorCol.ActuatorName.ToString()].ToString();
+                }
+                FlgViewMonitTypeAct = iTypeActBefore;
+            }
 
             // ここまでで描画がすべてされている
             m_blDrawed = true;
