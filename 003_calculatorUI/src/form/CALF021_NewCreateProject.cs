@@ -1671,6 +1671,8 @@ namespace calculatorUI.form
                 this.pnlEasyPower.Left = 0;
                 this.lbl_On_pnlTitl.Text = FormName.CALF020_5[int.Parse(m_sLanguage)];
                 this.Text = this.lbl_On_pnlTitl.Text;
+                // 開いているプロジェクトのコントローラ・アクチュエータを条件にする
+                CalculateEasyPowerFromProjectData();
             }
             else if (m_StateOpen == 106)
             {
@@ -1692,6 +1694,8 @@ namespace calculatorUI.form
                 btnResetOnEasyCalcUnitResist_Click(null, null);
                 this.lblInitSelect_On_pnlEasyCalcUnitResist.Visible = true;
                 this.cmbInitSelect_On_pnlEasyCalcUnitResist.Visible = true;
+                // 初期選択：開いているプロジェクトのコントローラ
+                CalculateUnitResistFromProjectData();
                 this.btnReturn_On_pnlEasyCalcUnitResist.Visible = false;
             }
             else if (m_StateOpen == 107)
