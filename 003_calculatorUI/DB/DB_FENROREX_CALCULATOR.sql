@@ -294,3 +294,204 @@ CREATE TABLE TBL_STOP_SAVING_ENERGY (ID_STOP_SAVING_ENERGY TEXT, ID_LANGUAGE INT
 INSERT INTO TBL_STOP_SAVING_ENERGY VALUES
     ('0', 0, '完全停止', 1), ('0', 1, 'Complete stop', 1), ('0', 2, 'Vollständiger Halt', 1),
     ('1', 0, 'フルサーボ', 2), ('1', 1, 'Full servo', 2), ('1', 2, 'Volle Servoregelung', 2);
+
+-- 動作パターン（CALF080_OperationSetting, screen 80; SetLanguageItem: toolStrip1）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('tsbPrint', 0, 0, 80, '印刷'), ('tsbPrint', 1, 0, 80, 'Print'), ('tsbPrint', 2, 0, 80, 'Drucken'),
+    ('tsbAdd', 0, 0, 80, '挿入'), ('tsbAdd', 1, 0, 80, 'Insert'), ('tsbAdd', 2, 0, 80, 'Einfügen'),
+    ('tsbDelete', 0, 0, 80, '削除'), ('tsbDelete', 1, 0, 80, 'Delete'), ('tsbDelete', 2, 0, 80, 'Löschen'),
+    ('tsbUndo', 0, 0, 80, '元に戻す'), ('tsbUndo', 1, 0, 80, 'Undo'), ('tsbUndo', 2, 0, 80, 'Rückgängig'),
+    ('tsbRedo', 0, 0, 80, 'やり直し'), ('tsbRedo', 1, 0, 80, 'Redo'), ('tsbRedo', 2, 0, 80, 'Wiederholen'),
+    ('tsbUserIO', 0, 0, 80, 'ユーザー定義I/O'), ('tsbUserIO', 1, 0, 80, 'User-defined I/O'), ('tsbUserIO', 2, 0, 80, 'Benutzerdefinierte E/A'),
+    ('tsbDisplayOrder', 0, 0, 80, '並び替え'), ('tsbDisplayOrder', 1, 0, 80, 'Sort'), ('tsbDisplayOrder', 2, 0, 80, 'Sortieren'),
+    ('tsbChange', 0, 0, 80, '名称・軸設定'), ('tsbChange', 1, 0, 80, 'Name and Actuator Setting'), ('tsbChange', 2, 0, 80, 'Name und Achsen'),
+    ('tsbInitialize', 0, 0, 80, '初期化'), ('tsbInitialize', 1, 0, 80, 'Initialize'), ('tsbInitialize', 2, 0, 80, 'Initialisieren'),
+    ('lblSps', 0, 0, 80, 'サンプリング周期'), ('lblSps', 1, 0, 80, 'Sampling cycle'), ('lblSps', 2, 0, 80, 'Abtastzyklus'),
+    ('lblMaxTime', 0, 0, 80, '計算周期'), ('lblMaxTime', 1, 0, 80, 'Calculation cycle'), ('lblMaxTime', 2, 0, 80, 'Berechnungszyklus'),
+    ('lblMessage1', 0, 0, 80, '動作部品をドラッグして、下の動作パターンにドロップしてください。'), ('lblMessage1', 1, 0, 80, 'Drag an operation part and drop it onto the motion pattern below.'), ('lblMessage1', 2, 0, 80, 'Ziehen Sie ein Bewegungselement auf den Bewegungsablauf unten.'),
+    ('lblMessage2', 0, 0, 80, '動作パターン'), ('lblMessage2', 1, 0, 80, 'Motion Pattern'), ('lblMessage2', 2, 0, 80, 'Bewegungsablauf');
+-- ユーザー定義I/O設定（CALF082_SettingUserIO, screen 82）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('btnAdd', 0, 0, 82, '追加'), ('btnAdd', 1, 0, 82, 'Add'), ('btnAdd', 2, 0, 82, 'Hinzufügen'),
+    ('btnUpdate', 0, 0, 82, 'OK'), ('btnUpdate', 1, 0, 82, 'OK'), ('btnUpdate', 2, 0, 82, 'OK'),
+    ('lblTop', 0, 0, 82, '名称を入力してください。'), ('lblTop', 1, 0, 82, 'Enter the names.'), ('lblTop', 2, 0, 82, 'Geben Sie die Namen ein.');
+-- 並べ替え（CALF083_SortOperationLine, screen 83）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('btnUpdate', 0, 0, 83, 'OK'), ('btnUpdate', 1, 0, 83, 'OK'), ('btnUpdate', 2, 0, 83, 'OK');
+-- コメント入力（CALF086_Comment, screen 86）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('btnUpdate', 0, 0, 86, 'OK'), ('btnUpdate', 1, 0, 86, 'OK'), ('btnUpdate', 2, 0, 86, 'OK');
+-- 動作パターン新規作成（CALF087_NewCreateNewOperation, screen 87）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('btnName_On_pnlFlow', 0, 0, 87, '名称'), ('btnName_On_pnlFlow', 1, 0, 87, 'Name'), ('btnName_On_pnlFlow', 2, 0, 87, 'Name'),
+    ('btnTargetAct_On_pnlFlow', 0, 0, 87, '対象軸'), ('btnTargetAct_On_pnlFlow', 1, 0, 87, 'Target Actuators'), ('btnTargetAct_On_pnlFlow', 2, 0, 87, 'Zielachsen'),
+    ('btnStateInit_On_pnlFlow', 0, 0, 87, '初期状態'), ('btnStateInit_On_pnlFlow', 1, 0, 87, 'Initial State'), ('btnStateInit_On_pnlFlow', 2, 0, 87, 'Ausgangszustand'),
+    ('btnPosInit_On_pnlFlow', 0, 0, 87, '初期位置'), ('btnPosInit_On_pnlFlow', 1, 0, 87, 'Initial Position'), ('btnPosInit_On_pnlFlow', 2, 0, 87, 'Ausgangsposition'),
+    ('btnFin_On_pnlFlow', 0, 0, 87, '完了'), ('btnFin_On_pnlFlow', 1, 0, 87, 'Finish'), ('btnFin_On_pnlFlow', 2, 0, 87, 'Fertig'),
+    ('lbl03_On_pnlFlow', 0, 0, 87, '完了'), ('lbl03_On_pnlFlow', 1, 0, 87, 'Finish'), ('lbl03_On_pnlFlow', 2, 0, 87, 'Fertig'),
+    ('btnCncl_On_pnlNextOrReturn', 0, 0, 87, 'キャンセル'), ('btnCncl_On_pnlNextOrReturn', 1, 0, 87, 'Cancel'), ('btnCncl_On_pnlNextOrReturn', 2, 0, 87, 'Abbrechen'),
+    ('lbl01_On_pnlName', 0, 0, 87, '『名称』'), ('lbl01_On_pnlName', 1, 0, 87, '"Name"'), ('lbl01_On_pnlName', 2, 0, 87, '„Name“'),
+    ('lbl02_On_pnlName', 0, 0, 87, '動作パターンの名称を入力してください。'), ('lbl02_On_pnlName', 1, 0, 87, 'Enter the name of the motion pattern.'), ('lbl02_On_pnlName', 2, 0, 87, 'Geben Sie den Namen des Bewegungsablaufs ein.'),
+    ('lbl01_On_pnlTargetAct', 0, 0, 87, '『対象軸』'), ('lbl01_On_pnlTargetAct', 1, 0, 87, '"Target Actuators"'), ('lbl01_On_pnlTargetAct', 2, 0, 87, '„Zielachsen“'),
+    ('lbl02_On_pnlTargetAct', 0, 0, 87, '対象とする軸を選択してください。'), ('lbl02_On_pnlTargetAct', 1, 0, 87, 'Select the target actuators.'), ('lbl02_On_pnlTargetAct', 2, 0, 87, 'Wählen Sie die Zielachsen aus.'),
+    ('btnSelectAll', 0, 0, 87, '全選択'), ('btnSelectAll', 1, 0, 87, 'Select All'), ('btnSelectAll', 2, 0, 87, 'Alle auswählen'),
+    ('btnAllCancellation', 0, 0, 87, '全解除'), ('btnAllCancellation', 1, 0, 87, 'Deselect All'), ('btnAllCancellation', 2, 0, 87, 'Alle abwählen'),
+    ('lbl01_On_pnlStateInit', 0, 0, 87, '『初期状態』'), ('lbl01_On_pnlStateInit', 1, 0, 87, '"Initial State"'), ('lbl01_On_pnlStateInit', 2, 0, 87, '„Ausgangszustand“'),
+    ('lbl02_On_pnlStateInit', 0, 0, 87, '初期状態を設定してください。'), ('lbl02_On_pnlStateInit', 1, 0, 87, 'Set the initial state.'), ('lbl02_On_pnlStateInit', 2, 0, 87, 'Legen Sie den Ausgangszustand fest.'),
+    ('lblServo', 0, 0, 87, 'サーボ状態'), ('lblServo', 1, 0, 87, 'Servo state'), ('lblServo', 2, 0, 87, 'Servozustand'),
+    ('lblResetPosition', 0, 0, 87, '原点復帰状態'), ('lblResetPosition', 1, 0, 87, 'Home-return state'), ('lblResetPosition', 2, 0, 87, 'Referenzfahrtzustand'),
+    ('lblPoleFinalized', 0, 0, 87, '磁極確定状態'), ('lblPoleFinalized', 1, 0, 87, 'Magnetic pole detection state'), ('lblPoleFinalized', 2, 0, 87, 'Magnetpol-Erkennungszustand'),
+    ('lbl01_On_pnlPosInit', 0, 0, 87, '『初期位置』'), ('lbl01_On_pnlPosInit', 1, 0, 87, '"Initial Position"'), ('lbl01_On_pnlPosInit', 2, 0, 87, '„Ausgangsposition“'),
+    ('lbl02_On_pnlPosInit', 0, 0, 87, '初期位置を設定してください。'), ('lbl02_On_pnlPosInit', 1, 0, 87, 'Set the initial position.'), ('lbl02_On_pnlPosInit', 2, 0, 87, 'Legen Sie die Ausgangsposition fest.'),
+    ('lblIniPos', 0, 0, 87, '初期位置'), ('lblIniPos', 1, 0, 87, 'Initial position'), ('lblIniPos', 2, 0, 87, 'Ausgangsposition'),
+    ('lblTypePosNo', 0, 0, 87, 'ポジションNo.で指定'), ('lblTypePosNo', 1, 0, 87, 'By position No.'), ('lblTypePosNo', 2, 0, 87, 'Über Positionsnummer'),
+    ('lblTypeValue', 0, 0, 87, '位置を直接指定'), ('lblTypeValue', 1, 0, 87, 'Enter the position directly'), ('lblTypeValue', 2, 0, 87, 'Position direkt eingeben'),
+    ('lblPosNo', 0, 0, 87, 'ポジションNo.'), ('lblPosNo', 1, 0, 87, 'Position No.'), ('lblPosNo', 2, 0, 87, 'Positionsnr.');
+-- サイクルタイム（CALF090_CycleTime, screen 90; SetLanguageItem: tsRibbon）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('tsbOverlayDisplay', 0, 0, 90, '重ねて表示'), ('tsbOverlayDisplay', 1, 0, 90, 'Overlay'), ('tsbOverlayDisplay', 2, 0, 90, 'Überlagern'),
+    ('tsbSave', 0, 0, 90, 'ファイルへ保存'), ('tsbSave', 1, 0, 90, 'Save to File'), ('tsbSave', 2, 0, 90, 'In Datei speichern'),
+    ('tsbPrint', 0, 0, 90, '　印刷　'), ('tsbPrint', 1, 0, 90, 'Print'), ('tsbPrint', 2, 0, 90, 'Drucken'),
+    ('tsbMagnificationY', 0, 0, 90, '縦軸拡大'), ('tsbMagnificationY', 1, 0, 90, 'Zoom In (Y)'), ('tsbMagnificationY', 2, 0, 90, 'Vergrößern (Y)'),
+    ('tsbReducingY', 0, 0, 90, '縦軸縮小'), ('tsbReducingY', 1, 0, 90, 'Zoom Out (Y)'), ('tsbReducingY', 2, 0, 90, 'Verkleinern (Y)'),
+    ('tsbMagnificationX', 0, 0, 90, '横軸拡大'), ('tsbMagnificationX', 1, 0, 90, 'Zoom In (X)'), ('tsbMagnificationX', 2, 0, 90, 'Vergrößern (X)'),
+    ('tsbReducingX', 0, 0, 90, '横軸縮小'), ('tsbReducingX', 1, 0, 90, 'Zoom Out (X)'), ('tsbReducingX', 2, 0, 90, 'Verkleinern (X)'),
+    ('tsbDisplayState', 0, 0, 90, '全体表示'), ('tsbDisplayState', 1, 0, 90, 'Full View'), ('tsbDisplayState', 2, 0, 90, 'Gesamtansicht'),
+    ('grpFileRead', 0, 0, 90, 'ファイル読み込み(過去データを重ねて表示)'), ('grpFileRead', 1, 0, 90, 'Load Files (overlay past data)'), ('grpFileRead', 2, 0, 90, 'Dateien laden (frühere Daten überlagern)'),
+    ('btnOpenFile01', 0, 0, 90, 'ファイル選択'), ('btnOpenFile01', 1, 0, 90, 'Select File'), ('btnOpenFile01', 2, 0, 90, 'Datei wählen'),
+    ('btnOpenFile02', 0, 0, 90, 'ファイル選択'), ('btnOpenFile02', 1, 0, 90, 'Select File'), ('btnOpenFile02', 2, 0, 90, 'Datei wählen'),
+    ('btnOpenFile03', 0, 0, 90, 'ファイル選択'), ('btnOpenFile03', 1, 0, 90, 'Select File'), ('btnOpenFile03', 2, 0, 90, 'Datei wählen'),
+    ('btnOpenFile04', 0, 0, 90, 'ファイル選択'), ('btnOpenFile04', 1, 0, 90, 'Select File'), ('btnOpenFile04', 2, 0, 90, 'Datei wählen'),
+    ('btnOpenFile05', 0, 0, 90, 'ファイル選択'), ('btnOpenFile05', 1, 0, 90, 'Select File'), ('btnOpenFile05', 2, 0, 90, 'Datei wählen'),
+    ('lblDisplay', 0, 0, 90, '表示'), ('lblDisplay', 1, 0, 90, 'Show'), ('lblDisplay', 2, 0, 90, 'Anzeigen'),
+    ('grpSection', 0, 0, 90, '指定区間'), ('grpSection', 1, 0, 90, 'Selected Section'), ('grpSection', 2, 0, 90, 'Gewählter Abschnitt'),
+    ('lblSectionCycleTime', 0, 0, 90, 'サイクルタイム'), ('lblSectionCycleTime', 1, 0, 90, 'Cycle Time'), ('lblSectionCycleTime', 2, 0, 90, 'Zykluszeit'),
+    ('lblSectionLoadFactor', 0, 0, 90, '負荷率'), ('lblSectionLoadFactor', 1, 0, 90, 'Load Factor'), ('lblSectionLoadFactor', 2, 0, 90, 'Lastfaktor'),
+    ('grpAll', 0, 0, 90, '全体'), ('grpAll', 1, 0, 90, 'Overall'), ('grpAll', 2, 0, 90, 'Gesamt'),
+    ('lblAllCycleTime', 0, 0, 90, 'サイクルタイム'), ('lblAllCycleTime', 1, 0, 90, 'Cycle Time'), ('lblAllCycleTime', 2, 0, 90, 'Zykluszeit'),
+    ('lblAllLoadFactor', 0, 0, 90, '負荷率'), ('lblAllLoadFactor', 1, 0, 90, 'Load Factor'), ('lblAllLoadFactor', 2, 0, 90, 'Lastfaktor');
+-- 24V電源容量（CALF100_PowerCapacity, screen 100; SetLanguageItem: tsRibbon）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('tsbOverlayDisplay', 0, 0, 100, '重ねて表示'), ('tsbOverlayDisplay', 1, 0, 100, 'Overlay'), ('tsbOverlayDisplay', 2, 0, 100, 'Überlagern'),
+    ('tsbSave', 0, 0, 100, 'ファイルへ保存'), ('tsbSave', 1, 0, 100, 'Save to File'), ('tsbSave', 2, 0, 100, 'In Datei speichern'),
+    ('tsbPrint', 0, 0, 100, '　印刷　'), ('tsbPrint', 1, 0, 100, 'Print'), ('tsbPrint', 2, 0, 100, 'Drucken'),
+    ('tsbMagnificationY', 0, 0, 100, '縦軸拡大'), ('tsbMagnificationY', 1, 0, 100, 'Zoom In (Y)'), ('tsbMagnificationY', 2, 0, 100, 'Vergrößern (Y)'),
+    ('tsbReducingY', 0, 0, 100, '縦軸縮小'), ('tsbReducingY', 1, 0, 100, 'Zoom Out (Y)'), ('tsbReducingY', 2, 0, 100, 'Verkleinern (Y)'),
+    ('tsbMagnificationX', 0, 0, 100, '横軸拡大'), ('tsbMagnificationX', 1, 0, 100, 'Zoom In (X)'), ('tsbMagnificationX', 2, 0, 100, 'Vergrößern (X)'),
+    ('tsbReducingX', 0, 0, 100, '横軸縮小'), ('tsbReducingX', 1, 0, 100, 'Zoom Out (X)'), ('tsbReducingX', 2, 0, 100, 'Verkleinern (X)'),
+    ('tsbDisplayState', 0, 0, 100, '全体表示'), ('tsbDisplayState', 1, 0, 100, 'Full View'), ('tsbDisplayState', 2, 0, 100, 'Gesamtansicht'),
+    ('grpFileRead', 0, 0, 100, 'ファイル読み込み(過去データを重ねて表示)'), ('grpFileRead', 1, 0, 100, 'Load Files (overlay past data)'), ('grpFileRead', 2, 0, 100, 'Dateien laden (frühere Daten überlagern)'),
+    ('btnOpenFile01', 0, 0, 100, 'ファイル選択'), ('btnOpenFile01', 1, 0, 100, 'Select File'), ('btnOpenFile01', 2, 0, 100, 'Datei wählen'),
+    ('btnOpenFile02', 0, 0, 100, 'ファイル選択'), ('btnOpenFile02', 1, 0, 100, 'Select File'), ('btnOpenFile02', 2, 0, 100, 'Datei wählen'),
+    ('btnOpenFile03', 0, 0, 100, 'ファイル選択'), ('btnOpenFile03', 1, 0, 100, 'Select File'), ('btnOpenFile03', 2, 0, 100, 'Datei wählen'),
+    ('btnOpenFile04', 0, 0, 100, 'ファイル選択'), ('btnOpenFile04', 1, 0, 100, 'Select File'), ('btnOpenFile04', 2, 0, 100, 'Datei wählen'),
+    ('btnOpenFile05', 0, 0, 100, 'ファイル選択'), ('btnOpenFile05', 1, 0, 100, 'Select File'), ('btnOpenFile05', 2, 0, 100, 'Datei wählen'),
+    ('lblDisplay', 0, 0, 100, '表示'), ('lblDisplay', 1, 0, 100, 'Show'), ('lblDisplay', 2, 0, 100, 'Anzeigen'),
+    ('grpPS24A', 0, 0, 100, 'PSA-24必要台数'), ('grpPS24A', 1, 0, 100, 'PSA-24 Units Required'), ('grpPS24A', 2, 0, 100, 'Benötigte PSA-24'),
+    ('lblHNoFAN', 0, 0, 100, 'FAN無し'), ('lblHNoFAN', 1, 0, 100, 'Without Fan'), ('lblHNoFAN', 2, 0, 100, 'Ohne Lüfter'),
+    ('lblHFAN', 0, 0, 100, 'FAN有り'), ('lblHFAN', 1, 0, 100, 'With Fan'), ('lblHFAN', 2, 0, 100, 'Mit Lüfter'),
+    ('lblNoFanCredit', 0, 0, 100, '[台]'), ('lblNoFanCredit', 1, 0, 100, '[units]'), ('lblNoFanCredit', 2, 0, 100, '[Stk.]'),
+    ('lblFanCredit', 0, 0, 100, '[台]'), ('lblFanCredit', 1, 0, 100, '[units]'), ('lblFanCredit', 2, 0, 100, '[Stk.]'),
+    ('grpResult', 0, 0, 100, '計算結果'), ('grpResult', 1, 0, 100, 'Calculation Results'), ('grpResult', 2, 0, 100, 'Berechnungsergebnisse'),
+    ('lblHPeakPower', 0, 0, 100, 'ピーク電力値'), ('lblHPeakPower', 1, 0, 100, 'Peak Power'), ('lblHPeakPower', 2, 0, 100, 'Spitzenleistung'),
+    ('lblHAvePower', 0, 0, 100, '平均電力'), ('lblHAvePower', 1, 0, 100, 'Average Power'), ('lblHAvePower', 2, 0, 100, 'Durchschnittsleistung'),
+    ('lblWhTitle', 0, 0, 100, '消費電力量'), ('lblWhTitle', 1, 0, 100, 'Power Consumption'), ('lblWhTitle', 2, 0, 100, 'Energieverbrauch');
+-- タイミングチャート（CALF110_TimingChart, screen 110; SetLanguageItem: tsRibbon）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('tsbSearch', 0, 0, 110, 'サーチ'), ('tsbSearch', 1, 0, 110, 'Search'), ('tsbSearch', 2, 0, 110, 'Suchen'),
+    ('tsbSignalSelect', 0, 0, 110, '信号選択'), ('tsbSignalSelect', 1, 0, 110, 'Select Signals'), ('tsbSignalSelect', 2, 0, 110, 'Signale wählen'),
+    ('tsbCursor', 0, 0, 110, 'カーソル'), ('tsbCursor', 1, 0, 110, 'Cursor'), ('tsbCursor', 2, 0, 110, 'Cursor'),
+    ('tsbSave', 0, 0, 110, '　保存　'), ('tsbSave', 1, 0, 110, 'Save'), ('tsbSave', 2, 0, 110, 'Speichern'),
+    ('tsbPrint', 0, 0, 110, '　印刷　'), ('tsbPrint', 1, 0, 110, 'Print'), ('tsbPrint', 2, 0, 110, 'Drucken'),
+    ('tsbMagnificationY', 0, 0, 110, '縦軸拡大'), ('tsbMagnificationY', 1, 0, 110, 'Zoom In (Y)'), ('tsbMagnificationY', 2, 0, 110, 'Vergrößern (Y)'),
+    ('tsbReducingY', 0, 0, 110, '縦軸縮小'), ('tsbReducingY', 1, 0, 110, 'Zoom Out (Y)'), ('tsbReducingY', 2, 0, 110, 'Verkleinern (Y)'),
+    ('tsbMagnificationX', 0, 0, 110, '横軸拡大'), ('tsbMagnificationX', 1, 0, 110, 'Zoom In (X)'), ('tsbMagnificationX', 2, 0, 110, 'Vergrößern (X)'),
+    ('tsbReducingX', 0, 0, 110, '横軸縮小'), ('tsbReducingX', 1, 0, 110, 'Zoom Out (X)'), ('tsbReducingX', 2, 0, 110, 'Verkleinern (X)'),
+    ('tsbDisplayState', 0, 0, 110, '全体表示'), ('tsbDisplayState', 1, 0, 110, 'Full View'), ('tsbDisplayState', 2, 0, 110, 'Gesamtansicht'),
+    ('gbSignalList', 0, 0, 110, '表示信号一覧'), ('gbSignalList', 1, 0, 110, 'Displayed Signals'), ('gbSignalList', 2, 0, 110, 'Angezeigte Signale'),
+    ('lblDisplay', 0, 0, 110, '表示'), ('lblDisplay', 1, 0, 110, 'Show'), ('lblDisplay', 2, 0, 110, 'Anzeigen'),
+    ('btnSignalSelect', 0, 0, 110, '信号選択'), ('btnSignalSelect', 1, 0, 110, 'Select Signals'), ('btnSignalSelect', 2, 0, 110, 'Signale wählen'),
+    ('gbCursorTime', 0, 0, 110, 'カーソル間の時間'), ('gbCursorTime', 1, 0, 110, 'Time Between Cursors'), ('gbCursorTime', 2, 0, 110, 'Zeit zwischen Cursorn');
+-- 信号表示選択（CALF111_SignalSelect, screen 111）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('lblSignalSelect', 0, 0, 111, '表示する信号を選択してください。'), ('lblSignalSelect', 1, 0, 111, 'Select the signals to display.'), ('lblSignalSelect', 2, 0, 111, 'Wählen Sie die anzuzeigenden Signale aus.'),
+    ('btnSelectAll', 0, 0, 111, '全選択'), ('btnSelectAll', 1, 0, 111, 'Select All'), ('btnSelectAll', 2, 0, 111, 'Alle auswählen'),
+    ('btnAllCancellation', 0, 0, 111, '全解除'), ('btnAllCancellation', 1, 0, 111, 'Deselect All'), ('btnAllCancellation', 2, 0, 111, 'Alle abwählen'),
+    ('btnDecision', 0, 0, 111, '決定'), ('btnDecision', 1, 0, 111, 'OK'), ('btnDecision', 2, 0, 111, 'OK');
+-- サーチ（CALF112_Search, screen 112）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('gbSearch', 0, 0, 112, 'サーチ条件'), ('gbSearch', 1, 0, 112, 'Search Conditions'), ('gbSearch', 2, 0, 112, 'Suchbedingungen'),
+    ('lblTargetData', 0, 0, 112, '対象データ'), ('lblTargetData', 1, 0, 112, 'Target data'), ('lblTargetData', 2, 0, 112, 'Zieldaten'),
+    ('lblEdge', 0, 0, 112, 'エッジ'), ('lblEdge', 1, 0, 112, 'Edge'), ('lblEdge', 2, 0, 112, 'Flanke'),
+    ('lblReqCount', 0, 0, 112, '検出回数'), ('lblReqCount', 1, 0, 112, 'Occurrence'), ('lblReqCount', 2, 0, 112, 'Vorkommen'),
+    ('lblCount', 0, 0, 112, '回目'), ('lblCount', 1, 0, 112, '(n-th)'), ('lblCount', 2, 0, 112, '(n-tes)');
+-- 回生抵抗（CALF120_UnitResist, screen 120; SetLanguageItem: tsRibbon）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('tsbOverlayDisplay', 0, 0, 120, '重ねて表示'), ('tsbOverlayDisplay', 1, 0, 120, 'Overlay'), ('tsbOverlayDisplay', 2, 0, 120, 'Überlagern'),
+    ('tsbSave', 0, 0, 120, 'ファイルへ保存'), ('tsbSave', 1, 0, 120, 'Save to File'), ('tsbSave', 2, 0, 120, 'In Datei speichern'),
+    ('tsbPrint', 0, 0, 120, '　印刷　'), ('tsbPrint', 1, 0, 120, 'Print'), ('tsbPrint', 2, 0, 120, 'Drucken'),
+    ('tsbMagnificationY', 0, 0, 120, '縦軸拡大'), ('tsbMagnificationY', 1, 0, 120, 'Zoom In (Y)'), ('tsbMagnificationY', 2, 0, 120, 'Vergrößern (Y)'),
+    ('tsbReducingY', 0, 0, 120, '縦軸縮小'), ('tsbReducingY', 1, 0, 120, 'Zoom Out (Y)'), ('tsbReducingY', 2, 0, 120, 'Verkleinern (Y)'),
+    ('tsbMagnificationX', 0, 0, 120, '横軸拡大'), ('tsbMagnificationX', 1, 0, 120, 'Zoom In (X)'), ('tsbMagnificationX', 2, 0, 120, 'Vergrößern (X)'),
+    ('tsbReducingX', 0, 0, 120, '横軸縮小'), ('tsbReducingX', 1, 0, 120, 'Zoom Out (X)'), ('tsbReducingX', 2, 0, 120, 'Verkleinern (X)'),
+    ('tsbDisplayState', 0, 0, 120, '全体表示'), ('tsbDisplayState', 1, 0, 120, 'Full View'), ('tsbDisplayState', 2, 0, 120, 'Gesamtansicht'),
+    ('grpFileRead', 0, 0, 120, 'ファイル読み込み(過去データを重ねて表示)'), ('grpFileRead', 1, 0, 120, 'Load Files (overlay past data)'), ('grpFileRead', 2, 0, 120, 'Dateien laden (frühere Daten überlagern)'),
+    ('btnOpenFile01', 0, 0, 120, 'ファイル選択'), ('btnOpenFile01', 1, 0, 120, 'Select File'), ('btnOpenFile01', 2, 0, 120, 'Datei wählen'),
+    ('btnOpenFile02', 0, 0, 120, 'ファイル選択'), ('btnOpenFile02', 1, 0, 120, 'Select File'), ('btnOpenFile02', 2, 0, 120, 'Datei wählen'),
+    ('btnOpenFile03', 0, 0, 120, 'ファイル選択'), ('btnOpenFile03', 1, 0, 120, 'Select File'), ('btnOpenFile03', 2, 0, 120, 'Datei wählen'),
+    ('btnOpenFile04', 0, 0, 120, 'ファイル選択'), ('btnOpenFile04', 1, 0, 120, 'Select File'), ('btnOpenFile04', 2, 0, 120, 'Datei wählen'),
+    ('btnOpenFile05', 0, 0, 120, 'ファイル選択'), ('btnOpenFile05', 1, 0, 120, 'Select File'), ('btnOpenFile05', 2, 0, 120, 'Datei wählen'),
+    ('lblDisplay', 0, 0, 120, '表示'), ('lblDisplay', 1, 0, 120, 'Show'), ('lblDisplay', 2, 0, 120, 'Anzeigen'),
+    ('grpResult', 0, 0, 120, '計算結果'), ('grpResult', 1, 0, 120, 'Calculation Results'), ('grpResult', 2, 0, 120, 'Berechnungsergebnisse'),
+    ('lblHMaxPowerInstantaneousDischarge', 0, 0, 120, '瞬時最大回生電力'), ('lblHMaxPowerInstantaneousDischarge', 1, 0, 120, 'Peak Instantaneous Regenerative Power'), ('lblHMaxPowerInstantaneousDischarge', 2, 0, 120, 'Maximale momentane Rückspeiseleistung'),
+    ('lblHRequiredNumberInstantaneousDischargeUnitResist', 0, 0, 120, '瞬時放電に必要な数'), ('lblHRequiredNumberInstantaneousDischargeUnitResist', 1, 0, 120, 'Required for Instantaneous Discharge'), ('lblHRequiredNumberInstantaneousDischargeUnitResist', 2, 0, 120, 'Für Momentanentladung benötigt'),
+    ('lblHPowerAverageDischarge', 0, 0, 120, '平均回生電力'), ('lblHPowerAverageDischarge', 1, 0, 120, 'Average Regenerative Power'), ('lblHPowerAverageDischarge', 2, 0, 120, 'Mittlere Rückspeiseleistung'),
+    ('lblHRequiredNumberAverageDischargeUnitResist', 0, 0, 120, '平均放電に必要な数'), ('lblHRequiredNumberAverageDischargeUnitResist', 1, 0, 120, 'Required for Average Discharge'), ('lblHRequiredNumberAverageDischargeUnitResist', 2, 0, 120, 'Für mittlere Entladung benötigt'),
+    ('lblHRequiredNumberUnitResist', 0, 0, 120, '回生抵抗ユニット必要数'), ('lblHRequiredNumberUnitResist', 1, 0, 120, 'Regenerative Resistor Units Required'), ('lblHRequiredNumberUnitResist', 2, 0, 120, 'Benötigte Bremswiderstandseinheiten'),
+    ('lblRequiredNumberInstantaneousDischargeUnitResistCredit', 0, 0, 120, '[台]'), ('lblRequiredNumberInstantaneousDischargeUnitResistCredit', 1, 0, 120, '[units]'), ('lblRequiredNumberInstantaneousDischargeUnitResistCredit', 2, 0, 120, '[Stk.]'),
+    ('lblRequiredNumberAverageDischargeUnitResistCredit', 0, 0, 120, '[台]'), ('lblRequiredNumberAverageDischargeUnitResistCredit', 1, 0, 120, '[units]'), ('lblRequiredNumberAverageDischargeUnitResistCredit', 2, 0, 120, '[Stk.]'),
+    ('lblRequiredNumberUnitResistCredit', 0, 0, 120, '[台]'), ('lblRequiredNumberUnitResistCredit', 1, 0, 120, '[units]'), ('lblRequiredNumberUnitResistCredit', 2, 0, 120, '[Stk.]'),
+    ('lblOverPower', 0, 0, 120, '回生電力過大'), ('lblOverPower', 1, 0, 120, 'Excessive Regenerative Power'), ('lblOverPower', 2, 0, 120, 'Rückspeiseleistung zu hoch'),
+    ('lblOverPowerNotes', 0, 0, 120, '※構成、動作条件を見直してください。'), ('lblOverPowerNotes', 1, 0, 120, '* Review the configuration and the operating conditions.'), ('lblOverPowerNotes', 2, 0, 120, '* Überprüfen Sie Aufbau und Betriebsbedingungen.');
+-- 消費電力量（CALF130_PowerConsumption, screen 130; SetLanguageItem: tsRibbon）
+-- vgbResultConsumptionPower has no caption of its own: rtbResultCalculation is drawn over its top edge.
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('tsbSave', 0, 0, 130, 'ファイルへ保存'), ('tsbSave', 1, 0, 130, 'Save to File'), ('tsbSave', 2, 0, 130, 'In Datei speichern'),
+    ('tsbCopyToClipboard', 0, 0, 130, 'クリップボードへコピー'), ('tsbCopyToClipboard', 1, 0, 130, 'Copy to Clipboard'), ('tsbCopyToClipboard', 2, 0, 130, 'In Zwischenablage kopieren'),
+    ('tsbDispChange', 0, 0, 130, '表示切替'), ('tsbDispChange', 1, 0, 130, 'Switch View'), ('tsbDispChange', 2, 0, 130, 'Ansicht wechseln'),
+    ('lblAnnotationNotcalculateAxes', 0, 0, 130, '※計算対象外の軸は含まれていません。'), ('lblAnnotationNotcalculateAxes', 1, 0, 130, '* Axes outside the calculation are not included.'), ('lblAnnotationNotcalculateAxes', 2, 0, 130, '* Nicht berechnete Achsen sind nicht enthalten.'),
+    ('vgbResultConsumptionPower', 0, 0, 130, ''), ('vgbResultConsumptionPower', 1, 0, 130, ''), ('vgbResultConsumptionPower', 2, 0, 130, ''),
+    ('vgbResultTable', 0, 0, 130, '計算結果'), ('vgbResultTable', 1, 0, 130, 'Calculation results'), ('vgbResultTable', 2, 0, 130, 'Berechnungsergebnisse'),
+    ('lblTimeWorkingDaily', 0, 0, 130, '1日の稼働時間'), ('lblTimeWorkingDaily', 1, 0, 130, 'Daily operating hours'), ('lblTimeWorkingDaily', 2, 0, 130, 'Tägliche Betriebsstunden'),
+    ('lblUnitTimeWorkingDaily', 0, 0, 130, '[時間]'), ('lblUnitTimeWorkingDaily', 1, 0, 130, '[h]'), ('lblUnitTimeWorkingDaily', 2, 0, 130, '[h]'),
+    ('lblTimeWorkingYearly', 0, 0, 130, '年間稼働日数'), ('lblTimeWorkingYearly', 1, 0, 130, 'Annual operating days'), ('lblTimeWorkingYearly', 2, 0, 130, 'Jährliche Betriebstage'),
+    ('lblUnitTimeWorkingYearly', 0, 0, 130, '[日]'), ('lblUnitTimeWorkingYearly', 1, 0, 130, '[days]'), ('lblUnitTimeWorkingYearly', 2, 0, 130, '[Tage]'),
+    ('lblUnitPricePower', 0, 0, 130, '電力単価'), ('lblUnitPricePower', 1, 0, 130, 'Electricity unit price'), ('lblUnitPricePower', 2, 0, 130, 'Strompreis');
+-- ツール設定（CALF902_ToolSetting, screen 902）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('chkMessageMain', 0, 0, 902, '終了時に確認メッセージを表示する'), ('chkMessageMain', 1, 0, 902, 'Show a confirmation message on exit'), ('chkMessageMain', 2, 0, 902, 'Beim Beenden eine Bestätigung anzeigen'),
+    ('chkMessageEasy', 0, 0, 902, 'かんたん計算の確認メッセージを表示する'), ('chkMessageEasy', 1, 0, 902, 'Show the confirmation message of the easy calculation'), ('chkMessageEasy', 2, 0, 902, 'Bestätigung der Schnellberechnung anzeigen'),
+    ('lblFont', 0, 0, 902, 'フォント'), ('lblFont', 1, 0, 902, 'Font'), ('lblFont', 2, 0, 902, 'Schriftart'),
+    ('lblFontSize', 0, 0, 902, 'サイズ'), ('lblFontSize', 1, 0, 902, 'Size'), ('lblFontSize', 2, 0, 902, 'Größe'),
+    ('rdoColorSetBlack', 0, 0, 902, 'ブラック'), ('rdoColorSetBlack', 1, 0, 902, 'Black'), ('rdoColorSetBlack', 2, 0, 902, 'Schwarz'),
+    ('rdoColorSetWhite', 0, 0, 902, 'ホワイト'), ('rdoColorSetWhite', 1, 0, 902, 'White'), ('rdoColorSetWhite', 2, 0, 902, 'Weiß'),
+    ('rdoColorSetRed', 0, 0, 902, 'レッド'), ('rdoColorSetRed', 1, 0, 902, 'Red'), ('rdoColorSetRed', 2, 0, 902, 'Rot');
+-- 確認メッセージ（CALF904_CheckedMessageBox, screen 904）
+INSERT INTO TBL_ITEM_NAME VALUES
+    ('chkNotShow', 0, 0, 904, '今後このメッセージを表示しない'), ('chkNotShow', 1, 0, 904, 'Do not show this message again'), ('chkNotShow', 2, 0, 904, 'Diese Meldung nicht mehr anzeigen'),
+    ('btnYes', 0, 0, 904, 'はい'), ('btnYes', 1, 0, 904, 'Yes'), ('btnYes', 2, 0, 904, 'Ja'),
+    ('btnNo', 0, 0, 904, 'いいえ'), ('btnNo', 1, 0, 904, 'No'), ('btnNo', 2, 0, 904, 'Nein');
+-- ガイド（CALF080 cmb_SamplingCycle: 80, CALF087: 81, CALF100: 100, CALF111: 111）
+INSERT INTO TBL_GUIDE VALUES
+    ('cmb_SamplingCycle', 0, 80, 'サンプリング周期を選択してください。'),
+    ('cmb_SamplingCycle', 1, 80, 'Select the sampling cycle.'),
+    ('cmb_SamplingCycle', 2, 80, 'Wählen Sie den Abtastzyklus aus.'),
+    ('CALF087_NewCreateNewOperation', 0, 81, '動作パターンの名称、対象軸、初期状態、初期位置を順に設定してください。'),
+    ('CALF087_NewCreateNewOperation', 1, 81, 'Set the name, target actuators, initial state and initial position of the motion pattern in this order.'),
+    ('CALF087_NewCreateNewOperation', 2, 81, 'Legen Sie nacheinander Name, Zielachsen, Ausgangszustand und Ausgangsposition des Bewegungsablaufs fest.'),
+    ('CALF100_PowerCapacity', 0, 100, '24V電源の消費電力と必要台数を表示しています。'),
+    ('CALF100_PowerCapacity', 1, 100, 'Shows the power drawn from the 24V power supply and the number of units required.'),
+    ('CALF100_PowerCapacity', 2, 100, 'Zeigt die Leistungsaufnahme am 24-V-Netzteil und die Anzahl der benötigten Netzteile.'),
+    ('CALF111_SignalSelect', 0, 111, 'タイミングチャートに表示する信号を選択してください。'),
+    ('CALF111_SignalSelect', 1, 111, 'Select the signals to show in the timing chart.'),
+    ('CALF111_SignalSelect', 2, 111, 'Wählen Sie die im Zeitdiagramm anzuzeigenden Signale aus.');
