@@ -81,9 +81,9 @@ namespace calculatorUI.form
 
             for (int i = 0; i < m_dtblResult_PowerCapacity.Rows.Count; i++)
             {
-                // X is the row index divided by 1000, not the Time column, so row 2500 is plotted
-                // at 2.5. Comparison files below use their own time column instead.
-                chGr[0].Points.Add(new DataPoint(Convert.ToDouble(i.ToString()) / 1000, Convert.ToDouble(m_dtblResult_PowerCapacity.Rows[i][CalcResult.enResult_PowerCapacity.Power.ToString()].ToString())));
+                // X is the Time column, as in the status chart and the comparison files below, so
+                // the curve ends at the cycle time whatever the sampling period.
+                chGr[0].Points.Add(new DataPoint(Convert.ToDouble(m_dtblResult_PowerCapacity.Rows[i][CalcResult.enResult_PowerCapacity.Time.ToString()].ToString()), Convert.ToDouble(m_dtblResult_PowerCapacity.Rows[i][CalcResult.enResult_PowerCapacity.Power.ToString()].ToString())));
             }
             if (m_iFileReadFLG.Equals(0))
             {
