@@ -148,6 +148,8 @@ namespace calculatorUI.form
 
             // 係数を表示して計算
             SetCoefficient();
+            // 先頭の単位（既定のJPY等）では選択が変わらずイベントが起きないため、選択中の単位を一度反映する
+            vcmbUnitUnitPricePower_SelectedIndexChanged(vcmbUnitUnitPricePower, EventArgs.Empty);
             UpdateResultCalculation();
 
             // 内訳図と一覧表の番号
