@@ -42,7 +42,7 @@ namespace Calculator.Vidar
         #region Public Summery
         /// <summary>
         /// This holds results; only whPsa24 or wh200V is filled, depending on the voltage type, and
-        /// wattage__W stays null.
+        /// wattage__W holds the input power of each sample that figure is averaged from.
         /// </summary>
         public class ResultCalculation //計算系返却値
         {
@@ -194,7 +194,8 @@ namespace Calculator.Vidar
                     }
 
                     //	1H連続運転でのワット時消費電力__Wh
-                    ret__Kousui.whPsa24 = this.CalculateEnergyConsumption1HourContinuous_24V__Wh(freyjaResult__W);
+                    ret__Kousui.wattage__W = new List<double>();
+                    ret__Kousui.whPsa24 = this.CalculateEnergyConsumption1HourContinuous_24V__Wh(freyjaResult__W, ret__Kousui.wattage__W);
                 }
                 else//200V制御回路
                 {
@@ -384,6 +385,7 @@ namespace Calculator.Vidar
                     //CCOP回路スイッチング電源(PS-AC-200V)入力部消費電力__W
                     double powerEnergyConsumptionTotalInstant__J = 0.0;
                     var powerTotalInstantConsumptionPSControllerAdd = new List<double>();//CCOP回路スイッチング電源入力部消費電力[J]
+                    ret__Kousui.wattage__W = new List<double>();
 
                     // Energy over the cycle is input power plus servo-on power, each multiplied by
                     // the sampling time.
@@ -391,6 +393,7 @@ namespace Calculator.Vidar
                     {
                         //入力電力の計算
                         powerEnergyConsumptionTotalInstant__J += (powerTotalInstantInputController__W[indexTime] + powerTotalInstantConsumptionPowerServoOnOff__W[indexTime]) * this.TimeSampling_sec;
+                        ret__Kousui.wattage__W.Add(powerTotalInstantInputController__W[indexTime] + powerTotalInstantConsumptionPowerServoOnOff__W[indexTime]);
                         // The added list holds only zeros, so the second pass yields the same
                         // average as the first.
                         powerTotalInstantConsumptionPSControllerAdd.Add(0);
@@ -970,9 +973,10 @@ namespace Calculator.Vidar
         /// <summary>1H連続運転でのワット時消費電力算出処理</summary>
         ///　	<remarks>
         /// 引数　   powerFreyjaResult__W              既設コントローラー入力Freyja部の消費電力リスト
+        /// 引数　   wattage__W                        各サンプルの入力消費電力__W（追加先）
         /// 返却     double                          
         /// </remarks>
-        private double CalculateEnergyConsumption1HourContinuous_24V__Wh(List<decimal> powerFreyjaResult__W)
+        private double CalculateEnergyConsumption1HourContinuous_24V__Wh(List<decimal> powerFreyjaResult__W, List<double> wattage__W)
         {
             try
             {
@@ -1005,6 +1009,7 @@ namespace Calculator.Vidar
 
                     //計算
                     double ret__SingleUnitEnergyConsumption = powerFreyja / efficiency;
+                    wattage__W.Add(ret__SingleUnitEnergyConsumption);
                     ret = ret + ret__SingleUnitEnergyConsumption;
                 }
                 // The average input power over the samples, multiplied by one hour, is read as

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Reflection;
 using Calculator.Thor;
 using calculatorUI.form;
 using calculatorUI.lib;
@@ -184,6 +185,30 @@ namespace calculatorTests.Results
             // brake 1 draws 3 W steady and 6 W peak; the 24 V record is handed on as it is
             Assert.Equal(new List<double> { 3, 6 }, Arg<List<List<double>>>("BrakeWattage__W")[0]);
             Assert.Equal(new List<decimal> { 5 }, Arg<List<decimal>>("FreyjaResult__W"));
+        }
+
+        [Fact]
+        public void PowerConsumptionOfThe24VSupplyTakesEachSampleFromItsEfficiencyRowDownTo0W()
+        {
+            var loader = NewLoader();
+            // the 24 V record CalPower leaves: 13 W standing, 60 W moving; no PSA-200V axis feeds the 24 V entry
+            var record = new List<double> { 13, 60 };
+            Set(loader, "DataSetRestoreCycleTimeResult", new DataSet { Tables = { new DataTable("Axis1") } });
+            object props = Call(loader, "CreateValuesPropatyVidarPsa24", record);
+            object args = Call(loader, "CreateValuesArgumentCalculationWh", new List<string>(), record);
+
+            // CalcPowerConsumption hands these to Vidar by name; its body reads CALF050_Main, which Mono cannot load
+            var unit = new Calculator.Vidar.NormalCalculation();
+            foreach (PropertyInfo p in props.GetType().GetProperties())
+                unit.GetType().GetProperty(p.Name).SetValue(unit, p.GetValue(props));
+            MethodInfo wh = unit.GetType().GetMethod("CalculationWh");
+            var result = (Calculator.Vidar.NormalCalculation.ResultCalculation)wh.Invoke(unit, wh.GetParameters()
+                .Select(a => args.GetType().GetField(a.Name, BindingFlags.Public | BindingFlags.Instance | BindingFlags.IgnoreCase).GetValue(args)).ToArray());
+
+            // one PSA24 (60 W peak, 36.5 W average); 13 W takes the 0 W row and 60 W the 50 W row, both 80 %:
+            // the sample powers the peak is taken from, and their average as Wh
+            Assert.Equal(new[] { 16.25, 75 }, result.wattage__W.Select(w => Math.Round(w, 9)));
+            Assert.Equal(45.625, result.whPsa24, 9);
         }
     }
 }

@@ -885,6 +885,8 @@ namespace calculatorUI.form
       }
 
       double powerALL = 0;
+      // 合計のピーク用：サンプルごとの消費電力を内訳間で足し合わせたもの
+      List<double> wattageALL = new List<double>();
      
       // An entry gets 0 Wh and is left out of the total when it has no properties, when it is
       // Psa24V with CountPSA24 of 0, or when it is any other type with no actuator types in its
@@ -972,6 +974,19 @@ namespace calculatorUI.form
             ConsumptionPowerPerHour
             = WhResult.wh200V;
           }
+          // ピーク消費電力：計算が通った各サンプルの消費電力の最大値
+          rstBreakdown[cArr].ResultConsumptionPower.ConsumptionPowerPeak = WhResult.wattage__W.Max();
+          for (int cSample = 0; cSample < WhResult.wattage__W.Count; cSample++)
+          {
+            if (cSample < wattageALL.Count)
+            {
+              wattageALL[cSample] += WhResult.wattage__W[cSample];
+            }
+            else
+            {
+              wattageALL.Add(WhResult.wattage__W[cSample]);
+            }
+          }
           // The total is the sum of the stored per-entry values, so skipped entries add nothing.
           powerALL += rstBreakdown[cArr].ResultConsumptionPower.ConsumptionPowerPerHour;
 
@@ -988,6 +1003,8 @@ namespace calculatorUI.form
       CALF050_MainObj.m_clssResult_PowerConsumption.VerCalculatorSaved = Application.ProductVersion.ToString();
       // This is the same total as the sum of all breakdown rows, because skipped rows hold 0.
       CALF050_MainObj.m_clssResult_PowerConsumption.ResultConsumptionPower.ConsumptionPowerPerHour = powerALL;
+      // The total peak is the largest summed sample, which is 0 when every entry was skipped.
+      CALF050_MainObj.m_clssResult_PowerConsumption.ResultConsumptionPower.ConsumptionPowerPeak = wattageALL.Count == 0 ? 0 : wattageALL.Max();
     }
   }
   #endregion
