@@ -131,18 +131,18 @@ namespace calculatorUI.form
             iControllerTypeIdx = lstControllerCmb_Select[1].SelectedIndex;
 
 
-            if (lstControllerCmb_Select[4].SelectedValue == null)
+            if (lstControllerCmb_Select[2].SelectedValue == null)
             { sIOType = ""; }
             else
-            { sIOType = lstControllerCmb_Select[4].SelectedValue.ToString(); }
+            { sIOType = lstControllerCmb_Select[2].SelectedValue.ToString(); }
 
             iControllerTypeIdx = lstControllerCmb_Select[1].SelectedIndex;
 
 
-            if (lstControllerCmb_Select[2].SelectedValue == null)
+            if (lstControllerCmb_Select[4].SelectedValue == null)
             { sPowerSupplyVoltage = ""; }
             else
-            { sPowerSupplyVoltage = lstControllerCmb_Select[2].SelectedValue.ToString(); }
+            { sPowerSupplyVoltage = lstControllerCmb_Select[4].SelectedValue.ToString(); }
 
 
             //軸数取得
