@@ -48,7 +48,7 @@ namespace Calculator.Thor
                 if (dicTotalWattage.Count > 0)
                 {
                     //水平軸の計算
-                    if (listDicActuator[0]["RULE"] != "11") //RULE11の場合はどちらも加算
+                    if (listDicActuator.Where(x => x.Count > 0).Select(x => x["RULE"]).FirstOrDefault() != "11") //RULE11の場合はどちらも加算
                     {
                         //水平軸の回生抵抗器
                         foreach (Dictionary<string, string> dicActuator in listDicActuator)
