@@ -310,13 +310,17 @@ namespace Calculator.Thor
                     int QuantityResistUnit_Average = -1;
                     // Each pass adds one external resistor. Example: controller 100 W, external 60
                     // W, threshold 80 %, demand 150 W gives 0→80 W, 1→128 W, 2→176 W, so the
-                    // result is 2. The loop ends only when WattageExRegenerativeResistor_W ×
-                    // threshold is above zero or the controller alone already covers the demand.
+                    // result is 2. When WattageExRegenerativeResistor_W × threshold is not above
+                    // zero and the controller alone does not cover the demand, no count can, so it throws.
                     while (MaxPowerDischarge_W < DischargeRegenerativePower_W)
                     {
                         QuantityResistUnit_Average += 1;
                         MaxPowerDischarge_W = CalculateEnableDischargePower_W(wattageExRegenerativeResistor_W, wattageControllerRegenerativeResistor_W,
                             QuantityResistUnit_Average, thresholdJudgePowerRegenerate_percent);
+                        if (MaxPowerDischarge_W < DischargeRegenerativePower_W && wattageExRegenerativeResistor_W * thresholdJudgePowerRegenerate_percent <= 0)
+                        {
+                            throw new InvalidOperationException("External regenerative resistor capacity is not positive.");
+                        }
                     }
                     m_C.QuantityResistUnit_Average = QuantityResistUnit_Average;
                 }
