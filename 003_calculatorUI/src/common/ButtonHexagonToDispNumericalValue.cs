@@ -762,6 +762,7 @@ namespace calculatorUI.common
             grPaint.DrawLine(pen, Width - WidthOverhang, 0, Width, Height / 2);
             grPaint.DrawLine(pen, Width, Height / 2, Width - WidthOverhang, Height);
             grPaint.DrawLine(pen, Width - WidthOverhang, Height, WidthOverhang, Height);
+            grPaint.Dispose();
         }
         #endregion
         #endregion
