@@ -214,7 +214,10 @@ namespace calculatorUI.common
         {
             // The lines are hidden while they move and then set back to their earlier state, so
             // half-moved positions are not shown.
-            bool isVisible = Visible;
+            bool isVisibleLeft = pbLine_Left.Visible;
+            bool isVisibleTop = pbLine_Top.Visible;
+            bool isVisibleRight = pbLine_Right.Visible;
+            bool isVisibleBottom = pbLine_Bottom.Visible;
             Visible = false;
 
             //上線の配置調整
@@ -238,7 +241,10 @@ namespace calculatorUI.common
             pbLine_Right.Location = new System.Drawing.Point(Left + Size.Width, Top);
             pbLine_Right.Height = pbLine_Left.Height;
 
-            Visible = isVisible;
+            pbLine_Left.Visible = isVisibleLeft;
+            pbLine_Top.Visible = isVisibleTop;
+            pbLine_Right.Visible = isVisibleRight;
+            pbLine_Bottom.Visible = isVisibleBottom;
         }
 
         private void GraphicalRectangle_SizeChanged(object sender, EventArgs e)
