@@ -53,11 +53,13 @@ namespace calculatorUI.common
                     // the stored value.
                     _borderColor = calculatorUI.lib.libUI.DefaultColorSet.BorderColor.colComboBox;
 
-                    Graphics g = Graphics.FromHwnd(Handle);
-                    // The rectangle starts one pixel outside the top-left corner. For Width 120
-                    // and Height 21 it spans x -1 to 120 and y -1 to 21.
-                    Rectangle rect = new Rectangle(-1, -1, Width + 1, Height + 1);
-                    ControlPaint.DrawBorder(g, rect, _borderColor, ButtonBorderStyle.Inset);
+                    using (Graphics g = Graphics.FromHwnd(Handle))
+                    {
+                        // The rectangle starts one pixel outside the top-left corner. For Width 120
+                        // and Height 21 it spans x -1 to 120 and y -1 to 21.
+                        Rectangle rect = new Rectangle(-1, -1, Width + 1, Height + 1);
+                        ControlPaint.DrawBorder(g, rect, _borderColor, ButtonBorderStyle.Inset);
+                    }
                 }
             }
             catch (System.Exception)
