@@ -171,10 +171,9 @@ namespace calculatorUI.common
             base.WndProc(ref m);
 
             if (m.Msg == WM_PAINT)
-                this.OnPaint(
-                    new PaintEventArgs(
-                        this.CreateGraphics(), 
-                        this.Bounds));
+                using (Graphics wrkGraphics = this.CreateGraphics())
+                using (PaintEventArgs wrkArgs = new PaintEventArgs(wrkGraphics, this.Bounds))
+                    this.OnPaint(wrkArgs);
         }
     }
 }
