@@ -641,6 +641,11 @@ namespace calculatorUI.form
                 }
             }
 
+            if (dtblControllerEach.Length == 0)
+            {
+                return;
+            }
+
             //軸数の更新
             comFuncUI.DeleteOverMaxAxis(int.Parse(dtblControllerEach[0][CondSetFile.enControllerCol.Controller.ToString()].ToString()), cmbController[0].SelectedValue.ToString(),
                 cmbController[1].SelectedValue.ToString(), MainForm.m_dtblActuator, MainForm.m_dtblController_Axis);
@@ -653,7 +658,7 @@ namespace calculatorUI.form
             MainForm.m_dtblController_Axis = dtblJudgementCopy.Copy();
 
             //軸の最大数を示すメッセージの更新
-            lmaxaxis = int.Parse(comFuncUI.MaxAxisController(cmbController[0].SelectedValue.ToString(), cmbController[1].SelectedValue.ToString()));
+            int.TryParse(comFuncUI.MaxAxisController(cmbController[0].SelectedValue.ToString(), cmbController[1].SelectedValue.ToString()), out lmaxaxis);
             lblTitleConnectingAxes.Text = CALF021.CONECTAXISBEFORE[int.Parse(m_sLanguage)] + lmaxaxis.ToString() + CALF021.CONECTAXISAFTER[int.Parse(m_sLanguage)];
             // The title is indented by the width of "- " in the scroll panel's font so it lines up
             // with the list text.
