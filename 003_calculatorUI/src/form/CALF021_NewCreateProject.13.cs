@@ -340,7 +340,7 @@ namespace calculatorUI.form
                 for (int j = 0; j < drController_Axis.Length; j++)
                 {
                     DataRow dr = dtblTempController_Axis.NewRow();
-                    dr.ItemArray = drController_Axis[0].ItemArray;
+                    dr.ItemArray = drController_Axis[j].ItemArray;
                     dtblTempController_Axis.Rows.Add(dr);
                 }
             }
