@@ -486,7 +486,7 @@ namespace calculatorUI.form
                 while (result[result.Length - 1] < dblExtent)
                 {
                     Array.Resize(ref result, result.Length + 1);
-                    if (result[result.Length - 1] + ibiyomi > dblExtent)
+                    if (result[result.Length - 2] + ibiyomi > dblExtent)
                     {
                         result[result.Length - 1] = dblExtent;
                     }
