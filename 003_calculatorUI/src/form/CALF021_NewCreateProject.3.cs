@@ -26,6 +26,10 @@ namespace calculatorUI.form
             System.Data.DataTable _oldCtrlAx = MainForm.m_dtblController_Axis.Copy();
             System.Data.DataTable _oldPrj = MainForm.m_dtblOther.Copy();
             System.Data.DataTable _oldDetail = MainForm.m_dtblDetails.Copy();
+            System.Data.DataTable _oldPos = MainForm.m_dtblPositionData.Copy();
+            System.Data.DataTable _oldOpe = MainForm.m_dtblOperationSetting.Copy();
+            System.Data.DataTable _oldOpeAx = MainForm.m_dtblOperationSetting_Axis.Copy();
+            System.Data.DataTable _oldOpeOpe = MainForm.m_dtblOperationSetting_Ope.Copy();
             // Cleared here and again just before each Close. Close runs while this method is still
             // executing, so the flag has to be false by the time the close handlers read it.
             m_bCancelFlg = false;
@@ -260,10 +264,12 @@ namespace calculatorUI.form
                         // last-access time.
                         xdocAccessHistory.Load(MainForm.m_sXmlPath);
 
-                        // The project is matched by its stored path string. The path is placed
-                        // inside double quotes in the XPath.
+                        // The project is matched by its stored path string: the absolute path a
+                        // save writes, or the relative path a first open writes below. The path is
+                        // placed inside double quotes in the XPath.
                         XmlNode xnProject = xdocAccessHistory.SelectSingleNode("descendant::project[projectPath= \"" +
-                                ((CALF050_Main)this.Owner).m_sExsitingFilePath + "\"]");
+                                ((CALF050_Main)this.Owner).m_sExsitingFilePath + "\" or projectPath= \"" +
+                                calculatorUI.lib.comFuncUI.GetRelativePath(Directory.GetCurrentDirectory(), richtextbox02_On_pnlDesignation.Text).Replace("/", "\\") + "\"]");
                         // A first-time open adds a history entry. saveHistoryFile assigns the ID
                         // through the ref struct, and it is parsed back right after.
                         if (xnProject == null) {
@@ -445,6 +451,10 @@ namespace calculatorUI.form
                     else {
                         // Declining restores the tables from the snapshots. Copies are assigned so
                         // the snapshots themselves are not shared.
+                        CALF021_NewCreateProject.MainForm.m_dtblPositionData = _oldPos.Copy();
+                        CALF021_NewCreateProject.MainForm.m_dtblOperationSetting = _oldOpe.Copy();
+                        CALF021_NewCreateProject.MainForm.m_dtblOperationSetting_Axis = _oldOpeAx.Copy();
+                        CALF021_NewCreateProject.MainForm.m_dtblOperationSetting_Ope = _oldOpeOpe.Copy();
                         CALF021_NewCreateProject.MainForm.m_dtblActuator = _old.Copy();
                         CALF021_NewCreateProject.MainForm.m_dtblController = _oldCtrl.Copy();
                         CALF021_NewCreateProject.MainForm.m_dtblController_Axis = _oldCtrlAx.Copy();
@@ -466,6 +476,10 @@ namespace calculatorUI.form
                         this.DialogResult = DialogResult.Cancel;
                     }
                     else {
+                        CALF021_NewCreateProject.MainForm.m_dtblPositionData = _oldPos.Copy();
+                        CALF021_NewCreateProject.MainForm.m_dtblOperationSetting = _oldOpe.Copy();
+                        CALF021_NewCreateProject.MainForm.m_dtblOperationSetting_Axis = _oldOpeAx.Copy();
+                        CALF021_NewCreateProject.MainForm.m_dtblOperationSetting_Ope = _oldOpeOpe.Copy();
                         CALF021_NewCreateProject.MainForm.m_dtblActuator = _old.Copy();
                         CALF021_NewCreateProject.MainForm.m_dtblController = _oldCtrl.Copy();
                         CALF021_NewCreateProject.MainForm.m_dtblController_Axis = _oldCtrlAx.Copy();
