@@ -117,6 +117,11 @@ namespace calculatorUI.form {
 							btnDc1PaletteUnit_On_pnlConstitution[j] = btnDc1PaletteUnit_On_pnlConstitution[j + 1];
 							btnDc2PaletteUnit_On_pnlConstitution[j] = btnDc2PaletteUnit_On_pnlConstitution[j + 1];
 							btnScPaletteUnit_On_pnlConstitution[j] = btnScPaletteUnit_On_pnlConstitution[j + 1];
+							for (int k = 0; k < MaxNoCellsUnit; k++)
+							{
+								MapUnitOnpnlConstitution[j, k] = MapUnitOnpnlConstitution[j + 1, k];
+							}
+							CellsActiveOnpnlConstitution[j] = CellsActiveOnpnlConstitution[j + 1];
 
 							
 							// Slots after the last used one are null, so only real controllers are
@@ -181,6 +186,11 @@ namespace calculatorUI.form {
 						btnDc1PaletteUnit_On_pnlConstitution[15] = null;
 						btnDc2PaletteUnit_On_pnlConstitution[15] = null;
 						btnScPaletteUnit_On_pnlConstitution[15] = null;
+						for (int k = 0; k < MaxNoCellsUnit; k++)
+						{
+							MapUnitOnpnlConstitution[15, k] = null;
+						}
+						CellsActiveOnpnlConstitution[15] = null;
 
 						// The table keeps DisplayOrder starting at 1, so the zero-based slot i
 						// matches DisplayOrder i + 1.
