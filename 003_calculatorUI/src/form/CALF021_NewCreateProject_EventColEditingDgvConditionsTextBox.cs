@@ -203,9 +203,8 @@ namespace calculatorUI.form
 
             // The matching handler is called once more with the editing control when the edit
             // ends, so the cascade runs on the committed choice. Each handler still returns early
-            // when the index equals m_EditingBeforeIndex. The Series handler updates that index
-            // when it runs, so its second call is a no-op; the MotorType handler does not update
-            // it, so a changed motor type clears and refills the columns to its right again here.
+            // when the index equals m_EditingBeforeIndex. The Series and MotorType handlers update
+            // that index when they run, so their second call is a no-op.
             if (m_ColEditingDgvConditionsComboBox != null)
             {
                 if (e.ColumnIndex == colComboBoxMotorType.HeaderCell.ColumnIndex)
@@ -553,11 +552,12 @@ namespace calculatorUI.form
                 RowIndex = ThisCmb.EditingControlRowIndex;
 
                 // Re-selecting the current item does nothing, so the dependent cells are not
-                // cleared. Unlike Series, m_EditingBeforeIndex is not updated here.
+                // cleared. As with Series, m_EditingBeforeIndex is updated here.
                 if (m_EditingBeforeIndex == ThisCmb.SelectedIndex)
                 {
                     return;
                 }
+                m_EditingBeforeIndex = ThisCmb.SelectedIndex;
             }
             else // セルの場合
             {
@@ -686,7 +686,7 @@ namespace calculatorUI.form
                 ThisDgv = ThisCmb.EditingControlDataGridView;
                 RowIndex = ThisCmb.EditingControlRowIndex;
 
-                // Unlike the motor type handler, the new index is stored here, so the extra call
+                // As in the motor type handler, the new index is stored here, so the extra call
                 // from CellEndEdit finds no change and returns.
                 if (m_EditingBeforeIndex == ThisCmb.SelectedIndex)
                 {
