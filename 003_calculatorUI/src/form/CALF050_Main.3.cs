@@ -295,13 +295,13 @@ namespace calculatorUI.form
 
 
                 
-                // The target is deleted and a fresh archive is built, so no entries from an
-                // earlier save remain. If an error happens between here and Save, the project file
-                // no longer exists.
-                if (File.Exists(m_sExsitingFilePath)) File.Delete(m_sExsitingFilePath);
+                // A fresh archive is built in a temporary file, so no entries from an earlier save
+                // remain. The project file is only replaced once the temporary file has been saved.
+                string sTmpSavePath = m_sExsitingFilePath + ".tmp";
+                if (File.Exists(sTmpSavePath)) File.Delete(sTmpSavePath);
                 // Entry names are encoded in Shift_JIS, so project names must be representable in
                 // that encoding.
-                Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile(sTmpSavePath, System.Text.Encoding.GetEncoding("Shift_JIS"));
 
 
                 // ヒストリーファイル保存メソッド
@@ -338,8 +338,10 @@ namespace calculatorUI.form
                 comFuncUI.saveDataFile(tmpPath, m_dtblOperationSetting_Ope, ref zipFile);
 
                 // 更新した条件をZipFileに書き込む。
-                zipFile.Save(m_sExsitingFilePath);
+                zipFile.Save(sTmpSavePath);
                 zipFile.Dispose();
+                if (File.Exists(m_sExsitingFilePath)) File.Delete(m_sExsitingFilePath);
+                File.Move(sTmpSavePath, m_sExsitingFilePath);
 
                 m_blUpdate = false;
                 // This short pause keeps the wait cursor visible briefly after the save finishes.
@@ -491,8 +493,9 @@ namespace calculatorUI.form
                     return false;
                 }
 
-                if (File.Exists(m_sExsitingFilePath)) File.Delete(m_sExsitingFilePath);
-                Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                string sTmpSavePath = m_sExsitingFilePath + ".tmp";
+                if (File.Exists(sTmpSavePath)) File.Delete(sTmpSavePath);
+                Ionic.Zip.ZipFile zipFile = new Ionic.Zip.ZipFile(sTmpSavePath, System.Text.Encoding.GetEncoding("Shift_JIS"));
 
                 // ヒストリーファイル保存メソッド
                 comFuncUI.saveHistoryFile(m_sXmlPath, ref topData);
@@ -528,8 +531,10 @@ namespace calculatorUI.form
 
 
                 // 更新した条件をZipFileに書き込む。
-                zipFile.Save(m_sExsitingFilePath);
+                zipFile.Save(sTmpSavePath);
                 zipFile.Dispose();
+                if (File.Exists(m_sExsitingFilePath)) File.Delete(m_sExsitingFilePath);
+                File.Move(sTmpSavePath, m_sExsitingFilePath);
 
                 m_blUpdate = false;
             }
@@ -562,6 +567,8 @@ namespace calculatorUI.form
 
             // The project-exists and update flags are cleared before the children close, so their
             // close handlers do not ask to save again.
+            bool blProjectExistsBk = m_blProjectExists;
+            bool blUpdateBk = m_blUpdate;
             m_blProjectExists = false;
             m_blUpdate = false;
             m_bProjectClosed = true;
@@ -570,6 +577,8 @@ namespace calculatorUI.form
             // If a child cancels its close, the project stays loaded and its data is not cleared.
             if (m_bFormCloseCancel)
             {
+                m_blProjectExists = blProjectExistsBk;
+                m_blUpdate = m_blUpdate || blUpdateBk;
                 m_bProjectClosed = false;
                 return;
             }
