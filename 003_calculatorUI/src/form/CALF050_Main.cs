@@ -570,7 +570,8 @@ namespace calculatorUI.form
             }
             else
             {
-                foreach (ZipEntry e in new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                using (ZipFile zip = new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                foreach (ZipEntry e in zip)
                 {
                     if (e.FileName.Equals("DataFile/" + sFileName))
                     {
@@ -698,7 +699,8 @@ namespace calculatorUI.form
                 // The archive is opened with Shift_JIS so that entry names in Japanese match. Only
                 // the entry at the exact path "DataFile/<project>_CS.csv" is read. The comparison
                 // is case-sensitive.
-                foreach (ZipEntry e in new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                using (ZipFile zip = new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                foreach (ZipEntry e in zip)
                 {
                     if (e.FileName.Equals("DataFile/" + sFileName))
                     {
@@ -932,6 +934,8 @@ namespace calculatorUI.form
                 }
 
 
+                parser.Close();
+
                 //Controller設定
                 comFuncUI.setController_Default(m_dtblController, m_dtblController_Axis);
                 //Ctrl1
@@ -981,7 +985,8 @@ namespace calculatorUI.form
             }
             else
             {
-                foreach (ZipEntry e in new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                using (ZipFile zip = new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                foreach (ZipEntry e in zip)
                 {
                     if (e.FileName.Equals("DataFile/" + sFileName))
                     {
@@ -1020,6 +1025,7 @@ namespace calculatorUI.form
                     }
                     m_dtblPositionData.Rows.Add(dr);
                 }
+                parser.Close();
             }
 
         }
@@ -1051,7 +1057,8 @@ namespace calculatorUI.form
             }
             else
             {
-                foreach (ZipEntry e in new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                using (ZipFile zip = new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                foreach (ZipEntry e in zip)
                 {
                     if (e.FileName.Equals("DataFile/" + sFileName))
                     {
@@ -1088,6 +1095,7 @@ namespace calculatorUI.form
                     }
                     m_dtblOperationSetting.Rows.Add(dr);
                 }
+                parser.Close();
             }
             // The flag is reset so that a missing _ACA file is not parsed through the reader of
             // the previous file.
@@ -1106,7 +1114,8 @@ namespace calculatorUI.form
             }
             else
             {
-                foreach (ZipEntry e in new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                using (ZipFile zip = new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                foreach (ZipEntry e in zip)
                 {
                     if (e.FileName.Equals("DataFile/" + sFileName))
                     {
@@ -1145,6 +1154,7 @@ namespace calculatorUI.form
                     }
                     m_dtblOperationSetting_Axis.Rows.Add(dr);
                 }
+                parser.Close();
             }
             //-------------------------------------------------
             //ACOコマンドファイル
@@ -1161,7 +1171,8 @@ namespace calculatorUI.form
             }
             else
             {
-                foreach (ZipEntry e in new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                using (ZipFile zip = new ZipFile(m_sExsitingFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                foreach (ZipEntry e in zip)
                 {
                     if (e.FileName.Equals("DataFile/" + sFileName))
                     {
@@ -1198,6 +1209,7 @@ namespace calculatorUI.form
                     }
                     m_dtblOperationSetting_Ope.Rows.Add(dr);
                 }
+                parser.Close();
             }
         }
         #endregion
