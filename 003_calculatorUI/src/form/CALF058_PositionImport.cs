@@ -147,19 +147,19 @@ namespace calculatorUI.form
                     string[] InHeaders = sr.ReadLine().Split(new char[] { ',' });
 
                     // 位置データのクローン取得
-                    m_dtblPositionData_FR = MainForm.m_dtblPositionData.Clone();
+                    DataTable dtblNewData = MainForm.m_dtblPositionData.Clone();
 
                     //外部ファイルデータを取得する
                     //読み込んだファイルが空の場合（ヘッダーのみ存在している）
-                    if (!comFuncUI.SetCSV2Table(openFileDialog1.FileName, ref m_dtblPositionData_FR))
+                    if (!comFuncUI.SetCSV2Table(openFileDialog1.FileName, ref dtblNewData))
                     {
                         // 取込みデータなしフラグを設定
                         blError = true;
                     }
                     //明細データが存在しないかチェック
-                    else if (m_dtblPositionData_FR.Rows.Count > 64 ||
-                        m_dtblPositionData_FR.Rows.Count == 0 ||
-                        int.TryParse(m_dtblPositionData_FR.Compute("Max(" + enPositionSetting.Axis.ToString() + ")", null).ToString(), out int imax_axis) == false ||
+                    else if (dtblNewData.Rows.Count > 64 ||
+                        dtblNewData.Rows.Count == 0 ||
+                        int.TryParse(dtblNewData.Compute("Max(" + enPositionSetting.Axis.ToString() + ")", null).ToString(), out int imax_axis) == false ||
                         imax_axis > 16)
                     {
                         // 取込みデータなしフラグを設定
@@ -174,6 +174,8 @@ namespace calculatorUI.form
                     }
                     else
                     {
+                        m_dtblPositionData_FR = dtblNewData;
+
                         // 取り込み後を操作可能にする
                         grpImportAft.Enabled = true;
 
