@@ -128,6 +128,8 @@ namespace calculatorUI.form
                 else
                 {
                     Boolean blErr = false;
+                    // The tables of a file read before are kept for Execute when this file is refused.
+                    DataTable[] dtblKeep = { m_dtblOperationSetting_FR, m_dtblOperationSetting_Axis_FR, m_dtblOperationSetting_Ope_FR };
                     // Clone copies only the schema, so these tables start empty for each file
                     // opened.
                     m_dtblOperationSetting_FR = MainForm.m_dtblOperationSetting.Clone();
@@ -144,12 +146,13 @@ namespace calculatorUI.form
                     // Spaces inside fields are kept; the blank checks below trim on their own.
                     srOperation.TrimWhiteSpace = false;
 
-                    // On failure the temporary tables keep the rows read before the bad record;
-                    // the error below is shown and the grid is left as it was.
+                    // On failure the error below is shown, and the tables and the grid of a file
+                    // read before are left as they were.
                     if (setDatatable(srOperation) == false)
                     {
                         blErr = true;
                     }
+                    srOperation.Close();
                     srOpeFile.Close();
 
                     // A file needs at least one pattern row and one axis row; operation rows may
@@ -160,6 +163,9 @@ namespace calculatorUI.form
                     }
                     if (blErr)
                     {
+                        m_dtblOperationSetting_FR = dtblKeep[0];
+                        m_dtblOperationSetting_Axis_FR = dtblKeep[1];
+                        m_dtblOperationSetting_Ope_FR = dtblKeep[2];
                         MessageBox.Show(this, E000_017[int.Parse(m_sLanguage)], E[int.Parse(m_sLanguage)], System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         return;
                     }
@@ -169,6 +175,9 @@ namespace calculatorUI.form
                     // assigned.
                     if (m_dtblOperationSetting_Axis_FR.Select(enOperationSetting_Axis_Exp.AxisKbn.ToString() + " = '" + 0 + "'").Length > MainForm.m_dtblActuator.Rows.Count)
                     {
+                        m_dtblOperationSetting_FR = dtblKeep[0];
+                        m_dtblOperationSetting_Axis_FR = dtblKeep[1];
+                        m_dtblOperationSetting_Ope_FR = dtblKeep[2];
                         MessageBox.Show(this, E05A_001[int.Parse(m_sLanguage)], E[int.Parse(m_sLanguage)], System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
                         return;
                     }
@@ -321,13 +330,12 @@ namespace calculatorUI.form
                 return;
             }
             Boolean blErr = false;
-            // The scan stops at the first hidden combo, so only the leading run of visible ones is
-            // checked.
+            // Hidden combos are skipped, so every visible one is checked.
             foreach (ComboBox cmb in m_cmbAft)
             {
                 if (!cmb.Visible)
                 {
-                    break;
+                    continue;
                 }
                 int i = cmb.SelectedIndex;
                 if (i.Equals(-1))
