@@ -657,7 +657,8 @@ namespace calculatorUI.form
                 {
                     // When the grid has no axis, the next number after the current highest axis is
                     // used. For example, a maximum of 3 gives 4.
-                    int iAxis_MAX = int.Parse(m_dtblDetails_tmp.Compute("MAX(" + CondSetFile.enDetails.Axis + ")", null).ToString());
+                    object oAxis_MAX = m_dtblDetails_tmp.Compute("MAX(" + CondSetFile.enDetails.Axis + ")", null);
+                    int iAxis_MAX = (oAxis_MAX == DBNull.Value) ? 0 : int.Parse(oAxis_MAX.ToString());
                     drNew1.SetField(1, (iAxis_MAX + 1)); // Axis
                 }
                 else
