@@ -162,7 +162,7 @@ namespace calculatorUI.form
                 cellControllerVoltage.Items.Add(row["NameDisplay"].ToString());
             }
 
-            dtDgvPowerSupplyVoltage[iTabNo - 1] = dtDgvIOType[iTabNo - 1].Copy();
+            dtDgvPowerSupplyVoltage[iTabNo - 1] = dtbl.Copy();
 
             cellControllerVoltage.Value = null;
             if (!sPowerSupplyVoltage.Equals(""))
