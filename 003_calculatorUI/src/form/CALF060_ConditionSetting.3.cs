@@ -391,10 +391,10 @@ namespace calculatorUI.form
             this.Controls.Find("cmbPostural_" + i, true)[0].Validated += new System.EventHandler(cmbPostural_Validated);
             this.Controls.Find("cmbPostural_" + i, true)[0].Enter += new System.EventHandler(setGuide);
             this.Controls.Find("cmbPostural_" + i, true)[0].Leave += new System.EventHandler(setFormGuide);
-            ((ComboBox)this.Controls.Find("cmbBoost_" + i, true)[0]).SelectedIndexChanged += new System.EventHandler(cmbBrake_SelectedIndexChanged);
+            ((ComboBox)this.Controls.Find("cmbBoost_" + i, true)[0]).SelectedIndexChanged += new System.EventHandler(cmbBoost_SelectedIndexChanged);
             this.Controls.Find("cmbBoost_" + i, true)[0].Enter += new System.EventHandler(setGuide);
             this.Controls.Find("cmbBoost_" + i, true)[0].Leave += new System.EventHandler(setFormGuide);
-            ((ComboBox)this.Controls.Find("cmbBrake_" + i, true)[0]).SelectedIndexChanged += new System.EventHandler(cmbBoost_SelectedIndexChanged);
+            ((ComboBox)this.Controls.Find("cmbBrake_" + i, true)[0]).SelectedIndexChanged += new System.EventHandler(cmbBrake_SelectedIndexChanged);
             this.Controls.Find("cmbBrake_" + i, true)[0].Enter += new System.EventHandler(setGuide);
             this.Controls.Find("cmbBrake_" + i, true)[0].Leave += new System.EventHandler(setFormGuide);
             ((ComboBox)this.Controls.Find("cmbAccelerationDeceleration_" + i, true)[0]).SelectedIndexChanged += new System.EventHandler(cmbAccelerationDeceleration_SelectedIndexChanged);
