@@ -413,6 +413,7 @@ namespace calculatorUI.form
                         // it was.
                         this.treConfiguration.Nodes["NodeControllerAxis"].Nodes[e.Node.Name].ContextMenuStrip.Visible = true;
                         this.treConfiguration.Nodes["NodeControllerAxis"].Nodes[e.Node.Name].ContextMenuStrip.Show();
+                        this.m_iNoCategorySelected = iBefCategorySelected;
                     }
                     else
                     {

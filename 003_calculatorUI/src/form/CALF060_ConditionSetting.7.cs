@@ -298,6 +298,9 @@ namespace calculatorUI.form
 				// The menu item name ends with "_" followed by the display order, so "mnuDel_3"
 				// deletes controller 3.
 				string mbrTargetName = ((ToolStripMenuItem)sender).Name.Substring(((ToolStripMenuItem)sender).Name.LastIndexOf("_") + 1);
+				// The right-click that opened this menu left the shown category as it was, and
+				// delController expects the controller category.
+				m_iNoCategorySelected = 2;
 				delController(int.Parse(mbrTargetName));
 			}
 		}
