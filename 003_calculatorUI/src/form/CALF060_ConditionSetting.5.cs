@@ -448,7 +448,12 @@ namespace calculatorUI.form
 
 			//選択タブが削除されるとNULLが発生する為
 			if (tabCategory.SelectedTab == null)
+			{
+				m_bTabSelectChange = false;
+				calculatorUI.lib.comFuncUI.ResumeRedraw(this);
+				this.Refresh();
 				return;
+			}
 
 			bool setButton = btnUpdate.Enabled;
 
