@@ -146,6 +146,12 @@ namespace calculatorUI.form
 
                 // ブーストと加減速で絞り込み
                 DataRow[] drAcceleration = dtblAcceleration.Select("FLG_BOOST = '" + sBoost + "' AND ID_HA_LA = '" + sHaLa + "'");
+                // 該当する行がない場合
+                if (drAcceleration.Length.Equals(0))
+                {
+                    // 処理を終了
+                    return true;
+                }
 
                 // 横向き可搬質量を取得
                 if (drAcceleration[0]["MAX_LOAD_CRRIER_HORZ__0001KG"].ToString().Equals(""))
