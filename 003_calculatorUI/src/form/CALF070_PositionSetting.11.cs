@@ -292,13 +292,18 @@ namespace calculatorUI.form
                 if (dtblFilterTable.Select("LOAD_CARRIER__1KG >= " + dblLoadCapacity, "MAX_ACC__1G desc").Length != 0)
                 {
                     // Only velocity is given: take the highest acceleration among rows that reach
-                    // that velocity, and use it for both acceleration and deceleration. An empty
-                    // match throws on [0].
+                    // that velocity, and use it for both acceleration and deceleration. If no row
+                    // reaches it, the fastest row is used.
                     if (dblMaxVerticalacceleration == 0 && dblMaxHorizontalacceleration == 0 && dblMaxVelocity != 0)
                     {
                         DataRow[] foundrows1 = dtblFilterTable.Select(
                             "LOAD_CARRIER__1KG >= " + dblLoadCapacity +
                             " and MAX_VEL__MMpS >= " + dblMaxVelocity, "MAX_ACC__1G desc, MAX_VEL__MMpS desc");
+                        if (foundrows1.Length == 0)
+                        {
+                            foundrows1 = dtblFilterTable.Select(
+                                "LOAD_CARRIER__1KG >= " + dblLoadCapacity, "MAX_VEL__MMpS desc, MAX_ACC__1G desc");
+                        }
 
                         dblMaxVerticalacceleration = double.Parse(foundrows1[0]["MAX_ACC__1G"].ToString());
                         dblMaxHorizontalacceleration = double.Parse(foundrows1[0]["MAX_ACC__1G"].ToString());
