@@ -486,8 +486,8 @@ namespace calculatorUI.form
 
             // Column 9 of the actuator row is the value used as targetmotorPower in the
             // constructor. If it is empty, the form reports an error and flags itself to close
-            // before any controls are built. This also assumes m_drmActuator has at least one row.
-            if (m_drmActuator[0][9].ToString().Equals(""))
+            // before any controls are built. A missing actuator row is reported the same way.
+            if (m_drmActuator.Length == 0 || m_drmActuator[0][9].ToString().Equals(""))
             {
                 MessageBox.Show(this, libUI.Message.E901_001[Int32.Parse(m_sLanguage)], libUI.Message.E[Int32.Parse(m_sLanguage)],
                                 MessageBoxButtons.OK, MessageBoxIcon.Error);
