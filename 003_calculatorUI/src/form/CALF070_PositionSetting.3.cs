@@ -138,8 +138,9 @@ namespace calculatorUI.form
             int iMaxPosID;
             // The grid shows at least m_iDgvInitRowNum rows, or enough rows to reach the highest
             // position ID stored for this axis. Rows are matched to IDs by index + 1.
-            iMaxPosID = int.Parse(MainForm.m_dtblPositionData.Compute(
-                "Max(" + libUI.enPositionSetting.PositionID.ToString() + ")", libUI.enPositionSetting.Axis.ToString() + " = " + m_iNoAxis).ToString());
+            object oMaxPosID = MainForm.m_dtblPositionData.Compute(
+                "Max(" + libUI.enPositionSetting.PositionID.ToString() + ")", libUI.enPositionSetting.Axis.ToString() + " = " + m_iNoAxis);
+            iMaxPosID = (oMaxPosID == null || oMaxPosID == DBNull.Value) ? 0 : int.Parse(oMaxPosID.ToString());
             if (iMaxPosID < m_iDgvInitRowNum)
             {
                 iMaxPosID = m_iDgvInitRowNum;
@@ -585,16 +586,22 @@ namespace calculatorUI.form
             if (Settings.Default.ColorSet.Equals(ColorSet.sDefault) ||
                 Settings.Default.ColorSet.Equals(ColorSet.sBlack))
             {
+                penJiba.Dispose();
+                penKasoku.Dispose();
                 penJiba = new Pen(ColorTranslator.FromHtml(calculatorUI.lib.libUI.Const.Color.sWhite02), 3);
                 penKasoku = new Pen(ColorTranslator.FromHtml(calculatorUI.lib.libUI.Const.Color.sColor73C8FA), 3);
             }
             else if (Settings.Default.ColorSet.Equals(ColorSet.sWhite))
             {
+                penJiba.Dispose();
+                penKasoku.Dispose();
                 penJiba = new Pen(ColorTranslator.FromHtml(calculatorUI.lib.libUI.Const.Color.sWhite01), 3);
                 penKasoku = new Pen(ColorTranslator.FromHtml(calculatorUI.lib.libUI.Const.Color.sColor3389FF), 3);
             }
             else if (Settings.Default.ColorSet.Equals(ColorSet.sRed))
             {
+                penJiba.Dispose();
+                penKasoku.Dispose();
                 penJiba = new Pen(ColorTranslator.FromHtml(calculatorUI.lib.libUI.Const.Color.sRed01), 3);
                 penKasoku = new Pen(ColorTranslator.FromHtml(calculatorUI.lib.libUI.Const.Color.sColor3389FF), 3);
             }
@@ -604,8 +611,16 @@ namespace calculatorUI.form
             g.DrawLine(penKasoku, m_pStart, m_p1[iTabNo]);
             g.DrawLine(penKasoku, m_p1[iTabNo], m_p2[iTabNo]);
             g.DrawLine(penKasoku, m_p2[iTabNo], m_pEnd);
+            g.Dispose();
+            penJiba.Dispose();
+            penKasoku.Dispose();
 
+            Image imgOld = pbTmp.Image;
             pbTmp.Image = bteJiba;
+            if (imgOld != null)
+            {
+                imgOld.Dispose();
+            }
         }
         #endregion
 
