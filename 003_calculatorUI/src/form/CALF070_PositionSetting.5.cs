@@ -16,7 +16,7 @@ namespace calculatorUI.form
     {
         /// <summary>
         /// Hover swaps in the second rotary image and rotates it by the angle typed in
-        /// txtPosRotary. A non-numeric entry makes double.Parse throw.
+        /// txtPosRotary. A non-numeric entry is ignored.
         /// </summary>
         private void pb_RotaryType_Parts_MouseEnter(object sender, EventArgs e)
         {
@@ -24,8 +24,10 @@ namespace calculatorUI.form
             curImage = Properties.Resources.PositionSettingImage_Rotary_Parts2;
             // The image angle is truncated but m_fCurAngle is rounded, so they can differ by one.
             // For 44.6 the image turns 44 degrees and m_fCurAngle becomes 45.
-            pb_RotaryType_Parts.Image = RotateImage(curImage, (int)double.Parse(txtPosRotary.Text));
-            m_fCurAngle = int.Parse(Math.Round(double.Parse(txtPosRotary.Text)).ToString());
+            double dAngle;
+            if (!double.TryParse(txtPosRotary.Text, out dAngle)) return;
+            pb_RotaryType_Parts.Image = RotateImage(curImage, (int)dAngle);
+            m_fCurAngle = int.Parse(Math.Round(dAngle).ToString());
         }
 
         private void pb_RotaryType_Parts_MouseLeave(object sender, EventArgs e)
@@ -34,7 +36,9 @@ namespace calculatorUI.form
             // Leaving restores the first image at the same truncated angle, so the part does not
             // visibly jump.
             curImage = Properties.Resources.PositionSettingImage_Rotary_Parts;
-            pb_RotaryType_Parts.Image = RotateImage(curImage, (int)double.Parse(txtPosRotary.Text));
+            double dAngle;
+            if (!double.TryParse(txtPosRotary.Text, out dAngle)) return;
+            pb_RotaryType_Parts.Image = RotateImage(curImage, (int)dAngle);
         }
 
         private void pbChart_MouseLeave(object sender, EventArgs e)
