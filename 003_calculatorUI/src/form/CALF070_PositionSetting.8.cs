@@ -81,16 +81,16 @@ namespace calculatorUI.form
       {
         m_dicOldValue[lstCtrls[0].Name + "_" + iTmp.ToString()] = row[libUI.enPositionSetting.PositionID.ToString()].ToString();
         m_dicOldValue[lstCtrls[1].Name + "_" + iTmp.ToString()] = row[libUI.enPositionSetting.Comment.ToString()].ToString();
-        m_dicOldValue[lstCtrls[2].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", row[libUI.enPositionSetting.Acceleration.ToString()].ToString());
-        m_dicOldValue[lstCtrls[3].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", row[libUI.enPositionSetting.Speed.ToString()].ToString());
-        m_dicOldValue[lstCtrls[4].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", row[libUI.enPositionSetting.Deceleration.ToString()].ToString());
+        m_dicOldValue[lstCtrls[2].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", Convert.ToDouble(row[libUI.enPositionSetting.Acceleration.ToString()].ToString()));
+        m_dicOldValue[lstCtrls[3].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", Convert.ToDouble(row[libUI.enPositionSetting.Speed.ToString()].ToString()));
+        m_dicOldValue[lstCtrls[4].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", Convert.ToDouble(row[libUI.enPositionSetting.Deceleration.ToString()].ToString()));
 
         string sFormat = "{0:F" + GetDecimalDigit("txtWeight") + "}";
-        m_dicOldValue[lstCtrls[5].Name + "_" + iTmp.ToString()] = string.Format(sFormat, row[libUI.enPositionSetting.Weight.ToString()].ToString());
-        m_dicOldValue[lstCtrls[6].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", row[libUI.enPositionSetting.Width.ToString()].ToString());
-        m_dicOldValue[lstCtrls[7].Name + "_" + iTmp.ToString()] = string.Format("{0:F0}", row[libUI.enPositionSetting.PushingForce.ToString()].ToString());
-        m_dicOldValue[lstCtrls[8].Name + "_" + iTmp.ToString()] = string.Format("{0:F3}", row[libUI.enPositionSetting.PressingTime.ToString()].ToString());
-        m_dicOldValue[lstCtrls[9].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", row[libUI.enPositionSetting.Position.ToString()].ToString());
+        m_dicOldValue[lstCtrls[5].Name + "_" + iTmp.ToString()] = string.Format(sFormat, Convert.ToDouble(row[libUI.enPositionSetting.Weight.ToString()].ToString()));
+        m_dicOldValue[lstCtrls[6].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", Convert.ToDouble(row[libUI.enPositionSetting.Width.ToString()].ToString()));
+        m_dicOldValue[lstCtrls[7].Name + "_" + iTmp.ToString()] = string.Format("{0:F0}", Convert.ToDouble(row[libUI.enPositionSetting.PushingForce.ToString()].ToString()));
+        m_dicOldValue[lstCtrls[8].Name + "_" + iTmp.ToString()] = string.Format("{0:F3}", Convert.ToDouble(row[libUI.enPositionSetting.PressingTime.ToString()].ToString()));
+        m_dicOldValue[lstCtrls[9].Name + "_" + iTmp.ToString()] = string.Format("{0:F2}", Convert.ToDouble(row[libUI.enPositionSetting.Position.ToString()].ToString()));
 
         // Column 3 holds the action mode id; an id absent from m_dtblActionMode is stored as "-1",
         // the same value as a combo with no selection.
