@@ -878,9 +878,16 @@ namespace calculatorUI.form
                         break;
                 }
             }
-            // The state type is read from the Tag of the button that had focus when the key was
-            // pressed, not from the newly selected one.
+            // The state type is read from the Tag of the button that is checked after the key was
+            // handled.
             m_iInitStatType = Int32.Parse(((RadioButton)sender).Tag.ToString());
+            foreach (RadioButton rb in m_rbList)
+            {
+                if (rb.Checked)
+                {
+                    m_iInitStatType = Int32.Parse(rb.Tag.ToString());
+                }
+            }
             
         }
         private void ChkAxis_Enter(object sender, EventArgs e)
