@@ -295,6 +295,7 @@ namespace calculatorUI.form
                 // 正負場合分けして上下限設定
                 if(dMax < 0) {
                     area.AxisY.Maximum = 0;
+                    area.AxisY.Minimum = Math.Round((((int)(dMin / dOldInterval)) - 1) * dOldInterval, 3);
                 } else if(dMin > 0) {
                     area.AxisY.Minimum = 0;
                 } else {
