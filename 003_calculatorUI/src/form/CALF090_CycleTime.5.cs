@@ -446,7 +446,7 @@ namespace calculatorUI.form
             // oldstate is the PEND state of the last row at or before dTime. A change is the first
             // row, walking away from dTime, whose state differs from it.
             bool exitflg = false;
-            string oldstate = dtblResult[0][CalcResult.enResult_CycleTime.PEND.ToString()].ToString();
+            string oldstate = dtblResult.Length != 0 ? dtblResult[0][CalcResult.enResult_CycleTime.PEND.ToString()].ToString() : string.Empty;
             // If no change is found before dTime, the earlier candidate stays at 0.
             double prevnear = 0;
             foreach (DataRow row in dtblResult)
