@@ -440,7 +440,7 @@ namespace calculatorUI.form
 
             // 移動指標を含む地点以前の値取得
             DataRow[] dtblResult = m_dtblResult_CycleTime.Select(
-                CalcResult.enResult_CycleTime.Time.ToString() + " <= " + dTime
+                CalcResult.enResult_CycleTime.Time.ToString() + " <= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + " and " + m_sSelectAxisNo,
                 CalcResult.enResult_CycleTime.Time.ToString() + " DESC");
             // oldstate is the PEND state of the last row at or before dTime. A change is the first
@@ -467,7 +467,7 @@ namespace calculatorUI.form
                 if (m_ListCheckBox[iLoop].Checked)
                 {
                     DataRow[] row = m_ListDataTableCSV[iLoop].Select(
-                          CalcResult.enResult_CycleTime.Time.ToString() + " <= " + dTime,
+                          CalcResult.enResult_CycleTime.Time.ToString() + " <= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture),
                           CalcResult.enResult_CycleTime.Time.ToString() + " DESC");
                     if (row.Length != 0)
                     {
@@ -486,7 +486,7 @@ namespace calculatorUI.form
 
             // 移動指標以降の値取得
             DataRow[] dtblResult2 = m_dtblResult_CycleTime.Select(
-                CalcResult.enResult_CycleTime.Time.ToString() + " >= " + dTime
+                CalcResult.enResult_CycleTime.Time.ToString() + " >= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture)
                 + " and " + m_sSelectAxisNo,
                 CalcResult.enResult_CycleTime.Time.ToString() + " ASC");
             // 限界値
@@ -514,7 +514,7 @@ namespace calculatorUI.form
                 if (m_ListCheckBox[iLoop].Checked)
                 {
                     DataRow[] row2 = m_ListDataTableCSV[iLoop].Select(
-                          CalcResult.enResult_CycleTime.Time.ToString() + " >= " + dTime,
+                          CalcResult.enResult_CycleTime.Time.ToString() + " >= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture),
                           CalcResult.enResult_CycleTime.Time.ToString() + " ASC");
                     if (row2.Length != 0)
                     {
@@ -558,8 +558,8 @@ namespace calculatorUI.form
             // ラベルに計算結果設定
             if (m_bFileRead)
             {
-                if (m_dtblResult_CycleTime.Select(CalcResult.enResult_CycleTime.Time.ToString() + " >= " + m_dLoValue
-                    + " and " + CalcResult.enResult_CycleTime.Time.ToString() + " <= " + m_dHiValue).Length.Equals(0))
+                if (m_dtblResult_CycleTime.Select(CalcResult.enResult_CycleTime.Time.ToString() + " >= " + m_dLoValue.ToString(System.Globalization.CultureInfo.InvariantCulture)
+                    + " and " + CalcResult.enResult_CycleTime.Time.ToString() + " <= " + m_dHiValue.ToString(System.Globalization.CultureInfo.InvariantCulture)).Length.Equals(0))
                 {
                     // 範囲内にデータがない場合は0
                     dec = 0;
@@ -571,9 +571,9 @@ namespace calculatorUI.form
                     List<double> calci = new List<double>();
                     DataRow[] rows = m_dtblResult_CycleTime.Select(m_sSelectAxisNo + " and " +
                                    CalcResult.enResult_CycleTime.Time.ToString()
-                                   + " >= " + m_dLoValue
+                                   + " >= " + m_dLoValue.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                    + " and " + CalcResult.enResult_CycleTime.Time.ToString()
-                                   + " <= " + m_dHiValue);
+                                   + " <= " + m_dHiValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                     dec = 0;
                     // At least two rows are needed, because the sample interval is taken from the
                     // first two rows. With fewer rows the load factor stays 0.
@@ -599,9 +599,9 @@ namespace calculatorUI.form
             {
                 if (m_dtblResult_CycleTime.Select(m_sSelectAxisNo + " and " +
                     CalcResult.enResult_CycleTime.Time.ToString()
-                    + " >= " + m_dLoValue
+                    + " >= " + m_dLoValue.ToString(System.Globalization.CultureInfo.InvariantCulture)
                     + " and " + CalcResult.enResult_CycleTime.Time.ToString()
-                    + " <= " + m_dHiValue).Length.Equals(0))
+                    + " <= " + m_dHiValue.ToString(System.Globalization.CultureInfo.InvariantCulture)).Length.Equals(0))
                 {
                     // 範囲内にデータがない場合は0
                     dec = 0;
@@ -613,9 +613,9 @@ namespace calculatorUI.form
                     List<double> calci = new List<double>();
                     DataRow[] rows = m_dtblResult_CycleTime.Select(m_sSelectAxisNo + " and " +
                                    CalcResult.enResult_CycleTime.Time.ToString()
-                                   + " >= " + m_dLoValue
+                                   + " >= " + m_dLoValue.ToString(System.Globalization.CultureInfo.InvariantCulture)
                                    + " and " + CalcResult.enResult_CycleTime.Time.ToString()
-                                   + " <= " + m_dHiValue);
+                                   + " <= " + m_dHiValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                     dec = 0;
                     if (rows.Length >= 2)
                     {

@@ -693,13 +693,13 @@ namespace calculatorUI.form {
             //サイクルタイムが表示されている場合には区間でフィルターを実施
             if(m_sSelectAxisNo.Equals("")) {
                 LoadFactor = (decimal)m_dtblResult_CycleTime.Compute("Max(" + libUI.CalcResult.enResult_CycleTime.LoadFactor_res.ToString() + ")",
-                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " >= " + m_dLoValue + " and " +
-                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " <= " + m_dHiValue);                 //指定したフィルターで計算
+                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " >= " + m_dLoValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and " +
+                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " <= " + m_dHiValue.ToString(System.Globalization.CultureInfo.InvariantCulture));                 //指定したフィルターで計算
             } else {
                 LoadFactor = (decimal)m_dtblResult_CycleTime.Compute("Max(" + libUI.CalcResult.enResult_CycleTime.LoadFactor_res.ToString() + ")",
                                           m_sSelectAxisNo + " and " +
-                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " >= " + m_dLoValue + " and " +
-                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " <= " + m_dHiValue);                 //指定したフィルターで計算
+                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " >= " + m_dLoValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and " +
+                                            (libUI.CalcResult.enResult_CycleTime.Time.ToString()) + " <= " + m_dHiValue.ToString(System.Globalization.CultureInfo.InvariantCulture));                 //指定したフィルターで計算
             }
             // decimal Math.Round rounds halves to even, so 12.25 shows as 12.2 and 12.35 as 12.4.
             lblLoadFactor.Text = Math.Round(LoadFactor, 1).ToString();
