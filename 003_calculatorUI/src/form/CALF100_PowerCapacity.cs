@@ -109,7 +109,7 @@ namespace calculatorUI.form
                 #endregion
                 #region ƪĕ\
                 //f[^ɂa鎞ԎdĂ񂾂Ƃ',
-                DataRow[] dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " >= " + decTime);
+                DataRow[] dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " >= " + decTime.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 xValue = this.chrPower.ChartAreas[0].AxisX.ValueToPixelPosition((double)decTime);
                 yValue = this.chrPower.ChartAreas[0].AxisY.ValueToPixelPosition(double.Parse(dr[0][3].ToString()));
@@ -299,7 +299,7 @@ namespace calculatorUI.form
                     this.pnlLinePowerHi.Location.X + this.pnlLinePowerHi.Width - this.lblPowerHi.Width,
                     this.pnlLinePowerHi.Location.Y - this.lblPowerHi.Height - 1
                     );
-                // When the upper value lies outside the view, AxisY.Maximum is raised to that
+                // When the upper value lies above the view, AxisY.Maximum is raised to that
                 // value, so the axis range grows to include it on later redraws.
                 if (this.chrPower.ChartAreas[0].AxisY.ScaleView.ViewMinimum > this.m_dCurHHiValue
                     || this.chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum < this.m_dCurHHiValue)
@@ -308,7 +308,10 @@ namespace calculatorUI.form
                     this.lblPowerHi.Visible = false;
 
                     //Ώہ~(w{ɔ͈͊Oɏグ邽߂܂̍ŏőΉ
-                    this.chrPower.ChartAreas[0].AxisY.Maximum = this.m_dCurHHiValue;
+                    if (this.chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum < this.m_dCurHHiValue)
+                    {
+                        this.chrPower.ChartAreas[0].AxisY.Maximum = this.m_dCurHHiValue;
+                    }
                 }
                 else
                 {
@@ -426,10 +429,10 @@ namespace calculatorUI.form
                 if (this.m_bCurHDraggingLo || this.m_bCurHDraggingHi)
                 {
                     #region ʗ̃J[\ړ(ő͈͓ɐ)
-                    // The Y limits come from the scroll view: Position is the bottom and Position
-                    // + Size is the top, both rounded to 3 decimals.
-                    t_dYValueMin = Math.Round(this.chrPower.ChartAreas[0].AxisY.ScaleView.Position, 3, MidpointRounding.AwayFromZero);
-                    t_dYValueMax = Math.Round(this.chrPower.ChartAreas[0].AxisY.ScaleView.Size + t_dYValueMin, 3, MidpointRounding.AwayFromZero);
+                    // The Y limits come from the scroll view: ViewMinimum is the bottom and
+                    // ViewMaximum is the top, both rounded to 3 decimals.
+                    t_dYValueMin = Math.Round(this.chrPower.ChartAreas[0].AxisY.ScaleView.ViewMinimum, 3, MidpointRounding.AwayFromZero);
+                    t_dYValueMax = Math.Round(this.chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum, 3, MidpointRounding.AwayFromZero);
                     try
                     {
                         // The mouse point is converted into the chart's own coordinates before
@@ -738,16 +741,17 @@ namespace calculatorUI.form
                 this.pnlLinePowerV2.Location = new Point(calculatorUI.lib.comFuncUI.intRounding(string.Format("{0:f0}",
                         this.chrStatus.ChartAreas[0].AxisX.ValueToPixelPosition(this.m_dCurVValue) + this.chrStatus.Location.X)), this.pnlLinePowerV2.Location.Y);
 
-                // The power label uses the row at exactly the cursor time, or else the first
+                // The power label uses the row at exactly the cursor time, or else the latest
                 // earlier row, or else the first later row. With no rows at all the method returns
                 // before the horizontal cursors are moved.
-                DataRow[] dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " = " + this.m_dCurVValue);
+                DataRow[] dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " = " + this.m_dCurVValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                 if (dr.Length.Equals(0))
                 {
-                    dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " < " + this.m_dCurVValue);
+                    dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " < " + this.m_dCurVValue.ToString(System.Globalization.CultureInfo.InvariantCulture),
+                        calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " DESC");
                     if (dr.Length.Equals(0))
                     {
-                        dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " > " + this.m_dCurVValue);
+                        dr = m_dtblResult_PowerCapacity.Select(calculatorUI.lib.libUI.CalcResult.enResult_PowerCapacity.Time + " > " + this.m_dCurVValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
                         if (dr.Length.Equals(0))
                         {
                             return;
