@@ -48,7 +48,8 @@ namespace calculatorUI.form {
 
                 // Only rows where this column is '0' or '1' count towards the end time. The chart
                 // therefore ends at the latest time any shown column has a value.
-                decDiscreteTime = (decimal)m_dtblResult_TimingChart.Compute("Max(" + enResult_TimingChart.DiscreteTime.ToString() + ")", sColName + " = '0' or " + sColName + " = '1'");
+                object oMaxTime = m_dtblResult_TimingChart.Compute("Max(" + enResult_TimingChart.DiscreteTime.ToString() + ")", sColName + " = '0' or " + sColName + " = '1'");
+                decDiscreteTime = (oMaxTime is DBNull) ? 0 : (decimal)oMaxTime;
                 if(m_decMaxTime < decDiscreteTime) {
                     m_decMaxTime = decDiscreteTime;
                 }
