@@ -262,6 +262,12 @@ namespace calculatorUI.form
                     }
                     m_iCursorDispCnt = 0;
                     m_iSelectLine = -1;
+                    for (int i = 1; i <= 4; i++)
+                    {
+                        ((VisualComboBox)this.Controls.Find("cmbCur" + i + "F", true)[0]).Text = "";
+                        ((VisualComboBox)this.Controls.Find("cmbCur" + i + "T", true)[0]).Text = "";
+                        ((TextBox)this.Controls.Find("txtCurTime" + i.ToString(), true)[0]).Text = "0";
+                    }
                     break;
             }
 
@@ -554,7 +560,7 @@ namespace calculatorUI.form
                             double dPointX = comFuncUI.ToRoundDown(AxisX.PixelPositionToValue(e.X), 3);
                             // The lookup needs an exact DiscreteTime match on the value rounded
                             // down to 3 decimals. When no row matches, the state is shown as OFF.
-                            DataRow[] dr = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime + " = " + dPointX);
+                            DataRow[] dr = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime + " = " + dPointX.ToString(System.Globalization.CultureInfo.InvariantCulture));
                             string sValue;
 
                             if (dr.Length.Equals(0) || dr[0][sDispName[iLineNumber]].ToString().Equals("0"))
@@ -609,14 +615,14 @@ namespace calculatorUI.form
                 // Scans backward from the mouse time. The first row whose state differs from the
                 // state at the mouse gives the section start. If there is no change, the start is
                 // 0.
-                drTmp = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime + " <= " + dTime, CalcResult.enResult_TimingChart.DiscreteTime + " DESC");
+                drTmp = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime + " <= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture), CalcResult.enResult_TimingChart.DiscreteTime + " DESC");
                 dTimeTmp = 0;
             }
             else //検索位置より大きい入力値、昇順並べ替え、レコード含む
             {
                 // Scans forward the same way. If no change is found, the section end is
                 // m_decMaxTime.
-                drTmp = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime + " >= " + dTime, CalcResult.enResult_TimingChart.DiscreteTime + " ASC");
+                drTmp = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime + " >= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture), CalcResult.enResult_TimingChart.DiscreteTime + " ASC");
                 dTimeTmp = (double)m_decMaxTime;
             }
 
