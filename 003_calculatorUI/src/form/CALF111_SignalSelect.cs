@@ -72,9 +72,9 @@ namespace calculatorUI.form
 			this.m_iSignalCount = 0;
 			for (int i = this.lstSignal.Items.Count - 1; i >= 0; i--)
 			{
-				// Each list entry is looked up by its text. If two rows share the same text, both
-				// entries take the first row's DispFLG. If no row matches, the [0] index throws.
-				if (this.m_dtblTimingChart_SelectSignal.Select("AxisName = '" + comFuncUI.StrEsc(this.lstSignal.Items[i].ToString()) + "'")[0]["DispFLG"].Equals(0))
+				// Each list entry takes the DispFLG of the row at the same position, since
+				// setSignalList adds one entry per row in row order.
+				if (this.m_dtblTimingChart_SelectSignal.Rows[i]["DispFLG"].Equals(0))
 				{
 					this.lstSignal.SetSelected(i, false);
 				}
@@ -193,7 +193,7 @@ namespace calculatorUI.form
 					}
 					else
 					{
-						DataTable userIoTable = this.MainForm.m_dtblOperationSetting_Axis.Select(string.Concat(new object[]
+						DataRow[] userIoRows = this.MainForm.m_dtblOperationSetting_Axis.Select(string.Concat(new object[]
 						{
 							enOperationSetting_Axis.Pattern.ToString(),
 							" = ",
@@ -202,16 +202,17 @@ namespace calculatorUI.form
 							enOperationSetting_Axis.AxisKbn.ToString(),
 							" = ",
 							1
-						})).CopyToDataTable<DataRow>();
+						}));
+						DataTable userIoTable = userIoRows.Length > 0 ? userIoRows.CopyToDataTable<DataRow>() : this.MainForm.m_dtblOperationSetting_Axis.Clone();
 						// Sorted by UserIO so that row positions follow I/O order.
 						userIoTable = new DataView(userIoTable)
 						{
 							Sort = "UserIO ASC"
 						}.ToTable();
-						if (userIoTable.Rows.Count > 0)
+						if (userIoTable.Rows.Count > userIoIndex)
 						{
-							userIoRow[6] = Const.CALF110.UserDefIO[int.Parse(this.m_sLanguage)] + " : " + userIoTable.Rows[userIo - 1][5].ToString();
-							this.m_sListUserIO[1, userIo - 1] = userIoTable.Rows[userIo - 1][5].ToString();
+							userIoRow[6] = Const.CALF110.UserDefIO[int.Parse(this.m_sLanguage)] + " : " + userIoTable.Rows[userIoIndex][5].ToString();
+							this.m_sListUserIO[1, userIo - 1] = userIoTable.Rows[userIoIndex][5].ToString();
 							// This overwrites the previous assignment. userIoIndex counts only the
 							// enabled user I/Os seen so far.
 							userIoRow[6] = Const.CALF110.UserDefIO[int.Parse(this.m_sLanguage)] + " : " + userIoTable.Rows[userIoIndex][5].ToString();
