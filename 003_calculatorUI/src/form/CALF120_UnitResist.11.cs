@@ -213,7 +213,7 @@ namespace calculatorUI.form
                 }
                 if (BumpAxis7)
                 {
-                    lUnitResistNum.Add(MainForm.m_lUnitResistFullState[i][m_iCurPowerHHiY]);   //軸７
+                    lUnitResistNum.Add(MainForm.m_lUnitResistFullState[i][10]);   //軸７
                 }
                 else
                 {
@@ -277,7 +277,7 @@ namespace calculatorUI.form
                 }
                 if (BumpAxis15)
                 {
-                    lUnitResistNum.Add(MainForm.m_lUnitResistFullState[i][m_ichr_X]);    //軸15
+                    lUnitResistNum.Add(MainForm.m_lUnitResistFullState[i][18]);    //軸15
                 }
                 else
                 {
