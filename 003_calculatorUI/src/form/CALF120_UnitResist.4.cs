@@ -113,7 +113,7 @@ namespace calculatorUI.form
 
                 // 該当時間の電力を取得
                 System.Data.DataRow[] ListrowsResult =
-                    m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " >= " + decTime.ToString());
+                    m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " >= " + decTime.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 // 座標を取得
                 dLeft = chrPower.ChartAreas[0].AxisX.ValueToPixelPosition((double)decTime);
@@ -209,6 +209,7 @@ namespace calculatorUI.form
                         if (c1.Length > 0)
                         {
                             scChartArea.Panel2.Controls.Remove(c1[0]);
+                            c1[0].Dispose();
                         }
 
                         // ラベル名を作成
@@ -346,7 +347,10 @@ namespace calculatorUI.form
                     pnlLinePowerHi.Visible = false;
                     lblPowerHi.Visible = false;
                     // 最大値を広げないと見えなくなる
-                    chrPower.ChartAreas[0].AxisY.Maximum = m_dCurHHiValue;
+                    if (chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum < m_dCurHHiValue)
+                    {
+                        chrPower.ChartAreas[0].AxisY.Maximum = m_dCurHHiValue;
+                    }
                 }
                 else
                 {
@@ -825,17 +829,17 @@ namespace calculatorUI.form
 
                 // 該当時間の電力を取得
                 System.Data.DataRow[] ListrowsResult =
-                    m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " = " + m_dCurVValue);
+                    m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " = " + m_dCurVValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                 if (ListrowsResult.Length.Equals(0))
                 {
                     ListrowsResult =
-                        m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " < " + m_dCurVValue);
+                        m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " < " + m_dCurVValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                     if (ListrowsResult.Length.Equals(0))
                     {
                         ListrowsResult =
-                            m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " > " + m_dCurVValue);
+                            m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time.ToString() + " > " + m_dCurVValue.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
                         if (ListrowsResult.Length.Equals(0))
                         {
