@@ -180,7 +180,7 @@ namespace calculatorUI.form
                     }
                     else if (chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum > maxViewMaximum)
                     {
-                        chrPower.ChartAreas[0].AxisY.ScaleView.Scroll(maxViewMaximum);
+                        chrPower.ChartAreas[0].AxisY.ScaleView.Scroll(maxViewMaximum - chrPower.ChartAreas[0].AxisY.ScaleView.Size);
                     }
 
                     // Zoom-out recomputes the interval the same way as zoom-in so ticks stay
