@@ -222,7 +222,7 @@ namespace calculatorUI.form
                     }
                     else if (m_bCurHDraggingHi)
                     {
-                        targetpanel = pnlLinePowerLo;
+                        targetpanel = pnlLinePowerHi;
                     }
                     else
                     {
@@ -655,7 +655,7 @@ namespace calculatorUI.form
         {
             // The row shown is the first one whose Time is at or after m_dCurrentX. If there is
             // none, the power label is hidden.
-            DataRow[] drResultFound = m_dtblResult_UnitResist.Select(enResult_UnitResist.Time + " >= " + m_dCurrentX);
+            DataRow[] drResultFound = m_dtblResult_UnitResist.Select(enResult_UnitResist.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             if (drResultFound.Length.Equals(0))
             {
@@ -716,7 +716,7 @@ namespace calculatorUI.form
         {
             // drResultFound is indexed at 0 below without a length check. With no matching row the
             // access throws and the catch leaves the labels unchanged.
-            DataRow[] drResultFound = m_dtblResult_UnitResist.Select(enResult_UnitResist.Time + " >= " + m_dCurrentX);
+            DataRow[] drResultFound = m_dtblResult_UnitResist.Select(enResult_UnitResist.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             try
             {
@@ -855,7 +855,7 @@ namespace calculatorUI.form
                 return;
             }
 
-            DataRow[] drResultFound = m_dtblResult_UnitResist.Select(enResult_UnitResist.Time + " >= " + m_dCurrentX);
+            DataRow[] drResultFound = m_dtblResult_UnitResist.Select(enResult_UnitResist.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             if (drResultFound.Length.Equals(0))
             {
