@@ -25,7 +25,7 @@ namespace calculatorUI.form
         {
             // Only the first row at or after the cursor time is used; rows before the cursor are
             // ignored, and the filter depends on the table being ordered by time.
-            DataRow[] drSelect = m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time + " >= " + m_dCurrentX);
+            DataRow[] drSelect = m_dtblResult_UnitResist.Select(CalcResult.enResult_UnitResist.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
             // No row at or after the cursor, so the cursor lies past the end of the data: the
             // markers are cleared and no label is drawn.
             if (drSelect.Length.Equals(0))
@@ -77,6 +77,7 @@ namespace calculatorUI.form
                             if (ctls.Length != 0)
                             {
                                 scChartArea.Panel2.Controls.Remove(ctls[0]);
+                                ctls[0].Dispose();
                             }
                             // An empty state cell means this axis has no value at this time, so
                             // neither marker nor label is drawn.
