@@ -55,7 +55,7 @@ namespace calculatorUI.form
                 // Widest parent "model + name" text plus 50 px of margin. Every child branch is
                 // drawn this long, so all child lists start at the same X whatever the length of
                 // their own parent's name.
-                for (int i = 0; i < m_lblModelGroupParent.Length; i++)
+                for (int i = 0; i < m_clssResult_PowerConsumption.ResultBreakdown.Length; i++)
                 {
                     iMaxNameGroupParentWideSize = Math.Max(iMaxNameGroupParentWideSize,
                         TextRenderer.MeasureText(
@@ -614,12 +614,15 @@ namespace calculatorUI.form
 
 
             //要素数を調べて、一番高いポイントを探す。
-            int iMaxHeight = Math.Max(
-                m_rtbDisplayUnitBreakdown[m_rtbDisplayUnitBreakdown.Length - 1]
-                    .Bottom,
-
-                m_lblSymbolGroupChild[m_lblSymbolGroupChild.Count - 1]
-                    [m_lblSymbolGroupChild[m_lblSymbolGroupChild.Count - 1].Length - 1].Bottom);
+            int iMaxHeight = 0;
+            for (int i = 0; i < breakdown.Length; i++)
+            {
+                iMaxHeight = Math.Max(iMaxHeight, m_rtbDisplayUnitBreakdown[i].Bottom);
+                for (int j = 0; j < breakdown[i].Constitution.ChildConstitution.Length; j++)
+                {
+                    iMaxHeight = Math.Max(iMaxHeight, m_lblSymbolGroupChild[i][j].Bottom);
+                }
+            }
 
             //3.一番広いポイント
             int iMaxWide = 0;
