@@ -231,7 +231,7 @@ namespace calculatorUI.form
                 parameter.Jfix = Convert.ToDouble(this.m_dtblLead.Select("ID_MODEL_DTL_LEAD=" + this.m_sLead_ID)[0]["INRTIA_CONST__1Em9KGM2"]) * 1E-09;
                 // The slider weight is stored in 0.1 kg units. For example, 25 becomes 2.5 kg.
                 parameter.Mslider = Convert.ToDouble(this.m_dtblAct_component.Select("ID_MODEL_DTL_LEAD=" + this.m_sLead_ID)[0]["WEIGHT_SLIDER__01KG"]) / 10.0;
-                // The screw diameter is stored in 0.1 mm units, but it is divided by 1000 here.
+                // The screw diameter is held in mm despite the column name (see TBL_SCREW), so it is divided by 1000 to get m.
                 parameter.Bd = Convert.ToDouble(this.m_dtblScrew.Select("ID_SCREW=" + str5)[0]["DIAMETER_SCREW__01MM"]) / 1000.0;
                 parameter.l = Convert.ToDouble(this.m_dtblAct_component.Select("ID_MODEL_DTL_LEAD=" + this.m_sLead_ID)[0]["EX_LENGTH_SCREW__MM"]) / 1000.0;
                 parameter.Correct_stroke = Convert.ToDouble(this.m_dtblStroke.Select("ID_MODEL_DTL_LEAD='" + this.m_sLead_ID + "'")[0]["CORRECT_STROKE_EFCT__MM"]) * 0.001;
@@ -719,7 +719,7 @@ namespace calculatorUI.form
                 }
                 // list15 gives the boost band per step: 0 when stopped, the row count when faster
                 // than the last SPD__RPM, otherwise i where row i < rpm ≤ row i+1. A speed at or
-                // below the first row adds no entry, which would shift later indexes.
+                // below the first row gives 0.
                 List<int> list15 = new List<int>();
                 for (int num101 = 0; num101 < list19.Count; num101++)
                 {
@@ -730,6 +730,10 @@ namespace calculatorUI.form
                     else if (list19[num101] > Convert.ToDouble(this.m_dtblBoostup.Rows[this.m_dtblBoostup.Rows.Count - 1]["SPD__RPM"]))
                     {
                         list15.Add(this.m_dtblBoostup.Rows.Count);
+                    }
+                    else if (list19[num101] <= Convert.ToDouble(this.m_dtblBoostup.Rows[0]["SPD__RPM"]))
+                    {
+                        list15.Add(0);
                     }
                     else
                     {
