@@ -135,9 +135,8 @@ namespace calculatorUI.form
       if (rowsController200VEC.Length != 0)
       {
         dtController200VEC = rowsController200VEC.CopyToDataTable();
-        rstBreakdown = new ResultBreakdown[rstBreakdown.Length + 1];
-        // The entry count grows by the number of '31' rows, while the array at the line above
-        // grows by only one.
+        rstBreakdown = new ResultBreakdown[rstBreakdown.Length + dtController200VEC.Rows.Count];
+        // The entry count and the array both grow by the number of '31' rows.
         lParentConstitution.AddRange(Enumerable.Repeat(CALF901_ClassificationParentConstitution.Psa200V, dtController200VEC.Rows.Count));
       }
 
