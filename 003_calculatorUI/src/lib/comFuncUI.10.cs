@@ -286,7 +286,7 @@ namespace calculatorUI.lib
             }
             else
             {
-                _maxAxis = int.Parse(MaxAxisController(noSeries, noType));
+                int.TryParse(MaxAxisController(noSeries, noType), out _maxAxis);
             }
            
             System.Data.DataTable _dtblActuatorCon = getTableActuatorConectSpecifiedController(noCtrl.ToString(),m_dtblController_Axis, m_dtblActuator);
@@ -672,6 +672,10 @@ namespace calculatorUI.lib
         {
             string ret = "";
             string noIdModel = dtblActuator.Select("Axis" + "=" + "'" + idAxis + "'")[0]["IDModel"].ToString();
+            if (noIdModel == "")
+            {
+                return "";
+            }
             DataTable dtms = new DataTable();
             GetDBData(CondSetFile.enTblCalcStringTypes.MST_DAT_ACTUATOR.ToString(), ref dtms, null);
             string noIdMotor = dtms.Select("ID_MODEL=" + noIdModel)[0][CondSetFile.enTblMST_DAT_ACTUATOR.ID_MOTOR.ToString()].ToString();
@@ -693,6 +697,10 @@ namespace calculatorUI.lib
         {
             string ret = "";
             string noIdModel = dtblActuator.Select("Axis" + "=" + "'" + idAxis + "'")[0]["IDModel"].ToString();
+            if (noIdModel == "")
+            {
+                return "";
+            }
             DataTable dtms = new DataTable();
             GetDBData(CondSetFile.enTblCalcStringTypes.MST_DAT_ACTUATOR.ToString(), ref dtms, null);
             string noIdMotor = dtms.Select("ID_MODEL=" + noIdModel)[0][CondSetFile.enTblMST_DAT_ACTUATOR.ID_MOTOR.ToString()].ToString();
