@@ -90,8 +90,8 @@ namespace calculatorUI.lib
         {
             try
             {
-                // The reader is never disposed here, so the file stays open until it is finalised.
-                StreamReader sr = File.OpenText(sFilePath);
+                // The reader is disposed when this block exits, so the file is closed on every path.
+                using StreamReader sr = File.OpenText(sFilePath);
                 var options = new JsonSerializerOptions
                 {
                     Encoder = System.Text.Encodings.Web.JavaScriptEncoder.Create(UnicodeRanges.All)
