@@ -276,7 +276,8 @@ namespace calculatorUI.lib
                 {
                     // The file is read as Shift_JIS, so files saved in another encoding will
                     // decode wrongly.
-                    TextFieldParser parser = new TextFieldParser(sFilePath, System.Text.Encoding.GetEncoding("Shift_JIS"));
+                    using (TextFieldParser parser = new TextFieldParser(sFilePath, System.Text.Encoding.GetEncoding("Shift_JIS")))
+                    {
             
                     parser.TextFieldType = FieldType.Delimited;
                     parser.Delimiters = new string[] { "," };
@@ -303,6 +304,7 @@ namespace calculatorUI.lib
                             }
                         }                    
                         dtblTarget.Rows.Add(dr);
+                    }
                     }
                 }
                 return true;
