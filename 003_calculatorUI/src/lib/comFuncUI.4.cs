@@ -94,6 +94,7 @@ namespace calculatorUI.lib
             else if(liCombo[0].SelectedValue.ToString().Equals("21"))
             {
                 liCombo[1].Visible = false;
+                liCombo[4].Visible = true;
                 liCombo[1].SelectedIndex = 0;   
             }
             else
