@@ -514,6 +514,7 @@ namespace calculatorUI.lib
             }
             catch (Exception)
             {
+                throw;
             }
         }
         #endregion
