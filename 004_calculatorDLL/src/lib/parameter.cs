@@ -374,9 +374,9 @@ namespace calculatorDLL.lib
                 S.Add(TempVar);
             }
 
-            // Holds the last command and keeps filtering until within width of distance, so width
+            // Holds the last command and keeps filtering until within width of it, so width
             // and the command's end point set how long the tail is.
-            while (Math.Abs(S[S.Count - 1] - distance) > width)
+            while (Math.Abs(S[S.Count - 1] - E[E.Count - 1]) > width)
             {
                 double TempVar = fC1 * S[S.Count - 1] + fC2 * E[E.Count - 1];
                 S.Add(TempVar);
