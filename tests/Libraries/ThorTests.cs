@@ -60,6 +60,26 @@ namespace calculatorTests.Libraries
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task ResistorUnitSearchStopsWhenNoExternalResistorCanHelp()
+        {
+            // as controller 1 of TBL_CONTROLLER: no external resistor capacity, and a 0 % threshold
+            NormalCalculation unit = CreateUnit();
+            unit.WattageExRegenerativeResistor_W = 0;
+            unit.ThresholdJudgePowerRegenerate_percent = 0;
+            var velocity = new List<List<double>> { new List<double> { 0 }, new List<double> { 100 }, new List<double> { 100 } };
+            var torque = new List<List<double>> { new List<double> { 0 }, new List<double> { 1 }, new List<double> { -2 } };
+            var inertia = new List<List<double>> { new List<double> { 0 }, new List<double> { 0 }, new List<double> { 0 } };
+            var moveStat = new List<List<EMoveStat_UpDown>> { new List<EMoveStat_UpDown> { EMoveStat_UpDown.Stop }, new List<EMoveStat_UpDown> { EMoveStat_UpDown.Horizontal }, new List<EMoveStat_UpDown> { EMoveStat_UpDown.Horizontal } };
+            var situation = new List<List<int>> { new List<int> { 0 }, new List<int> { 0 }, new List<int> { 0 } };
+
+            var run = System.Threading.Tasks.Task.Run(() => unit.CalculateRegenerativePower(velocity, torque, inertia, moveStat, situation,
+                new List<double> { 10 }, new List<double> { 100 }, new List<ETypeAxis> { ETypeAxis.Linear }, new List<double> { 1 }, new List<double> { 1 }));
+            // 2.566 W to discharge and nothing to discharge it into: an error, not an endless search
+            Assert.Same(run, await System.Threading.Tasks.Task.WhenAny(run, System.Threading.Tasks.Task.Delay(10000)));
+            await Assert.ThrowsAsync<System.InvalidOperationException>(() => run);
+        }
+
+        [Fact]
         public void RegenerativePowerIsRefusedUntilEveryPropertyIsSet()
         {
             var empty = new List<List<double>> { new List<double> { 0 } };
