@@ -212,7 +212,7 @@ namespace calculatorUI.form
                     }
                     else if (m_bCurHDraggingHi)
                     {
-                        targetpanel = pnlLinePowerLo;
+                        targetpanel = pnlLinePowerHi;
                     }
                     else
                     {
@@ -634,7 +634,7 @@ namespace calculatorUI.form
         {
             // The row shown is the first one whose Time is at or after m_dCurrentX. If there is
             // none, the power label is hidden.
-            DataRow[] drResultFound = m_dtblResult_PowerCapacity.Select(enResult_PowerCapacity.Time + " >= " + m_dCurrentX);
+            DataRow[] drResultFound = m_dtblResult_PowerCapacity.Select(enResult_PowerCapacity.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             if (drResultFound.Length.Equals(0))
             {
@@ -654,11 +654,11 @@ namespace calculatorUI.form
 
                 Year = (int)double.Parse(drResultFound[0][(int)enResult_PowerCapacity.Power].ToString());
 
-                // The visible Y range is Position through Position + Size, each rounded to 2
+                // The visible Y range is ViewMinimum through ViewMaximum, each rounded to 2
                 // decimals. The label is hidden when the truncated power lies outside this range
                 // or when the vertical cursor is hidden.
-                iStartY = double.Parse(string.Format("{0:f2}\r\n", chrPower.ChartAreas[0].AxisY.ScaleView.Position));
-                iEndY = double.Parse(string.Format("{0:f2}\r\n", chrPower.ChartAreas[0].AxisY.ScaleView.Size)) + iStartY;
+                iStartY = double.Parse(string.Format("{0:f2}\r\n", chrPower.ChartAreas[0].AxisY.ScaleView.ViewMinimum));
+                iEndY = double.Parse(string.Format("{0:f2}\r\n", chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum));
 
                 
 
@@ -695,7 +695,7 @@ namespace calculatorUI.form
         {
             // drResultFound is indexed at 0 below without a length check. With no matching row the
             // access throws and the catch leaves the labels unchanged.
-            DataRow[] drResultFound = m_dtblResult_PowerCapacity.Select(enResult_PowerCapacity.Time + " >= " + m_dCurrentX);
+            DataRow[] drResultFound = m_dtblResult_PowerCapacity.Select(enResult_PowerCapacity.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             try
             {
@@ -834,7 +834,7 @@ namespace calculatorUI.form
                 return;
             }
 
-            DataRow[] drResultFound = m_dtblResult_PowerCapacity.Select(enResult_PowerCapacity.Time + " >= " + m_dCurrentX);
+            DataRow[] drResultFound = m_dtblResult_PowerCapacity.Select(enResult_PowerCapacity.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
 
             if (drResultFound.Length.Equals(0))
             {
@@ -891,7 +891,7 @@ namespace calculatorUI.form
         {
             // Only the first row at or after the cursor time is used; rows before the cursor are
             // ignored, and the filter depends on the table being ordered by time.
-            DataRow[] drSelect = m_dtblResult_PowerCapacity.Select(CalcResult.enResult_PowerCapacity.Time + " >= " + m_dCurrentX);
+            DataRow[] drSelect = m_dtblResult_PowerCapacity.Select(CalcResult.enResult_PowerCapacity.Time + " >= " + m_dCurrentX.ToString(System.Globalization.CultureInfo.InvariantCulture));
             // No row at or after the cursor, so the cursor lies past the end of the data: the
             // markers are cleared and no label is drawn.
             if (drSelect.Length.Equals(0))
