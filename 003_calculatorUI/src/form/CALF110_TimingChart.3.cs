@@ -52,7 +52,7 @@ namespace calculatorUI.form
 			}
 
 			//離散時刻を超えない範囲の離散時刻でソートした結果を取得する
-			DataRow[] drsNear = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " <= " + dTime, CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " DESC");
+			DataRow[] drsNear = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " <= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture), CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " DESC");
 
 			// sData holds the value of each checked signal at the row at or before dTime. Both
 			// scans compare against it. drsNear[0] needs at least one row with DiscreteTime <=
@@ -105,7 +105,7 @@ namespace calculatorUI.form
 			}
 
 			//離散時刻を超える範囲の離散時刻でソートした結果を取得する
-			DataRow[] drsNear2 = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " >= " + dTime, CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " ASC");
+			DataRow[] drsNear2 = m_dtblResult_TimingChart.Select(CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " >= " + dTime.ToString(System.Globalization.CultureInfo.InvariantCulture), CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " ASC");
 
 			// If no later change is found, dNearTime2 stays at the chart's maximum time.
 			double dNearTime2 = (double)m_decMaxTime;
@@ -525,8 +525,8 @@ namespace calculatorUI.form
 			for (int i = 0; i < m_ListCheckBox.Length; i++)
 			{
 				// DispFLG is written for every signal in the table before the search form reads
-				// it. drsRow[0] needs each shown name to exist in the selection table.
-				DataRow[] drsRow = m_dtblTimingChart_SelectSignal.Select("AxisName = '" + lib.comFuncUI.StrEsc(m_ListDispSignalName[i]) + "'");
+				// it. drsRow[0] needs each shown signal's ID to exist in the selection table.
+				DataRow[] drsRow = m_dtblTimingChart_SelectSignal.Select("SignalID = '" + m_ListAxisKbn[i] + "_" + m_ListAxisUIO_No[i] + "_" + m_ListAxisSignalType[i] + "'");
 				if (m_ListCheckBox[i].Checked)
 				{
 					drsRow[0]["DispFLG"] = "1";
@@ -566,7 +566,7 @@ namespace calculatorUI.form
 			// 表示対象チャンネルがクリックされていればそれを格納
 			for (int i = 0; i < m_ListCheckBox.Length; i++)
 			{
-				DataRow[] drsRow = m_dtblTimingChart_SelectSignal.Select("AxisName = '" + lib.comFuncUI.StrEsc(m_ListDispSignalName[i]) + "'");
+				DataRow[] drsRow = m_dtblTimingChart_SelectSignal.Select("SignalID = '" + m_ListAxisKbn[i] + "_" + m_ListAxisUIO_No[i] + "_" + m_ListAxisSignalType[i] + "'");
 				if (m_ListCheckBox[i].Checked)
 				{
 					drsRow[0]["DispFLG"] = "1";
