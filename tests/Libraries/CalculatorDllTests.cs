@@ -53,6 +53,18 @@ namespace calculatorTests.Libraries
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task FilteredProfileSettlesOnTheCommandEnd()
+        {
+            // the command ends at 31 (one sample past 30), so the lag never comes within 0.001 of 30
+            SetProfile(30, 100, 0);
+            parameter.TimeConstant = 0.01;
+            parameter.width = 0.001;
+            var run = System.Threading.Tasks.Task.Run(() => Dynamic.calS_1());
+            Assert.Same(run, await System.Threading.Tasks.Task.WhenAny(run, System.Threading.Tasks.Task.Delay(10000)));
+            Assert.Equal(31.0, (await run).Last(), 2);
+        }
+
+        [Fact]
         public void TorqueAddsAccelerationGravityViscosityAndFriction()
         {
             parameter.state = 2; parameter.M = 1; parameter.g = 9.8; parameter.P = 2 * System.Math.PI; parameter.e = 0.5;
