@@ -164,8 +164,8 @@ namespace calculatorUI.form
                     else if (chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum > (System.Double)dChartAreasY)
                     {
                         // If the view top is above the saved axis maximum, the view is scrolled to
-                        // that maximum.
-                        chrPower.ChartAreas[0].AxisY.ScaleView.Scroll((double)dChartAreasY);
+                        // end at that maximum.
+                        chrPower.ChartAreas[0].AxisY.ScaleView.Scroll((double)dChartAreasY - chrPower.ChartAreas[0].AxisY.ScaleView.Size);
                     }
 
                     chrPower.ChartAreas[0].AxisY.Interval = chrPower.GetInterval(chrPower.ChartAreas[0].AxisY.ScaleView.ViewMinimum, chrPower.ChartAreas[0].AxisY.ScaleView.ViewMaximum);
