@@ -492,7 +492,7 @@ namespace calculatorUI.form
                     // スクロール対策（初回表示の際の）
                     else if (this.chrTiming.ChartAreas[0].AxisY.ScaleView.ViewMaximum > dMax)
                     {
-                        this.chrTiming.ChartAreas[0].AxisY.ScaleView.Scroll(dMax);
+                        this.chrTiming.ChartAreas[0].AxisY.ScaleView.Scroll(dMax - this.chrTiming.ChartAreas[0].AxisY.ScaleView.Size);
                     }
                 }
             }
