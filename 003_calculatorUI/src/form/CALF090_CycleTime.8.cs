@@ -194,7 +194,7 @@ namespace calculatorUI.form
                             // inside the axis range.
                             if (this.chrSpeed.ChartAreas[0].AxisY.ScaleView.ViewMaximum > dMaximum)
                             {
-                                this.chrSpeed.ChartAreas[0].AxisY.ScaleView.Scroll(dMaximum);
+                                this.chrSpeed.ChartAreas[0].AxisY.ScaleView.Scroll(dMaximum - this.chrSpeed.ChartAreas[0].AxisY.ScaleView.Size);
                             }
                         }
                     }
@@ -234,7 +234,7 @@ namespace calculatorUI.form
                         {
                             if (this.chrPosition.ChartAreas[0].AxisY.ScaleView.ViewMaximum > dMaximum)
                             {
-                                this.chrPosition.ChartAreas[0].AxisY.ScaleView.Scroll(dMaximum);
+                                this.chrPosition.ChartAreas[0].AxisY.ScaleView.Scroll(dMaximum - this.chrPosition.ChartAreas[0].AxisY.ScaleView.Size);
                             }
                         }
                     }
