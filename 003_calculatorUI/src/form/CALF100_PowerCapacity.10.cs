@@ -294,6 +294,7 @@ namespace calculatorUI.form
 
             // The title host is rebuilt on every resize, so any earlier host is removed first and
             // never stacks up.
+            foreach (Control ctrlOld in pnlPower.Controls.Cast<Control>().ToList()) ctrlOld.Dispose();
             pnlPower.Controls.Clear();
             ElementHost eh = new ElementHost();
             pnlPower.Controls.Add(eh);
@@ -318,6 +319,7 @@ namespace calculatorUI.form
             chrStatus.Width = scChartArea.Panel2.Width - chrStatus.Left;
             chrStatus.Height = scChartArea.Panel2.Height;
 
+            foreach (Control ctrlOld in pnlStatus.Controls.Cast<Control>().ToList()) ctrlOld.Dispose();
             pnlStatus.Controls.Clear();
             ElementHost eh = new ElementHost();
             pnlStatus.Controls.Add(eh);
