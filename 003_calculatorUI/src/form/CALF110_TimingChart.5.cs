@@ -343,7 +343,7 @@ namespace calculatorUI.form
                 // Rows at or after the cursor time, earliest first. The row at the cursor itself
                 // is included so its values serve as the baseline.
                 drResult = m_dtblResult_TimingChart.Select(
-                    CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " >= " + m_dCursorTimeX[m_iSelectLine]
+                    CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " >= " + m_dCursorTimeX[m_iSelectLine].ToString(System.Globalization.CultureInfo.InvariantCulture)
                     , CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " ASC");
 
                 // If no later row differs, the cursor goes to the maximum time.
@@ -354,7 +354,7 @@ namespace calculatorUI.form
                 // Rows at or before the cursor time, latest first, so the first differing row
                 // found is the nearest change to the left.
                 drResult = m_dtblResult_TimingChart.Select(
-                    CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " <= " + m_dCursorTimeX[m_iSelectLine]
+                    CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " <= " + m_dCursorTimeX[m_iSelectLine].ToString(System.Globalization.CultureInfo.InvariantCulture)
                     , CalcResult.enResult_TimingChart.DiscreteTime.ToString() + " DESC");
 
                 // 右の最後、左の最初なので
