@@ -133,6 +133,18 @@ namespace calculatorTests.Editors
             (Priv.Get<Timer>(form, "timer")).Dispose();
         }
 
+        [Fact]
+        public void HoveringTheRotaryPartWithAClearedAngleBoxKeepsItsImage()
+        {
+            // the rotary part's MouseEnter/MouseLeave (070.5) while the user has emptied the angle box
+            var form = Priv.Uninitialised<CALF070_PositionSetting>();
+            Priv.Set(form, "txtPosRotary", new TextBox { Text = "" });
+            var part = new PictureBox();
+            Priv.Call(form, "pb_RotaryType_Parts_MouseEnter", part, EventArgs.Empty);
+            Priv.Call(form, "pb_RotaryType_Parts_MouseLeave", part, EventArgs.Empty);
+            Assert.Null(part.Image);
+        }
+
         [Theory]
         // column counts of btnPrint_Click: list view "0" has 12, normal view "1" 14 with details, 10 without
         [InlineData("0", false, 12)]
