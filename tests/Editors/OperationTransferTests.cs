@@ -4,6 +4,7 @@ using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Text;
+using System.Windows.Forms;
 using calculatorUI.form;
 using calculatorUI.lib;
 using Xunit;
@@ -16,6 +17,7 @@ namespace calculatorTests.Editors
     /// dialogs, so the export is written as btnExec_Click writes it (the Load-time axis layout, then
     /// comFuncUI.saveDataRow2csv with record ids 1/2/3 into a Shift_JIS writer), and the import runs
     /// CALF05A's own setDatatable on an uninitialised form, with the tables and parser btnOpen_Click gives it.
+    /// The new pattern's initial state (CALF087) is chosen with the arrow keys on an uninitialised form.
     /// </summary>
     public class OperationTransferTests
     {
@@ -123,6 +125,19 @@ namespace calculatorTests.Editors
             string path = TempFile(text);
             Assert.False(Import(path, out _));
             File.Delete(path);
+        }
+
+        [Fact]
+        public void AnArrowKeyOnTheInitialStateKeepsTheButtonItChecks()
+        {
+            var form = Priv.Uninitialised<CALF087_NewCreateNewOperation>();
+            var buttons = Enumerable.Range(0, 5).Select(i => new RadioButton { Name = "rbInitStat" + i, Tag = i.ToString() }).ToArray();
+            Priv.Set(form, "m_rbList", buttons);
+            buttons[1].Checked = true;
+            // Down on state 1 moves the check to state 2; the state saved with the pattern must follow it
+            Priv.Call(form, "rbInitStat_PreviewKeyDown", buttons[1], new PreviewKeyDownEventArgs(Keys.Down));
+            Assert.True(buttons[2].Checked);
+            Assert.Equal(2, Priv.Get<int>(form, "m_iInitStatType"));
         }
     }
 }
