@@ -199,10 +199,10 @@ namespace calculatorUI.form
                     dr.SetField(0, 4);
                     if (sAxis.Equals(""))
                     {
-                        // A new axis takes the current maximum Axis value plus 1. This expects the
-                        // owner's table to already hold at least one row with a value. Compute on
-                        // an empty table returns DBNull, which int.Parse rejects.
-                        var val = int.Parse(((CALF050_Main)this.Owner).m_dtblDetails.Compute("MAX(" + CondSetFile.enDetails.Axis + ")", null).ToString());
+                        // A new axis takes the current maximum Axis value plus 1. While the owner's
+                        // table holds no value yet, Compute returns DBNull and the axis becomes 1.
+                        object oMax = ((CALF050_Main)this.Owner).m_dtblDetails.Compute("MAX(" + CondSetFile.enDetails.Axis + ")", null);
+                        var val = (oMax == DBNull.Value) ? 0 : int.Parse(oMax.ToString());
                         dr.SetField(1, val + 1);
                     }
                     else
