@@ -93,10 +93,13 @@ namespace calculatorTests.Wizard
             // mounted horizontally (posture 0); row 1: the slider XSL-W40 lead 12 mounted vertically (1)
             dgvActuator.Rows.Add("", "XRT", "", "T20", "", "I", "", "50", "", "30", "", "360", dtblPosture.Select("ID_POSTURE = '0'")[0]["NAME"], "", sNormal, sRegular);
             dgvActuator.Rows.Add("", "XSL", "", "W40", "", "I", "", "20", "", "12", "", "300", dtblPosture.Select("ID_POSTURE = '1'")[0]["NAME"], "", sNormal, sRegular);
+            // row 2: the same XRT with boost on, which has no capacity row: nothing to check against
+            dgvActuator.Rows.Add("", "XRT", "", "T20", "", "I", "", "50", "", "30", "", "360", dtblPosture.Select("ID_POSTURE = '0'")[0]["NAME"], "", dtblBoost.Select("ID_BOOST = '1'")[0]["NAME"], sRegular);
             Priv.Set(screen, "dgvActuator", dgvActuator);
 
             Assert.True((bool)Priv.Call(screen, "chkCorrelation", 0));
             Assert.True((bool)Priv.Call(screen, "chkCorrelation", 1));
+            Assert.True((bool)Priv.Call(screen, "chkCorrelation", 2));
         }
     }
 }
