@@ -557,7 +557,8 @@ namespace calculatorUI.form
 
             // The axis count shown in the group box title comes from the controller's maximum, not
             // from how many axes are currently selected in the list.
-            int ControllerAmount = int.Parse(comFuncUI.MaxAxisController(cmbBox[0].SelectedValue.ToString(), cmbBox[1].SelectedValue.ToString()));
+            int ControllerAmount;
+            int.TryParse(comFuncUI.MaxAxisController(cmbBox[0].SelectedValue.ToString(), cmbBox[1].SelectedValue.ToString()), out ControllerAmount);
             // 接続軸の数の全角文字[○軸]を更新
             ((VisualGroupBox)Controls.Find("grpAxisAllocation_" + iTabNo.ToString(), true).ToArray().GetValue(0)).Text = libUI.CALF021.CONECTAXISBEFORE[int.Parse(m_sLanguage)]
             + ControllerAmount.ToString() + libUI.CALF021.CONECTAXISAFTER[int.Parse(m_sLanguage)];
