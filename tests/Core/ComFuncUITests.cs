@@ -126,6 +126,23 @@ namespace calculatorTests.Core
         }
 
         [Fact]
+        public void TheBoardCountLookupsGiveNothingForAnAxisWithoutAModel()
+        {
+            // Axis 1 is XRT-T20 (model 5, motor 3: size 50, 800 mA); axis 2 has no actuator chosen yet.
+            DataTable dtblActuator = null;
+            comFuncUI.CreateDataTable("Actuator", ref dtblActuator);
+            DataRow dr = dtblActuator.Rows.Add();
+            dr["Axis"] = "1";
+            dr["IDModel"] = "5";
+            dtblActuator.Rows.Add()["Axis"] = "2";
+
+            Assert.Equal("50", comFuncUI.GetSizeMotor(dtblActuator, 1));
+            Assert.Equal("800", comFuncUI.GetCurRatedSpecV_Ma(dtblActuator, 1));
+            Assert.Equal("", comFuncUI.GetSizeMotor(dtblActuator, 2));
+            Assert.Equal("", comFuncUI.GetCurRatedSpecV_Ma(dtblActuator, 2));
+        }
+
+        [Fact]
         public void TheStrokeListStepsFromTheMinimumThroughEachRow()
         {
             // The 11 pickers of the actuator choice (comFuncUI.3: 0 motor type ... 6 stroke, 7 posture,
