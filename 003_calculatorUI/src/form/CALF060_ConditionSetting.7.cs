@@ -28,204 +28,203 @@ namespace calculatorUI.form
 			{
 				return;
 			}
-			List<ComboBox> list = null;
+			List<ComboBox> cmbTarget = null;
 			if (!bTable)
 			{
-				list = getControllerComboBox(iDisp);
-				if (list == null)
+				cmbTarget = getControllerComboBox(iDisp);
+				if (cmbTarget == null)
 				{
 					return;
 				}
 			}
-			string text = "";
-			int num = 0;
-			string text2 = "";
-			int num2 = 0;
-			string text3 = "";
-			string text4 = "";
-			string text5 = "";
-			string text6 = "";
+			string sSeries = "";
+			int iSeriesIndex = 0;
+			string sType = "";
+			int iTypeIndex = 0;
+			string sIODevice = "";
+			string sConnectingAxis = "";
+			string sPowerSupplyVoltage = "";
+			string sNameCtrl = "";
 			if (bTable)
 			{
 				// The series name and language are placed directly inside the filter string. If no
-				// series row matches, num is -1 and the ID_CONTROLLER column is cleared further
-				// down.
+				// series row matches, iSeriesIndex is -1 and the ID_CONTROLLER column is cleared
+				// further down.
 				var dataRows = m_dtblTBL_SERIES_CONTROLLER.Select("NAME_SERIES = '" + dgvController.Rows[iDisp - 1].Cells[0].Value + "' and ID_LANGUAGE = '" + m_sLanguage + "'");
 				if (dataRows.Length.Equals(0))
 				{
-					num = -1;
+					iSeriesIndex = -1;
 				}
 				else
 				{
-					text = dataRows[0]["ID_SERIES_CONTROLLER"].ToString();
-					var _ = dgvController.Rows[iDisp - 1].Cells[0];
+					sSeries = dataRows[0]["ID_SERIES_CONTROLLER"].ToString();
 					DataGridViewComboBoxCell dataGridViewCmb = (DataGridViewComboBoxCell)dgvController.Rows[iDisp - 1].Cells[0];
 					if (dataGridViewCmb.Value == null)
 					{
-						num = -1;
+						iSeriesIndex = -1;
 					}
 					else
 					{
-						num = dataGridViewCmb.Items.IndexOf(dataGridViewCmb.Value);
+						iSeriesIndex = dataGridViewCmb.Items.IndexOf(dataGridViewCmb.Value);
 					}
 				}
 				var series = (DataGridViewComboBoxCell)dgvController.Rows[iDisp - 1].Cells[0];
 				var type = (DataGridViewComboBoxCell)dgvController.Rows[iDisp - 1].Cells[2];
-				Dictionary<string, string> dictionary = new Dictionary<string, string>();
+				Dictionary<string, string> dicParam = new Dictionary<string, string>();
 				DataTable dtIndex = new DataTable();
-				string text7 = "";
-				string text8 = "";
+				string sControllerSeriesId = "";
+				string sControllerTypeId = "";
 				if (series.Value == null)
 				{
-					text2 = "";
-					num2 = -1;
+					sType = "";
+					iTypeIndex = -1;
 				}
 				else if (dgvController.Rows[iDisp - 1].Cells[2].Value == null)
 				{
-					text2 = "";
-					num2 = -1;
+					sType = "";
+					iTypeIndex = -1;
 				}
 				else
 				{
-					text7 = getIdSeriesController(series.Value.ToString(), iDisp - 1);
-					dictionary.Add("ID_SERIES_CONTROLLER", text7);
-					dtIndex = DBFunc.GetcmbDataTable("cmbControllerType", m_sLanguage, dictionary);
+					sControllerSeriesId = getIdSeriesController(series.Value.ToString(), iDisp - 1);
+					dicParam.Add("ID_SERIES_CONTROLLER", sControllerSeriesId);
+					dtIndex = DBFunc.GetcmbDataTable("cmbControllerType", m_sLanguage, dicParam);
 					// Indexing [0] assumes the shown type name exists in the type table for this
 					// series. With no match, an IndexOutOfRangeException is thrown.
-					text2 = dtIndex.Select("NAME_TYPE_CONTROLLER = '" + dgvController.Rows[iDisp - 1].Cells[2].Value + "'")[0]["ID_TYPE_CONTROLLER"].ToString();
+					sType = dtIndex.Select("NAME_TYPE_CONTROLLER = '" + dgvController.Rows[iDisp - 1].Cells[2].Value + "'")[0]["ID_TYPE_CONTROLLER"].ToString();
 					DataGridViewComboBoxCell dataGridViewCmb2 = (DataGridViewComboBoxCell)dgvController.Rows[iDisp - 1].Cells[2];
 					if (dataGridViewCmb2.Value == null)
 					{
-						num2 = -1;
+						iTypeIndex = -1;
 					}
 					else
 					{
-						num2 = dataGridViewCmb2.Items.IndexOf(dataGridViewCmb2.Value);
+						iTypeIndex = dataGridViewCmb2.Items.IndexOf(dataGridViewCmb2.Value);
 					}
 				}
 				if (type.Value == null)
 				{
-					text3 = "";
+					sIODevice = "";
 				}
 				else
 				{
-					text8 = getIdTypeController(type.Value.ToString(), iDisp - 1);
-					dictionary = new Dictionary<string, string>();
-					dictionary.Add("ID_SERIES_CONTROLLER", text7);
-					dictionary.Add("ID_TYPE_CONTROLLER", text8);
-					dtIndex = DBFunc.GetcmbDataTable("cmbIOType", m_sLanguage, dictionary);
-					DataRow[] array = dtIndex.Select("NAME_NETWORK = '" + dgvController.Rows[iDisp - 1].Cells[5].Value + "'");
-					if (array.Length.Equals(0))
+					sControllerTypeId = getIdTypeController(type.Value.ToString(), iDisp - 1);
+					dicParam = new Dictionary<string, string>();
+					dicParam.Add("ID_SERIES_CONTROLLER", sControllerSeriesId);
+					dicParam.Add("ID_TYPE_CONTROLLER", sControllerTypeId);
+					dtIndex = DBFunc.GetcmbDataTable("cmbIOType", m_sLanguage, dicParam);
+					DataRow[] drIODevice = dtIndex.Select("NAME_NETWORK = '" + dgvController.Rows[iDisp - 1].Cells[5].Value + "'");
+					if (drIODevice.Length.Equals(0))
 					{
-						text3 = "";
+						sIODevice = "";
 					}
 					else
 					{
-						text3 = array[0]["ID_MODULE_FB"].ToString();
+						sIODevice = drIODevice[0]["ID_MODULE_FB"].ToString();
 					}
 				}
 				if (type.Value == null)
 				{
-					text5 = "";
+					sPowerSupplyVoltage = "";
 				}
 				else
 				{
-					dictionary = new Dictionary<string, string>();
-					dictionary.Add("ID_SERIES_CONTROLLER", text7);
-					dictionary.Add("ID_TYPE_CONTROLLER", text8);
-					dtIndex = DBFunc.GetcmbDataTable("cmbPowerSupplyVoltage", m_sLanguage, dictionary);
+					dicParam = new Dictionary<string, string>();
+					dicParam.Add("ID_SERIES_CONTROLLER", sControllerSeriesId);
+					dicParam.Add("ID_TYPE_CONTROLLER", sControllerTypeId);
+					dtIndex = DBFunc.GetcmbDataTable("cmbPowerSupplyVoltage", m_sLanguage, dicParam);
 					if (dtIndex.Rows.Count != 0 && dgvController.Rows[iDisp - 1].Cells[4].Value != null)
 					{
-						string text9 = dgvController.Rows[iDisp - 1].Cells[4].Value.ToString();
+						string sVoltageType = dgvController.Rows[iDisp - 1].Cells[4].Value.ToString();
 						// The voltage cell text up to the first colon is the TYPE key, so "AB:CD"
 						// gives "AB". The text must contain ':'; otherwise Substring receives -1
 						// and throws.
-						text9 = text9.Substring(0, text9.IndexOf(":"));
-						text5 = dtIndex.Select("TYPE = '" + text9 + "'")[0]["VOLTAGE_PWR_MOTOR__V"].ToString();
+						sVoltageType = sVoltageType.Substring(0, sVoltageType.IndexOf(":"));
+						sPowerSupplyVoltage = dtIndex.Select("TYPE = '" + sVoltageType + "'")[0]["VOLTAGE_PWR_MOTOR__V"].ToString();
 					}
 					else
 					{
-						text5 = "";
+						sPowerSupplyVoltage = "";
 					}
 				}
 				// In grid mode the controller name is taken from the existing temp row, because
 				// the grid has no name column.
-				text6 = m_dtblController_tmp.Select(enControllerCol.DisplayOrder.ToString() + " = " + iDisp)[0][enControllerCol.ControllerName.ToString()].ToString();
+				sNameCtrl = m_dtblController_tmp.Select(enControllerCol.DisplayOrder.ToString() + " = " + iDisp)[0][enControllerCol.ControllerName.ToString()].ToString();
 			}
 			else
 			{
-				if (list[0].SelectedValue == null)
+				if (cmbTarget[0].SelectedValue == null)
 				{
-					text = "";
+					sSeries = "";
 				}
 				else
 				{
-					text = list[0].SelectedValue.ToString();
+					sSeries = cmbTarget[0].SelectedValue.ToString();
 				}
-				num = list[0].SelectedIndex;
-				if (list[1].SelectedValue == null)
+				iSeriesIndex = cmbTarget[0].SelectedIndex;
+				if (cmbTarget[1].SelectedValue == null)
 				{
-					text2 = "";
-				}
-				else
-				{
-					text2 = list[1].SelectedValue.ToString();
-				}
-				num2 = list[1].SelectedIndex;
-				if (list[2].SelectedValue == null)
-				{
-					text3 = "";
+					sType = "";
 				}
 				else
 				{
-					text3 = list[2].SelectedValue.ToString();
+					sType = cmbTarget[1].SelectedValue.ToString();
 				}
-				num2 = list[1].SelectedIndex;
-				if (list[4].SelectedValue == null)
+				iTypeIndex = cmbTarget[1].SelectedIndex;
+				if (cmbTarget[2].SelectedValue == null)
 				{
-					text5 = "";
+					sIODevice = "";
 				}
 				else
 				{
-					text5 = list[4].SelectedValue.ToString();
+					sIODevice = cmbTarget[2].SelectedValue.ToString();
+				}
+				iTypeIndex = cmbTarget[1].SelectedIndex;
+				if (cmbTarget[4].SelectedValue == null)
+				{
+					sPowerSupplyVoltage = "";
+				}
+				else
+				{
+					sPowerSupplyVoltage = cmbTarget[4].SelectedValue.ToString();
 				}
 				// An empty name box falls back to "Ctrl" + iDisp, for example "Ctrl2".
 				if ((RichTextBox)Controls.Find("txtNameCtrl_" + iDisp, searchAllChildren: true)[0] == null)
 				{
-					text6 = "Ctrl" + iDisp;
+					sNameCtrl = "Ctrl" + iDisp;
 				}
 				else if (((RichTextBox)Controls.Find("txtNameCtrl_" + iDisp, searchAllChildren: true)[0]).Text.Equals(""))
 				{
-					text6 = "Ctrl" + iDisp;
+					sNameCtrl = "Ctrl" + iDisp;
 				}
 				else
 				{
-					text6 = ((RichTextBox)Controls.Find("txtNameCtrl_" + iDisp, searchAllChildren: true)[0]).Text;
+					sNameCtrl = ((RichTextBox)Controls.Find("txtNameCtrl_" + iDisp, searchAllChildren: true)[0]).Text;
 				}
-				string text10 = ((Label)Controls.Find("lblConnectingAxes_" + iDisp, searchAllChildren: true)[0]).Text;
+				string sConnectingAxes = ((Label)Controls.Find("lblConnectingAxes_" + iDisp, searchAllChildren: true)[0]).Text;
 				// The connected-axis count is the number of "\r" in the label, so "A1\rA2\r" gives
 				// 2. The "－ " placeholder means none and gives 0.
-				int num3 = ((text10 == "－ ") ? 0 : (text10.Length - text10.Replace("\r", "")
+				int iConnectingAxis = ((sConnectingAxes == "－ ") ? 0 : (sConnectingAxes.Length - sConnectingAxes.Replace("\r", "")
 					.Length));
-				text4 = num3.ToString();
+				sConnectingAxis = iConnectingAxis.ToString();
 			}
 			for (int i = 0; i < m_dtblController_tmp.Rows.Count; i++)
 			{
 				if (!m_dtblController_tmp.Rows[i][2].ToString().Equals("") && int.Parse(m_dtblController_tmp.Rows[i][2].ToString()) == iDisp)
 				{
-					m_dtblController_tmp.Rows[i][4] = text;
-					m_dtblController_tmp.Rows[i][5] = text2;
+					m_dtblController_tmp.Rows[i][4] = sSeries;
+					m_dtblController_tmp.Rows[i][5] = sType;
 					// ID_CONTROLLER is looked up only when both a series and a type are chosen
 					// (index not -1). Otherwise it is set to empty.
-					if (num != -1 && num2 != -1)
+					if (iSeriesIndex != -1 && iTypeIndex != -1)
 					{
-						Dictionary<string, string> dictionary2 = new Dictionary<string, string>();
-						dictionary2.Add("ID_SERIES_CONTROLLER", text);
-						dictionary2.Add("ID_TYPE_CONTROLLER", text2);
-						DataTable dataTable = DBFunc.GetDataTable(24, dictionary2);
-						if (dataTable.Rows.Count >= 1)
+						Dictionary<string, string> dicParam = new Dictionary<string, string>();
+						dicParam.Add("ID_SERIES_CONTROLLER", sSeries);
+						dicParam.Add("ID_TYPE_CONTROLLER", sType);
+						DataTable dtbl = DBFunc.GetDataTable(24, dicParam);
+						if (dtbl.Rows.Count >= 1)
 						{
-							m_dtblController_tmp.Rows[i][3] = dataTable.Rows[0]["ID_CONTROLLER"].ToString();
+							m_dtblController_tmp.Rows[i][3] = dtbl.Rows[0]["ID_CONTROLLER"].ToString();
 						}
 						else
 						{
@@ -236,15 +235,15 @@ namespace calculatorUI.form
 					{
 						m_dtblController_tmp.Rows[i][3] = "";
 					}
-					m_dtblController_tmp.Rows[i][6] = text3;
+					m_dtblController_tmp.Rows[i][6] = sIODevice;
 					// The axis count in column 7 is written only in panel mode, since grid mode
 					// has no label to count.
 					if (!bTable)
 					{
-						m_dtblController_tmp.Rows[i][7] = text4;
+						m_dtblController_tmp.Rows[i][7] = sConnectingAxis;
 					}
-					m_dtblController_tmp.Rows[i][8] = text5;
-					m_dtblController_tmp.Rows[i][9] = text6;
+					m_dtblController_tmp.Rows[i][8] = sPowerSupplyVoltage;
+					m_dtblController_tmp.Rows[i][9] = sNameCtrl;
 				}
 			}
 		}
@@ -261,11 +260,11 @@ namespace calculatorUI.form
 			if (m_dtblController_tmp.Select("DisplayOrder IS NOT NULL").Count() <= 1)
 			{
 				treConfiguration.SelectedNode = treConfiguration.Nodes["NodeControllerAxis"].Nodes[0];
-				int num = 1;
-				List<ComboBox> controllerComboBox = getControllerComboBox(num);
+				int iDisp = 1;
+				List<ComboBox> controllerComboBox = getControllerComboBox(iDisp);
 				// The form is marked as changed only when the controller differs from its default
 				// state.
-				if (controllerComboBox[2].DataSource != null || controllerComboBox[4].DataSource != null || controllerComboBox[1].DataSource != null || controllerComboBox[0].SelectedIndex != -1 || !((RichTextBox)Controls.Find("txtNameCtrl_" + num, searchAllChildren: true)[0]).Text.Equals("Ctrl" + num))
+				if (controllerComboBox[2].DataSource != null || controllerComboBox[4].DataSource != null || controllerComboBox[1].DataSource != null || controllerComboBox[0].SelectedIndex != -1 || !((RichTextBox)Controls.Find("txtNameCtrl_" + iDisp, searchAllChildren: true)[0]).Text.Equals("Ctrl" + iDisp))
 				{
 					m_bIsUpdate = true;
 					btnUpdate.Enabled = true;
@@ -279,16 +278,16 @@ namespace calculatorUI.form
 				controllerComboBox[0].SelectedIndex = -1;
 				controllerComboBox[0].SelectedIndex = -1;
 				m_bComboActionFlg = true;
-				((RichTextBox)Controls.Find("txtNameCtrl_" + num, searchAllChildren: true)[0]).Text = "Ctrl" + num;
-				((VisualGroupBox)Controls.Find("grpAxisAllocation_" + num, searchAllChildren: true)[0]).Text = libUI.CALF021.CONECTAXISBEFORE[int.Parse(m_sLanguage)] + " - " + libUI.CALF021.CONECTAXISAFTER[int.Parse(m_sLanguage)];
-				((VisualGroupBox)Controls.Find("grpAxisAllocation_" + num, searchAllChildren: true)[0]).Width = getWidthGrpAxisAllocation(num);
-				((Label)Controls.Find("lblConnectingAxes_" + num, searchAllChildren: true)[0]).Text = "－ ";
+				((RichTextBox)Controls.Find("txtNameCtrl_" + iDisp, searchAllChildren: true)[0]).Text = "Ctrl" + iDisp;
+				((VisualGroupBox)Controls.Find("grpAxisAllocation_" + iDisp, searchAllChildren: true)[0]).Text = libUI.CALF021.CONECTAXISBEFORE[int.Parse(m_sLanguage)] + " - " + libUI.CALF021.CONECTAXISAFTER[int.Parse(m_sLanguage)];
+				((VisualGroupBox)Controls.Find("grpAxisAllocation_" + iDisp, searchAllChildren: true)[0]).Width = getWidthGrpAxisAllocation(iDisp);
+				((Label)Controls.Find("lblConnectingAxes_" + iDisp, searchAllChildren: true)[0]).Text = "－ ";
 				m_dtblControllerAxis_tmp.Clear();
 				setTmpTable();
-				Control[] array = Controls.Find("txtNameCtrl_" + m_iNoTabSelected, searchAllChildren: true);
-				if (array.Length != 0)
+				Control[] ctrls = Controls.Find("txtNameCtrl_" + m_iNoTabSelected, searchAllChildren: true);
+				if (ctrls.Length != 0)
 				{
-					m_txtDefControllerName = ((RichTextBox)array[0]).Text;
+					m_txtDefControllerName = ((RichTextBox)ctrls[0]).Text;
 				}
 				RefreshDisplay(false, true);
 				treConfiguration.SelectedNode = treConfiguration.Nodes["NodeControllerAxis"].Nodes[0];
@@ -501,159 +500,159 @@ namespace calculatorUI.form
 				}
 			}
 			setTmpTable();
-			// num, num2 and num3 are the rows each top-level node takes in the tree: 1 when
-			// collapsed, children + 1 when expanded. For example, an expanded node with 5 children
-			// gives 6.
-			int num = 1;
+			// iActuatorRows, iControllerRows and iDetailRows are the rows each top-level node takes
+			// in the tree: 1 when collapsed, children + 1 when expanded. For example, an expanded
+			// node with 5 children gives 6.
+			int iActuatorRows = 1;
 			if (treConfiguration.Nodes[0].IsExpanded)
 			{
-				num = treConfiguration.Nodes[0].GetNodeCount(includeSubTrees: false) + 1;
+				iActuatorRows = treConfiguration.Nodes[0].GetNodeCount(includeSubTrees: false) + 1;
 			}
-			int num2 = 1;
+			int iControllerRows = 1;
 			if (treConfiguration.Nodes[1].IsExpanded)
 			{
-				num2 = treConfiguration.Nodes[1].GetNodeCount(includeSubTrees: false) + 1;
+				iControllerRows = treConfiguration.Nodes[1].GetNodeCount(includeSubTrees: false) + 1;
 			}
-			int num3 = 1;
+			int iDetailRows = 1;
 			if (treConfiguration.Nodes[2].IsExpanded)
 			{
-				num3 = treConfiguration.Nodes[2].GetNodeCount(includeSubTrees: false) + 1;
+				iDetailRows = treConfiguration.Nodes[2].GetNodeCount(includeSubTrees: false) + 1;
 			}
-			int num4 = 1;
-			int num5 = 1;
+			int iOtherRows = 1;
+			int iSelectedRow = 1;
 			// For a child node, the group is its parent. "NodeOther" has no children, so it stands
 			// for itself.
 			TreeNode treeNode = (treConfiguration.SelectedNode.Name.Equals("NodeOther") ? treConfiguration.SelectedNode : treConfiguration.SelectedNode.Parent);
-			int num6 = -1;
+			int iNoCategory = -1;
 			if (treeNode.Name.Equals("NodeActuaterAxis") || (treeNode.Parent != null && treeNode.Parent.Name.Equals("NodeActuaterAxis")))
 			{
-				num6 = 1;
+				iNoCategory = 1;
 			}
 			else if (treeNode.Name.Equals("NodeControllerAxis") || (treeNode.Parent != null && treeNode.Parent.Name.Equals("NodeControllerAxis")))
 			{
-				num6 = 2;
+				iNoCategory = 2;
 			}
 			else if (treeNode.Name.Equals("NodeDetailAxis") || (treeNode.Parent != null && treeNode.Parent.Name.Equals("NodeDetailAxis")))
 			{
-				num6 = 3;
+				iNoCategory = 3;
 			}
 			else
 			{
-				num6 = 4;
+				iNoCategory = 4;
 			}
-			int num7 = -1;
-			int num8 = -1;
-			bool flag = false;
-			switch (num6)
+			int iScrollNode = -1;
+			int iScrollRow = -1;
+			bool bScrollToHeader = false;
+			switch (iNoCategory)
 			{
-			// num5 is the 1-based row of the selected node inside its group, with row 1 being the
-			// group header. From it, num7 (the top-level node) and num8 (a row inside it) are
-			// found that fill the tree's visible rows, so the same scroll position can be restored
-			// after the rebuild.
+			// iSelectedRow is the 1-based row of the selected node inside its group, with row 1
+			// being the group header. From it, iScrollNode (the top-level node) and iScrollRow (a
+			// row inside it) are found that fill the tree's visible rows, so the same scroll
+			// position can be restored after the rebuild.
 			case 1:
 				if (treConfiguration.Nodes.IndexOf(treeNode) != -1)
 				{
-					num5 = 1;
+					iSelectedRow = 1;
 				}
 				else
 				{
-					num5 = treConfiguration.Nodes[0].Nodes.IndexOf(treeNode) + 2;
+					iSelectedRow = treConfiguration.Nodes[0].Nodes.IndexOf(treeNode) + 2;
 				}
-				// When the visible window ends exactly on the next group's header row, flag makes
-				// EnsureVisible target the header instead of a child.
-				if (num5 + treConfiguration.VisibleCount - 1 <= num)
+				// When the visible window ends exactly on the next group's header row,
+				// bScrollToHeader makes EnsureVisible target the header instead of a child.
+				if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iActuatorRows)
 				{
-					num7 = 0;
-					if (num5 - treConfiguration.VisibleCount == 0)
+					iScrollNode = 0;
+					if (iSelectedRow - treConfiguration.VisibleCount == 0)
 					{
-						flag = true;
+						bScrollToHeader = true;
 					}
-					num8 = num5 + treConfiguration.VisibleCount - 1;
+					iScrollRow = iSelectedRow + treConfiguration.VisibleCount - 1;
 				}
-				else if (num5 + treConfiguration.VisibleCount - 1 <= num + num2)
+				else if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iActuatorRows + iControllerRows)
 				{
-					num7 = 1;
-					if (num5 + treConfiguration.VisibleCount - 1 - (num + 1) == 0)
+					iScrollNode = 1;
+					if (iSelectedRow + treConfiguration.VisibleCount - 1 - (iActuatorRows + 1) == 0)
 					{
-						flag = true;
+						bScrollToHeader = true;
 					}
-					num8 = treConfiguration.VisibleCount - (num - num5 + 1);
+					iScrollRow = treConfiguration.VisibleCount - (iActuatorRows - iSelectedRow + 1);
 				}
-				else if (num5 + treConfiguration.VisibleCount - 1 <= num + num2 + num3)
+				else if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iActuatorRows + iControllerRows + iDetailRows)
 				{
-					num7 = 2;
-					if (num5 + treConfiguration.VisibleCount - 1 - (num + num2 + 1) == 0)
+					iScrollNode = 2;
+					if (iSelectedRow + treConfiguration.VisibleCount - 1 - (iActuatorRows + iControllerRows + 1) == 0)
 					{
-						flag = true;
+						bScrollToHeader = true;
 					}
-					num8 = treConfiguration.VisibleCount - (num - num5 + 1) - num2;
+					iScrollRow = treConfiguration.VisibleCount - (iActuatorRows - iSelectedRow + 1) - iControllerRows;
 				}
-				else if (num5 + treConfiguration.VisibleCount - 1 <= num + num2 + num3 + num4)
+				else if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iActuatorRows + iControllerRows + iDetailRows + iOtherRows)
 				{
-					num7 = 3;
-					flag = true;
+					iScrollNode = 3;
+					bScrollToHeader = true;
 				}
 				break;
 			case 2:
 				if (treConfiguration.Nodes.IndexOf(treeNode) != -1)
 				{
-					num5 = 1;
+					iSelectedRow = 1;
 				}
 				else
 				{
-					num5 = treConfiguration.Nodes[1].Nodes.IndexOf(treeNode) + 2;
+					iSelectedRow = treConfiguration.Nodes[1].Nodes.IndexOf(treeNode) + 2;
 				}
-				if (num5 + treConfiguration.VisibleCount - 1 <= num2)
+				if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iControllerRows)
 				{
-					num7 = 1;
-					if (num5 - treConfiguration.VisibleCount == 0)
+					iScrollNode = 1;
+					if (iSelectedRow - treConfiguration.VisibleCount == 0)
 					{
-						flag = true;
+						bScrollToHeader = true;
 					}
-					num8 = num5 + treConfiguration.VisibleCount - 1;
+					iScrollRow = iSelectedRow + treConfiguration.VisibleCount - 1;
 				}
-				else if (num5 + treConfiguration.VisibleCount - 1 <= num2 + num3)
+				else if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iControllerRows + iDetailRows)
 				{
-					num7 = 2;
-					if (num5 + treConfiguration.VisibleCount - 1 - (num2 + 1) == 0)
+					iScrollNode = 2;
+					if (iSelectedRow + treConfiguration.VisibleCount - 1 - (iControllerRows + 1) == 0)
 					{
-						flag = true;
+						bScrollToHeader = true;
 					}
-					num8 = treConfiguration.VisibleCount - (num2 - num5 + 1);
+					iScrollRow = treConfiguration.VisibleCount - (iControllerRows - iSelectedRow + 1);
 				}
-				else if (num5 + treConfiguration.VisibleCount - 1 <= num2 + num3 + num4)
+				else if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iControllerRows + iDetailRows + iOtherRows)
 				{
-					num7 = 3;
-					flag = true;
+					iScrollNode = 3;
+					bScrollToHeader = true;
 				}
 				break;
 			case 3:
 				if (treConfiguration.Nodes.IndexOf(treeNode) != -1)
 				{
-					num5 = 1;
+					iSelectedRow = 1;
 				}
 				else
 				{
-					num5 = treConfiguration.Nodes[2].Nodes.IndexOf(treeNode) + 2;
+					iSelectedRow = treConfiguration.Nodes[2].Nodes.IndexOf(treeNode) + 2;
 				}
-				if (num5 + treConfiguration.VisibleCount - 1 <= num3)
+				if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iDetailRows)
 				{
-					num7 = 2;
-					if (num5 + treConfiguration.VisibleCount - 1 - (num3 + 1) == 0)
+					iScrollNode = 2;
+					if (iSelectedRow + treConfiguration.VisibleCount - 1 - (iDetailRows + 1) == 0)
 					{
-						flag = true;
+						bScrollToHeader = true;
 					}
-					num8 = num5 + treConfiguration.VisibleCount - 1;
+					iScrollRow = iSelectedRow + treConfiguration.VisibleCount - 1;
 				}
-				else if (num5 + treConfiguration.VisibleCount - 1 <= num3 + num4)
+				else if (iSelectedRow + treConfiguration.VisibleCount - 1 <= iDetailRows + iOtherRows)
 				{
-					num7 = 3;
-					flag = true;
+					iScrollNode = 3;
+					bScrollToHeader = true;
 				}
 				break;
 			case 4:
-				num7 = 3;
-				flag = true;
+				iScrollNode = 3;
+				bScrollToHeader = true;
 				break;
 			}
 			// Tree redraw stays suspended from here until the scroll is restored. The early return
@@ -669,15 +668,15 @@ namespace calculatorUI.form
 			}
 			m_iNoTabSelected = iNoTabSelected;
 			nodeSelectChange();
-			Control[] array = Controls.Find("txtActuator_" + m_iNoTabSelected, searchAllChildren: true);
-			if (array.Length != 0)
+			Control[] ctrlsActuator = Controls.Find("txtActuator_" + m_iNoTabSelected, searchAllChildren: true);
+			if (ctrlsActuator.Length != 0)
 			{
-				m_txtDefActuatorName = ((RichTextBox)array[0]).Text;
+				m_txtDefActuatorName = ((RichTextBox)ctrlsActuator[0]).Text;
 			}
-			Control[] array2 = Controls.Find("txtNameCtrl_" + m_iNoTabSelected, searchAllChildren: true);
-			if (array2.Length != 0)
+			Control[] ctrlsController = Controls.Find("txtNameCtrl_" + m_iNoTabSelected, searchAllChildren: true);
+			if (ctrlsController.Length != 0)
 			{
-				m_txtDefControllerName = ((RichTextBox)array2[0]).Text;
+				m_txtDefControllerName = ((RichTextBox)ctrlsController[0]).Text;
 			}
 			m_bIsUpdateActuator = false;
 			m_bIsUpdate = false;
@@ -700,12 +699,12 @@ namespace calculatorUI.form
 				RefreshDisplay(false, true);
 				// Actuator tab captions are rebuilt from column 10 of the row whose DisplayOrder
 				// equals the saved tab number. The same caption goes on the matching detail tab.
-				if (num6 == 1)
+				if (iNoCategory == 1)
 				{
-					string text = m_dtblActuator_tmp.Select(enActuatorCol.DisplayOrder + " = " + iNoTabSelected)[0][10].ToString();
-					text = comFuncUI.setAxisName(text);
-					tabActuatorAxis.TabPages[iNoTabSelected - 1].Text = text;
-					tabDetailAxis.TabPages[iNoTabSelected - 1].Text = text;
+					string sAxisName = m_dtblActuator_tmp.Select(enActuatorCol.DisplayOrder + " = " + iNoTabSelected)[0][10].ToString();
+					sAxisName = comFuncUI.setAxisName(sAxisName);
+					tabActuatorAxis.TabPages[iNoTabSelected - 1].Text = sAxisName;
+					tabDetailAxis.TabPages[iNoTabSelected - 1].Text = sAxisName;
 				}
 				m_bTabSelectChange = tabSelectChange;
 			}
@@ -715,17 +714,18 @@ namespace calculatorUI.form
 			// Scrolling to node 0 first makes the following EnsureVisible scroll downward, so the
 			// target ends up near the bottom and the earlier view is reproduced.
 			treConfiguration.Nodes[0].EnsureVisible();
-			if (num7 != -1)
+			if (iScrollNode != -1)
 			{
-				if (flag)
+				if (bScrollToHeader)
 				{
-					treConfiguration.Nodes[num7].EnsureVisible();
+					treConfiguration.Nodes[iScrollNode].EnsureVisible();
 				}
 				else
 				{
-					// num8 counts the group header as row 1 and is 1-based. Subtracting 2 turns it
-					// into a 0-based child index. For example, num8 = 3 selects Nodes[1].
-					treConfiguration.Nodes[num7].Nodes[num8 - 2].EnsureVisible();
+					// iScrollRow counts the group header as row 1 and is 1-based. Subtracting 2
+					// turns it into a 0-based child index. For example, iScrollRow = 3 selects
+					// Nodes[1].
+					treConfiguration.Nodes[iScrollNode].Nodes[iScrollRow - 2].EnsureVisible();
 				}
 			}
 			comFuncUI.ResumeRedraw(treConfiguration);
