@@ -33,10 +33,10 @@ namespace calculatorUI.form
 					m_iCALF904_Return = 99;
 					if (Properties.Settings.Default.MessageMain.Equals(1.ToString()))
 					{
-						CALF904_CheckedMessageBox cALF904_CheckedMessageBox = new CALF904_CheckedMessageBox(m_sLanguage, 50, libUI.Message.W050_002[int.Parse(m_sLanguage)]);
-						cALF904_CheckedMessageBox.ShowDialog();
-						m_iCALF904_Return = cALF904_CheckedMessageBox.m_iReturn;
-						m_bCALF904_Check = cALF904_CheckedMessageBox.m_bCheck;
+						CALF904_CheckedMessageBox frm904 = new CALF904_CheckedMessageBox(m_sLanguage, 50, libUI.Message.W050_002[int.Parse(m_sLanguage)]);
+						frm904.ShowDialog();
+						m_iCALF904_Return = frm904.m_iReturn;
+						m_bCALF904_Check = frm904.m_bCheck;
 						if (m_iCALF904_Return == 1)
 						{
 							m_bFormCloseInit = false;
@@ -91,26 +91,26 @@ namespace calculatorUI.form
 		/// </summary>
 		public PictureBox CloneParts(PictureBox src)
 		{
-			PictureBox pictureBox = new PictureBox();
-			m_pbCopyPasteParts = pictureBox;
-			pictureBox.BorderStyle = src.BorderStyle;
-			pictureBox.Enabled = src.Enabled;
-			pictureBox.ImageLocation = src.ImageLocation;
+			PictureBox pbClone = new PictureBox();
+			m_pbCopyPasteParts = pbClone;
+			pbClone.BorderStyle = src.BorderStyle;
+			pbClone.Enabled = src.Enabled;
+			pbClone.ImageLocation = src.ImageLocation;
 			if (src.Parent == null)
 			{
-				pictureBox.Location = new Point(0, 0);
+				pbClone.Location = new Point(0, 0);
 			}
 			else
 			{
-				pictureBox.Location = new Point(src.Parent.Location.X + src.Location.X + 2, src.Parent.Location.Y + src.Location.Y + 2);
+				pbClone.Location = new Point(src.Parent.Location.X + src.Location.X + 2, src.Parent.Location.Y + src.Location.Y + 2);
 			}
-			pictureBox.Image = src.Image;
-			pictureBox.Size = src.Size;
-			pictureBox.SizeMode = src.SizeMode;
-			pictureBox.Tag = src.Tag;
-			pictureBox.Visible = src.Visible;
-			pictureBox.BringToFront();
-			return pictureBox;
+			pbClone.Image = src.Image;
+			pbClone.Size = src.Size;
+			pbClone.SizeMode = src.SizeMode;
+			pbClone.Tag = src.Tag;
+			pbClone.Visible = src.Visible;
+			pbClone.BringToFront();
+			return pbClone;
 		}
 		private void tcMdiForm_MouseDown(object sender, MouseEventArgs e)
 		{
@@ -128,24 +128,24 @@ namespace calculatorUI.form
 					}
 				}
 				Point position = new Point(e.X, e.Y);
-				ToolStripItem[] array = cmsTab.Items.Find("CopyPattern", true);
+				ToolStripItem[] tsiCopyPattern = cmsTab.Items.Find("CopyPattern", true);
 				if (visualTabControl.SelectedTab.Text.StartsWith(FormName.CALF080_Tab[int.Parse(m_sLanguage)]))
 				{
-					array[0].Visible = true;
+					tsiCopyPattern[0].Visible = true;
 				}
 				else
 				{
-					array[0].Visible = false;
+					tsiCopyPattern[0].Visible = false;
 				}
 				// Pattern numbers run from 1 to 16 and CopyPattern finds no free number once 16
 				// rows exist, so the copy command is disabled at that count.
 				if (m_dtblOperationSetting.Rows.Count >= 16)
 				{
-					array[0].Enabled = false;
+					tsiCopyPattern[0].Enabled = false;
 				}
 				else
 				{
-					array[0].Enabled = true;
+					tsiCopyPattern[0].Enabled = true;
 				}
 				cmsTab.Show(visualTabControl, position);
 			}
@@ -153,45 +153,45 @@ namespace calculatorUI.form
 		private void cmsTab_ItemClicked(object sender, ToolStripItemClickedEventArgs e)
 		{
 			VisualTabControl visualTabControl = (VisualTabControl)((ContextMenuStrip)sender).SourceControl;
-			int count = TabList.Count;
-			int selectedIndex = tcMdiForm.SelectedIndex;
-			string name;
-			if ((name = e.ClickedItem.Name) == null)
+			int iTabCount = TabList.Count;
+			int iSelectedTab = tcMdiForm.SelectedIndex;
+			string sItemName;
+			if ((sItemName = e.ClickedItem.Name) == null)
 			{
 				return;
 			}
-			if (!(name == "Close"))
+			if (!(sItemName == "Close"))
 			{
-				if (name == "RightClose")
+				if (sItemName == "RightClose")
 				{
 					// Tabs are closed from the highest index downward. That way, if closing a
 					// child drops it from TabList, the indices not yet visited still point at the
-					// same tabs. count and selectedIndex are read once, before any close.
-					for (int num = count - 1; num > selectedIndex; num--)
+					// same tabs. iTabCount and iSelectedTab are read once, before any close.
+					for (int iTab = iTabCount - 1; iTab > iSelectedTab; iTab--)
 					{
-						CloseMdiChild(num);
+						CloseMdiChild(iTab);
 					}
 				}
-				else if (name == "OtherClose")
+				else if (sItemName == "OtherClose")
 				{
-					for (int num2 = count - 1; num2 > selectedIndex; num2--)
+					for (int iTab = iTabCount - 1; iTab > iSelectedTab; iTab--)
 					{
-						CloseMdiChild(num2);
+						CloseMdiChild(iTab);
 					}
 					// Tabs to the right are closed first, so the left-side indices are unchanged
 					// when this loop starts.
-					for (int num3 = selectedIndex - 1; num3 >= 0; num3--)
+					for (int iTab = iSelectedTab - 1; iTab >= 0; iTab--)
 					{
-						CloseMdiChild(num3);
+						CloseMdiChild(iTab);
 					}
 				}
-				else if (name == "AllClose")
+				else if (sItemName == "AllClose")
 				{
 					CloseChildren(bCheck: true);
 				}
 				else
 				{
-					if (!(name == "CopyPattern"))
+					if (!(sItemName == "CopyPattern"))
 					{
 						return;
 					}
@@ -227,77 +227,77 @@ namespace calculatorUI.form
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF080_OperationSetting)))
 			{
-				for (int j = 0; j < frm080_Operation.Length; j++)
+				for (int i = 0; i < frm080_Operation.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm080_Operation[j]))
+					if (TabList[iTabIdx].Equals(frm080_Operation[i]))
 					{
-						frm080_Operation[j].Close();
+						frm080_Operation[i].Close();
 						break;
 					}
 				}
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF090_CycleTime)))
 			{
-				for (int k = 0; k < frm090_CycleTime.Length; k++)
+				for (int i = 0; i < frm090_CycleTime.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm090_CycleTime[k]))
+					if (TabList[iTabIdx].Equals(frm090_CycleTime[i]))
 					{
-						frm090_CycleTime[k].Close();
+						frm090_CycleTime[i].Close();
 						break;
 					}
 				}
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF100_PowerCapacity)))
 			{
-				for (int l = 0; l < frm100_VoltCapacity.Length; l++)
+				for (int i = 0; i < frm100_VoltCapacity.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm100_VoltCapacity[l]))
+					if (TabList[iTabIdx].Equals(frm100_VoltCapacity[i]))
 					{
-						frm100_VoltCapacity[l].Close();
+						frm100_VoltCapacity[i].Close();
 						break;
 					}
 				}
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF110_TimingChart)))
 			{
-				for (int m = 0; m < frm110_TimeChart.Length; m++)
+				for (int i = 0; i < frm110_TimeChart.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm110_TimeChart[m]))
+					if (TabList[iTabIdx].Equals(frm110_TimeChart[i]))
 					{
-						frm110_TimeChart[m].Close();
+						frm110_TimeChart[i].Close();
 						break;
 					}
 				}
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF111_SignalSelect)))
 			{
-				for (int n = 0; n < frm111_SignalSelect.Length; n++)
+				for (int i = 0; i < frm111_SignalSelect.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm111_SignalSelect[n]))
+					if (TabList[iTabIdx].Equals(frm111_SignalSelect[i]))
 					{
-						frm111_SignalSelect[n].Close();
+						frm111_SignalSelect[i].Close();
 						break;
 					}
 				}
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF120_UnitResist)))
 			{
-				for (int num = 0; num < frm120_UnitResist.Length; num++)
+				for (int i = 0; i < frm120_UnitResist.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm120_UnitResist[num]))
+					if (TabList[iTabIdx].Equals(frm120_UnitResist[i]))
 					{
-						frm120_UnitResist[num].Close();
+						frm120_UnitResist[i].Close();
 						break;
 					}
 				}
 			}
 			else if (TabList[iTabIdx].GetType().Equals(typeof(CALF130_PowerConsumption)))
 			{
-				for (int num2 = 0; num2 < frm130_PowerConsumption.Length; num2++)
+				for (int i = 0; i < frm130_PowerConsumption.Length; i++)
 				{
-					if (TabList[iTabIdx].Equals(frm130_PowerConsumption[num2]))
+					if (TabList[iTabIdx].Equals(frm130_PowerConsumption[i]))
 					{
-						frm130_PowerConsumption[num2].Close();
+						frm130_PowerConsumption[i].Close();
 						break;
 					}
 				}
@@ -325,22 +325,22 @@ namespace calculatorUI.form
 		private int CopyPattern(int iOperationNo)
 		{
 			// The source pattern must exist, because indexing [0] throws when Select finds no row.
-			DataRow dataRow = m_dtblOperationSetting.Select(enOperationSetting.Pattern.ToString() + "=" + iOperationNo)[0];
-			DataRow[] array = m_dtblOperationSetting_Axis.Select(enOperationSetting_Axis.Pattern.ToString() + "=" + iOperationNo);
-			DataRow[] array2 = m_dtblOperationSetting_Ope.Select(enOperationSetting_Ope.Pattern.ToString() + "=" + iOperationNo);
-			DataRow dataRow2 = m_dtblOperationSetting.NewRow();
-			dataRow2.ItemArray = dataRow.ItemArray;
-			DataRow[] array3 = new DataRow[array.GetLength(0)];
-			for (int i = 0; i < array.GetLength(0); i++)
+			DataRow drSource = m_dtblOperationSetting.Select(enOperationSetting.Pattern.ToString() + "=" + iOperationNo)[0];
+			DataRow[] drsSourceAxis = m_dtblOperationSetting_Axis.Select(enOperationSetting_Axis.Pattern.ToString() + "=" + iOperationNo);
+			DataRow[] drsSourceOpe = m_dtblOperationSetting_Ope.Select(enOperationSetting_Ope.Pattern.ToString() + "=" + iOperationNo);
+			DataRow drCopy = m_dtblOperationSetting.NewRow();
+			drCopy.ItemArray = drSource.ItemArray;
+			DataRow[] drsCopyAxis = new DataRow[drsSourceAxis.GetLength(0)];
+			for (int i = 0; i < drsSourceAxis.GetLength(0); i++)
 			{
-				array3[i] = m_dtblOperationSetting_Axis.NewRow();
-				array3[i].ItemArray = array[i].ItemArray;
+				drsCopyAxis[i] = m_dtblOperationSetting_Axis.NewRow();
+				drsCopyAxis[i].ItemArray = drsSourceAxis[i].ItemArray;
 			}
-			DataRow[] array4 = new DataRow[array2.GetLength(0)];
-			for (int j = 0; j < array2.GetLength(0); j++)
+			DataRow[] drsCopyOpe = new DataRow[drsSourceOpe.GetLength(0)];
+			for (int j = 0; j < drsSourceOpe.GetLength(0); j++)
 			{
-				array4[j] = m_dtblOperationSetting_Ope.NewRow();
-				array4[j].ItemArray = array2[j].ItemArray;
+				drsCopyOpe[j] = m_dtblOperationSetting_Ope.NewRow();
+				drsCopyOpe[j].ItemArray = drsSourceOpe[j].ItemArray;
 			}
 			// The copy takes the lowest pattern number from 1 to 16 that no row uses yet, and
 			// writes it into column 0 of the header, axis and step copies alike. If all 16 are
@@ -349,59 +349,59 @@ namespace calculatorUI.form
 			{
 				if (m_dtblOperationSetting.Select(enOperationSetting.Pattern.ToString() + " = " + k).Length.Equals(0))
 				{
-					dataRow2[0] = k;
-					for (int l = 0; l < array3.GetLength(0); l++)
+					drCopy[0] = k;
+					for (int l = 0; l < drsCopyAxis.GetLength(0); l++)
 					{
-						array3[l][0] = k;
+						drsCopyAxis[l][0] = k;
 					}
-					for (int m = 0; m < array4.GetLength(0); m++)
+					for (int m = 0; m < drsCopyOpe.GetLength(0); m++)
 					{
-						array4[m][0] = k;
+						drsCopyOpe[m][0] = k;
 					}
 					break;
 				}
 			}
 			// The source name in column 1 must be a string; the cast throws on DBNull.
-			string text = (string)dataRow2[1];
-			if (text.Length > LengthCutPatternName)
+			string sName = (string)drCopy[1];
+			if (sName.Length > LengthCutPatternName)
 			{
-				text = text.Substring(0, LengthCutPatternName);
+				sName = sName.Substring(0, LengthCutPatternName);
 			}
-			text += libUI.CALF051.NAME_COPY_PATTERN[int.Parse(m_sLanguage)];
-			string text2 = "";
+			sName += libUI.CALF051.NAME_COPY_PATTERN[int.Parse(m_sLanguage)];
+			string sSuffix = "";
 			// Candidate names are the cut name plus the copy suffix, then with "(2)", "(3)" and so
 			// on, stopping at the first one no row matches exactly (ordinal, case-sensitive).
 			// Example: source "Pick" where "Pick"+suffix and "Pick"+suffix+"(2)" both exist gives
 			// "Pick"+suffix+"(3)".
 			for (int n = 1; n <= 16; n++)
 			{
-				int num = 0;
-				while (num < m_dtblOperationSetting.Rows.Count && text + text2 != (string)m_dtblOperationSetting.Rows[num][1])
+				int iRow = 0;
+				while (iRow < m_dtblOperationSetting.Rows.Count && sName + sSuffix != (string)m_dtblOperationSetting.Rows[iRow][1])
 				{
-					num++;
+					iRow++;
 				}
-				if (num == m_dtblOperationSetting.Rows.Count)
+				if (iRow == m_dtblOperationSetting.Rows.Count)
 				{
 					break;
 				}
-				text2 = "(" + (n + 1) + ")";
+				sSuffix = "(" + (n + 1) + ")";
 			}
-			dataRow2[1] = text + text2;
+			drCopy[1] = sName + sSuffix;
 			// Column 2 gets the row count before the add plus one: with 3 patterns, the copy gets
 			// 4.
-			dataRow2[2] = m_dtblOperationSetting.Rows.Count + 1;
-			m_dtblOperationSetting.Rows.Add(dataRow2);
-			for (int num2 = 0; num2 < array3.GetLength(0); num2++)
+			drCopy[2] = m_dtblOperationSetting.Rows.Count + 1;
+			m_dtblOperationSetting.Rows.Add(drCopy);
+			for (int i = 0; i < drsCopyAxis.GetLength(0); i++)
 			{
-				m_dtblOperationSetting_Axis.Rows.Add(array3[num2]);
+				m_dtblOperationSetting_Axis.Rows.Add(drsCopyAxis[i]);
 			}
-			for (int num3 = 0; num3 < array4.GetLength(0); num3++)
+			for (int j = 0; j < drsCopyOpe.GetLength(0); j++)
 			{
-				m_dtblOperationSetting_Ope.Rows.Add(array4[num3]);
+				m_dtblOperationSetting_Ope.Rows.Add(drsCopyOpe[j]);
 			}
 			// Marks the project as changed, so closing asks whether to save.
 			m_blUpdate = true;
-			return (int)dataRow2[0];
+			return (int)drCopy[0];
 		}
 		public bool checkValidation()
 		{
@@ -643,16 +643,16 @@ namespace calculatorUI.form
 		{
 			// Example: Width 1200, MDI menu visible, panel 250 and splitter 4 gives 1200 - 22 - 70
 			// - 254 = 854.
-			int num = Width - 22;
+			int iWidth = Width - 22;
 			if (menuStripForMdi.Visible)
 			{
-				num -= 70;
+				iWidth -= 70;
 			}
 			if (pnlfrm051.Visible)
 			{
-				num -= pnlfrm051.Width + lblSplitter.Width;
+				iWidth -= pnlfrm051.Width + lblSplitter.Width;
 			}
-			tcMdiForm.Width = num;
+			tcMdiForm.Width = iWidth;
 		}
 		private void pnlfrm051_SizeChanged(object sender, EventArgs e)
 		{
@@ -670,34 +670,34 @@ namespace calculatorUI.form
 		{
 			// The MDI menu strip shows while any child is maximized; its visibility change then
 			// resizes the tab control.
-			bool flag = false;
+			bool bMaximized = false;
 			for (int i = 0; i < TabList.Count; i++)
 			{
 				if (TabList[i].WindowState == FormWindowState.Maximized)
 				{
-					flag = true;
+					bMaximized = true;
 					break;
 				}
 			}
-			menuStripForMdi.Visible = flag;
+			menuStripForMdi.Visible = bMaximized;
 		}
 		private void OpenEasyPowerCapacity()
 		{
-			using (CALF021_NewCreateProject cALF021_NewCreateProject = new CALF021_NewCreateProject(105, this, 1))
+			using (CALF021_NewCreateProject frm021 = new CALF021_NewCreateProject(105, this, 1))
 			{
 				Cursor current = Cursor.Current;
 				Cursor.Current = Cursors.WaitCursor;
-				cALF021_NewCreateProject.ShowDialog(this);
+				frm021.ShowDialog(this);
 				Cursor.Current = current;
 			}
 		}
 		private void OpenEasyPowerConsumption()
 		{
-			using (CALF021_NewCreateProject cALF021_NewCreateProject = new CALF021_NewCreateProject(107, this, 1))
+			using (CALF021_NewCreateProject frm021 = new CALF021_NewCreateProject(107, this, 1))
 			{
 				Cursor current = Cursor.Current;
 				Cursor.Current = Cursors.WaitCursor;
-				cALF021_NewCreateProject.ShowDialog(this);
+				frm021.ShowDialog(this);
 				Cursor.Current = current;
 			}
 		}
@@ -723,10 +723,10 @@ namespace calculatorUI.form
 		}
 		public void DisplayCalSupoNextStepOneButton(libUI.Const.NoCalSupoStep noStep)
 		{
-			libUI.Const.NoCalSupoStep noStep2 = JudgeNextStep();
+			libUI.Const.NoCalSupoStep noNextStep = JudgeNextStep();
 			if (frm051_DockingWindow != null)
 			{
-				frm051_DockingWindow.EmphasisNextStepOneButton(noStep, noStep2);
+				frm051_DockingWindow.EmphasisNextStepOneButton(noStep, noNextStep);
 			}
 		}
 		private libUI.Const.NoCalSupoStep JudgeNextStep()
@@ -735,39 +735,39 @@ namespace calculatorUI.form
 			// actuator row, no usable position on axes 1 to 16, no valid operation pattern, no
 			// calculation. DBNull converts to an empty string, so a null column 9 also counts as
 			// blank. An empty actuator table passes the first test and stops at Position.
-			DataRow[] array = m_dtblActuator.Select("", libUI.CondSetFile.enActuatorCol.DisplayOrder.ToString());
-			foreach (DataRow dataRow in array)
+			DataRow[] drsActuator = m_dtblActuator.Select("", libUI.CondSetFile.enActuatorCol.DisplayOrder.ToString());
+			foreach (DataRow drActuator in drsActuator)
 			{
-				if (dataRow[9].ToString().Trim().Equals(string.Empty))
+				if (drActuator[9].ToString().Trim().Equals(string.Empty))
 				{
 					return libUI.Const.NoCalSupoStep.Condition;
 				}
 			}
-			bool flag = false;
-			for (int j = 1; j <= 16; j++)
+			bool bHasPosition = false;
+			for (int noAxis = 1; noAxis <= 16; noAxis++)
 			{
-				if (HasValidPosition(j))
+				if (HasValidPosition(noAxis))
 				{
-					flag = true;
+					bHasPosition = true;
 					break;
 				}
 			}
-			if (!flag)
+			if (!bHasPosition)
 			{
 				return libUI.Const.NoCalSupoStep.Position;
 			}
-			bool flag2 = false;
-			DataRow[] array2 = m_dtblOperationSetting.Select("", libUI.enOperationSetting.DisplayOrderPattern.ToString());
-			foreach (DataRow dataRow2 in array2)
+			bool bHasPattern = false;
+			DataRow[] drsPattern = m_dtblOperationSetting.Select("", libUI.enOperationSetting.DisplayOrderPattern.ToString());
+			foreach (DataRow drPattern in drsPattern)
 			{
-				int noOperationPattern = int.Parse(dataRow2[0].ToString());
+				int noOperationPattern = int.Parse(drPattern[0].ToString());
 				if (IsValidOperationPattern(noOperationPattern))
 				{
-					flag2 = true;
+					bHasPattern = true;
 					break;
 				}
 			}
-			if (!flag2)
+			if (!bHasPattern)
 			{
 				return libUI.Const.NoCalSupoStep.OperationPattern;
 			}
@@ -779,30 +779,29 @@ namespace calculatorUI.form
 		}
 		private bool HasValidPosition(int noAxis)
 		{
-			DataRow[] array = m_dtblPositionData.Select(libUI.enPositionSetting.Axis.ToString() + " = " + noAxis, libUI.enPositionSetting.PositionID.ToString());
-			DataRow[] array2 = m_dtblActuator.Select(libUI.CondSetFile.enActuatorCol.Axis.ToString() + "='" + noAxis + "'");
-			if (array2.Length == 0)
+			DataRow[] drsPosition = m_dtblPositionData.Select(libUI.enPositionSetting.Axis.ToString() + " = " + noAxis, libUI.enPositionSetting.PositionID.ToString());
+			DataRow[] drsActuator = m_dtblActuator.Select(libUI.CondSetFile.enActuatorCol.Axis.ToString() + "='" + noAxis + "'");
+			if (drsActuator.Length == 0)
 			{
 				return false;
 			}
-			DataRow[] array3 = array;
-			foreach (DataRow dataRow in array3)
+			foreach (DataRow drPosition in drsPosition)
 			{
 				// A position row counts only when column 3 is 0 or 1, column 10 is 0, 1 or 2, and
 				// column 5 does not exceed column 9 of the axis's first actuator row.
-				int num = int.Parse(dataRow[3].ToString());
-				if (!num.Equals(0) && !num.Equals(1))
+				int iActionMode = int.Parse(drPosition[3].ToString());
+				if (!iActionMode.Equals(0) && !iActionMode.Equals(1))
 				{
 					continue;
 				}
-				int num2 = int.Parse(dataRow[10].ToString());
-				if (num2.Equals(0) || num2.Equals(2) || num2.Equals(1))
+				int iAccelerationMode = int.Parse(drPosition[10].ToString());
+				if (iAccelerationMode.Equals(0) || iAccelerationMode.Equals(2) || iAccelerationMode.Equals(1))
 				{
 					// Equal values pass: with a limit of 300, 300 counts and 300.5 does not.
 					// JudgeNextStep has already rejected a blank column 9 before this runs.
-					double num3 = double.Parse(dataRow[5].ToString());
-					double num4 = double.Parse(array2[0][9].ToString());
-					if (!(num3 > num4))
+					double dPosition = double.Parse(drPosition[5].ToString());
+					double dStroke = double.Parse(drsActuator[0][9].ToString());
+					if (!(dPosition > dStroke))
 					{
 						return true;
 					}
@@ -812,58 +811,58 @@ namespace calculatorUI.form
 		}
 		private bool IsValidOperationPattern(int noOperationPattern)
 		{
-			bool result = false;
+			bool bHasStep = false;
 			// Axis rows (AxisKbn 0) are checked first, then user I/O rows (AxisKbn 1). Each axis's
 			// steps are replayed in Step order against two states seeded from its columns 10 and
 			// 11.
-			foreach (DataRow dataRow in m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + 0, libUI.enOperationSetting_Axis.Axis.ToString()))
+			foreach (DataRow drAxis in m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + 0, libUI.enOperationSetting_Axis.Axis.ToString()))
 			{
-				bool flag = false;
+				bool bServoStatus = false;
 				// Equals compares boxed values, so this is true only when the column holds an
 				// Int32 equal to 1.
-				if (dataRow[10].Equals(1))
+				if (drAxis[10].Equals(1))
 				{
-					flag = true;
+					bServoStatus = true;
 				}
-				bool flag2 = false;
-				if (dataRow[11].Equals(1))
+				bool bReturnToOriginStatus = false;
+				if (drAxis[11].Equals(1))
 				{
-					flag2 = true;
+					bReturnToOriginStatus = true;
 				}
-				int num = int.Parse(dataRow[3].ToString());
-				DataRow[] array = m_dtblOperationSetting_Ope.Select(libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Ope.Axis.ToString() + " = " + num, libUI.enOperationSetting_Ope.Step.ToString());
-				foreach (DataRow dataRow2 in array)
+				int iAxis = int.Parse(drAxis[3].ToString());
+				DataRow[] drsOpe = m_dtblOperationSetting_Ope.Select(libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Ope.Axis.ToString() + " = " + iAxis, libUI.enOperationSetting_Ope.Step.ToString());
+				foreach (DataRow drOpe in drsOpe)
 				{
-					result = true;
-					int num2 = int.Parse(dataRow2[5].ToString());
+					bHasStep = true;
+					int iActKbn = int.Parse(drOpe[5].ToString());
 					// Code 0 sets the first state and 1 clears it. Code 2 needs the first state
 					// and sets the second. Codes 3 and 6 need both states plus a position row on
 					// this axis whose PositionID is the step's column 6, with ActionMode 0 for
 					// code 3 or 1 for code 6. Other codes fall through to the check below.
-					switch (num2)
+					switch (iActKbn)
 					{
 					case 0:
-						flag = true;
+						bServoStatus = true;
 						continue;
 					case 1:
-						flag = false;
+						bServoStatus = false;
 						continue;
 					case 2:
-						if (!flag)
+						if (!bServoStatus)
 						{
 							return false;
 						}
-						flag2 = true;
+						bReturnToOriginStatus = true;
 						continue;
 					case 3:
 					case 6:
 						{
-							if (!flag || !flag2)
+							if (!bServoStatus || !bReturnToOriginStatus)
 							{
 								return false;
 							}
-							int actionMode = ((num2 != 3) ? 1 : 0);
-							if (m_dtblPositionData.Select(libUI.enPositionSetting.Axis.ToString() + " = " + num + " AND " + libUI.enPositionSetting.PositionID.ToString() + " = " + dataRow2[6].ToString() + " AND " + libUI.enPositionSetting.ActionMode.ToString() + " = " + actionMode).Length == 0)
+							int actionMode = ((iActKbn != 3) ? 1 : 0);
+							if (m_dtblPositionData.Select(libUI.enPositionSetting.Axis.ToString() + " = " + iAxis + " AND " + libUI.enPositionSetting.PositionID.ToString() + " = " + drOpe[6].ToString() + " AND " + libUI.enPositionSetting.ActionMode.ToString() + " = " + actionMode).Length == 0)
 							{
 								return false;
 							}
@@ -872,30 +871,30 @@ namespace calculatorUI.form
 					}
 					// Code 5 needs the step it points at to exist in the same pattern: the axis
 					// comes from column 8 and the step from column 9.
-					if (num2 == 5 && m_dtblOperationSetting_Ope.Select(libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Ope.Axis.ToString() + " = " + dataRow2[8].ToString() + " AND " + libUI.enOperationSetting_Ope.Step.ToString() + " = " + dataRow2[9].ToString()).Length == 0)
+					if (iActKbn == 5 && m_dtblOperationSetting_Ope.Select(libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Ope.Axis.ToString() + " = " + drOpe[8].ToString() + " AND " + libUI.enOperationSetting_Ope.Step.ToString() + " = " + drOpe[9].ToString()).Length == 0)
 					{
 						return false;
 					}
 				}
 			}
-			foreach (DataRow dataRow3 in m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + 1, libUI.enOperationSetting_Axis.UserIO.ToString()))
+			foreach (DataRow drUserIO in m_dtblOperationSetting_Axis.Select(libUI.enOperationSetting_Axis.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Axis.AxisKbn.ToString() + " = " + 1, libUI.enOperationSetting_Axis.UserIO.ToString()))
 			{
-				string value = dataRow3[4].ToString();
-				DataRow[] array2 = m_dtblOperationSetting_Ope.Select(libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Ope.UserIO.ToString() + " = '" + value + "'", libUI.enOperationSetting_Ope.Step.ToString());
-				foreach (DataRow dataRow4 in array2)
+				string sUserIO = drUserIO[4].ToString();
+				DataRow[] drsOpe = m_dtblOperationSetting_Ope.Select(libUI.enOperationSetting_Ope.Pattern.ToString() + " = " + noOperationPattern + " AND " + libUI.enOperationSetting_Ope.UserIO.ToString() + " = '" + sUserIO + "'", libUI.enOperationSetting_Ope.Step.ToString());
+				foreach (DataRow drOpe in drsOpe)
 				{
-					result = true;
-					int num3 = int.Parse(dataRow4[5].ToString());
-					if (num3 != 5)
+					bHasStep = true;
+					int iActKbn = int.Parse(drOpe[5].ToString());
+					if (iActKbn != 5)
 					{
 						continue;
 					}
-					string text = libUI.enOperationSetting_Ope.Pattern + " = " + noOperationPattern;
+					string sFilter = libUI.enOperationSetting_Ope.Pattern + " = " + noOperationPattern;
 					// A column 8 starting with "UIO" names a user I/O and is matched as quoted
 					// text; anything else is used as an axis number.
-					text = (dataRow4[8].ToString().StartsWith("UIO") ? (text + " AND " + libUI.enOperationSetting_Ope.UserIO + " = '" + dataRow4[8].ToString() + "'") : (text + " AND " + libUI.enOperationSetting_Ope.Axis + " = " + dataRow4[8].ToString()));
-					text += " AND " + libUI.enOperationSetting_Ope.Step + " = " + dataRow4[9].ToString();
-					if (m_dtblOperationSetting_Ope.Select(text).Length == 0)
+					sFilter = (drOpe[8].ToString().StartsWith("UIO") ? (sFilter + " AND " + libUI.enOperationSetting_Ope.UserIO + " = '" + drOpe[8].ToString() + "'") : (sFilter + " AND " + libUI.enOperationSetting_Ope.Axis + " = " + drOpe[8].ToString()));
+					sFilter += " AND " + libUI.enOperationSetting_Ope.Step + " = " + drOpe[9].ToString();
+					if (m_dtblOperationSetting_Ope.Select(sFilter).Length == 0)
 					{
 						return false;
 					}
@@ -903,7 +902,7 @@ namespace calculatorUI.form
 			}
 			// A pattern with no step rows on any axis or user I/O is not valid, even though no
 			// check failed.
-			if (!result)
+			if (!bHasStep)
 			{
 				return false;
 			}
@@ -911,11 +910,11 @@ namespace calculatorUI.form
 		}
 		private void OpenEasyUnitResist()
 		{
-			using (CALF021_NewCreateProject cALF021_NewCreateProject = new CALF021_NewCreateProject(106, this, 1))
+			using (CALF021_NewCreateProject frm021 = new CALF021_NewCreateProject(106, this, 1))
 			{
 				Cursor current = Cursor.Current;
 				Cursor.Current = Cursors.WaitCursor;
-				cALF021_NewCreateProject.ShowDialog(this);
+				frm021.ShowDialog(this);
 				Cursor.Current = current;
 			}
 		}
