@@ -280,11 +280,11 @@ namespace calculatorUI.form
 				byte[] types = new byte[] 
 					{ 1, 1, 1, 1 };
 
-				System.Drawing.Drawing2D.GraphicsPath w2 = new System.Drawing.Drawing2D.GraphicsPath(
+				System.Drawing.Drawing2D.GraphicsPath gpFrame = new System.Drawing.Drawing2D.GraphicsPath(
 					points, types);
 
-				w2.AddRectangle(new System.Drawing.Rectangle(1, 1, m_pnlEmphasis[i].Width-2, m_pnlEmphasis[i].Height-2));
-				m_pnlEmphasis[i].Region = new Region(w2);
+				gpFrame.AddRectangle(new System.Drawing.Rectangle(1, 1, m_pnlEmphasis[i].Width-2, m_pnlEmphasis[i].Height-2));
+				m_pnlEmphasis[i].Region = new Region(gpFrame);
 
 				// Making the chart the parent puts the panel in the chart's coordinates, which is
 				// what setEmphasis uses.
@@ -610,7 +610,7 @@ namespace calculatorUI.form
 			// 出力先のディレクトリパスを "アプリケーションデータ" に指定
 			string sDir = Environment.GetFolderPath(System.Environment.SpecialFolder.ApplicationData);
 			
-			string f = "TimingChart";
+			string sPdfName = "TimingChart";
 			
 			try
 			{
@@ -635,15 +635,15 @@ namespace calculatorUI.form
 					{
 						if (i == 0)
 						{
-							sFileName = sDir + "\\" + f + ".pdf";
+							sFileName = sDir + "\\" + sPdfName + ".pdf";
 							writer = PdfWriter.GetInstance(doc, new FileStream(sFileName, FileMode.Create));
 							bFlg = true;
 						}
 						else
 						{
-							sFileName = sDir + "\\" + f + "(" + i + ").pdf";
-							writer = PdfWriter.GetInstance(doc, new FileStream(sDir + "\\" + f + "(" + i + ").pdf", FileMode.Create));
-							f = f + "(" + i + ")";
+							sFileName = sDir + "\\" + sPdfName + "(" + i + ").pdf";
+							writer = PdfWriter.GetInstance(doc, new FileStream(sDir + "\\" + sPdfName + "(" + i + ").pdf", FileMode.Create));
+							sPdfName = sPdfName + "(" + i + ")";
 							bFlg = true;
 						}
 					}
@@ -759,7 +759,7 @@ namespace calculatorUI.form
 						scTimingChart.SplitterDistance = SplitterDistance;
 						this.chrTiming.Size = tscSize;
 
-						int ii = 36;
+						int iMargin = 36;
 
 						//タイトル用Bitmap
 						Bitmap posbmp2 = new Bitmap(842, 595);
@@ -769,13 +769,13 @@ namespace calculatorUI.form
 							iTextSharp.text.Font fontTitle = FontFactory.GetFont("ＭＳ ゴシック", BaseFont.IDENTITY_H, false, 28, iTextSharp.text.Font.NORMAL, iTextSharp.text.BaseColor.Black);
 
 							// テキスト設定
-							ct.SetSimpleColumn(new Phrase(Const.Print.CALF110_PrintTitle[int.Parse(m_sLanguage)], fontTitle), 0, 560, 842, posbmp2.Height - ii - 100, 28, Element.ALIGN_CENTER);
+							ct.SetSimpleColumn(new Phrase(Const.Print.CALF110_PrintTitle[int.Parse(m_sLanguage)], fontTitle), 0, 560, 842, posbmp2.Height - iMargin - 100, 28, Element.ALIGN_CENTER);
 
 							// テキスト挿入
 							ct.Go();
 
 							// テキスト設定
-							ct.SetSimpleColumn(new Phrase(NowDateTime, fontDesc), posbmp2.Width - Date_width - ii, 535, 842, 450, 12, Element.ALIGN_CENTER);
+							ct.SetSimpleColumn(new Phrase(NowDateTime, fontDesc), posbmp2.Width - Date_width - iMargin, 535, 842, 450, 12, Element.ALIGN_CENTER);
 
 							// テキスト挿入
 							ct.Go();
@@ -796,7 +796,7 @@ namespace calculatorUI.form
 
 								// iTextSharp measures Y from the bottom of the page, so each
 								// line's bottom is its top minus its height.
-								ct.SetSimpleColumn(new Phrase(sRetusu[i2], fontDesc), ii, IntValingHeight, posbmp2.Width, IntValingHeight - drawHeight, 12, Element.ALIGN_LEFT);
+								ct.SetSimpleColumn(new Phrase(sRetusu[i2], fontDesc), iMargin, IntValingHeight, posbmp2.Width, IntValingHeight - drawHeight, 12, Element.ALIGN_LEFT);
 
 								ct.Go();
 
@@ -804,20 +804,20 @@ namespace calculatorUI.form
 								IntValingHeight -= Convert.ToInt32(Math.Ceiling(drawHeight));
 							}
 
-							ii = 0;
+							iMargin = 0;
 
 							// The chart image is placed under the title and header text block,
 							// whose height is the sum of the measured heights.
-							g2.DrawImage(posbmp, ii + 30, height + Date_height + ProjectName_height + PatternName_height + ii, posbmp.Width, posbmp.Height);
+							g2.DrawImage(posbmp, iMargin + 30, height + Date_height + ProjectName_height + PatternName_height + iMargin, posbmp.Width, posbmp.Height);
 							
 							for (int i3 = 0; i3 < CursorLinePointT.Count; i3++)
 							{
 								// The cursor lines and labels captured earlier are drawn over the
 								// chart image with the same vertical offset as the image.
-								g2.DrawLine(CursorPen[i3], new Point(CursorLinePointT[i3].X + ii + 30, CursorLinePointT[i3].Y + Date_height + ProjectName_height + PatternName_height + ii), new Point(CursorLinePointB[i3].X + ii + 30, CursorLinePointB[i3].Y + Date_height + ProjectName_height + PatternName_height + ii));
+								g2.DrawLine(CursorPen[i3], new Point(CursorLinePointT[i3].X + iMargin + 30, CursorLinePointT[i3].Y + Date_height + ProjectName_height + PatternName_height + iMargin), new Point(CursorLinePointB[i3].X + iMargin + 30, CursorLinePointB[i3].Y + Date_height + ProjectName_height + PatternName_height + iMargin));
 								
-								g2.DrawString(CursorTime[i3], fontt, CursorTimeFont[i3], CursorTimePoint[i3].X + ii + 30, CursorTimePoint[i3].Y + Date_height + ProjectName_height + PatternName_height + ii -5);  //チャウンド表示グラフの上側にある数値
-								g2.DrawString(CursorTime2[i3], fontt, CursorTimeFont2[i3], CursorTimePoint2[i3].X + ii + 30, CursorTimePoint2[i3].Y + Date_height + ProjectName_height + PatternName_height + ii - 5);  //チャウンド表示グラフの下側にある数値
+								g2.DrawString(CursorTime[i3], fontt, CursorTimeFont[i3], CursorTimePoint[i3].X + iMargin + 30, CursorTimePoint[i3].Y + Date_height + ProjectName_height + PatternName_height + iMargin -5);  //チャウンド表示グラフの上側にある数値
+								g2.DrawString(CursorTime2[i3], fontt, CursorTimeFont2[i3], CursorTimePoint2[i3].X + iMargin + 30, CursorTimePoint2[i3].Y + Date_height + ProjectName_height + PatternName_height + iMargin - 5);  //チャウンド表示グラフの下側にある数値
 							}
 						}
 
@@ -832,7 +832,7 @@ namespace calculatorUI.form
 				doc.Close();
 
 				// Pdfを開く
-				System.Diagnostics.Process.Start(sDir + "\\" + f + ".pdf");
+				System.Diagnostics.Process.Start(sDir + "\\" + sPdfName + ".pdf");
 			}
 			catch (Exception err)
 			{
