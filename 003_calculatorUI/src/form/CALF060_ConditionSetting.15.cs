@@ -597,8 +597,8 @@ namespace calculatorUI.form
                 // 一体
                 pnlButton.Dock = DockStyle.Bottom;
 
-                // In the combined style the buttons are right-aligned to the outer tab control's
-                // right edge.
+                // In the combined style the buttons are right-aligned to the bulk tab's right
+                // edge, as in SetControlInit and the view switch.
                 btnUpdate.Location = new System.Drawing.Point(tabBulk.Right - btnUpdate.Width, iMargin_Vertical);
 
                 btnCancel.Location = new System.Drawing.Point(btnUpdate.Left - iMargin_Horizontal - btnCancel.Width, iMargin_Vertical);
