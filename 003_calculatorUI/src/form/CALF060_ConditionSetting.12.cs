@@ -13,7 +13,6 @@ using iTextSharp.text;
 using iTextSharp.text.pdf;
 using System.Runtime.CompilerServices;
 // ===== CS0104 対策のエイリアス =====
-using SvcImage = System.Drawing.Image;          // Image → System.Drawing.Image
 using WForms = System.Windows.Forms;            // フォーム関連（誤差なし）
 using Drawing = System.Drawing;                 // Drawing => System.Drawing
 using SQLiteConnection = System.Data.SQLite.SQLiteConnection;
