@@ -8,7 +8,7 @@ namespace calculatorTests.Core
 {
     /// <summary>
     /// The two choice cascades of the new-project and condition screens, through DBFunc and libDatabase
-    /// with the keys the screens pass (comFuncUI.3/.4, CALF021), on the shipped DB_FENROREX_PRODUCT.db,
+    /// with the keys the screens pass (comFuncUI.ActuatorCombos/.ControllerAndSpecs, CALF021), on the shipped DB_FENROREX_PRODUCT.db,
     /// in Japanese ("0") and English ("1"). Expected rows are read off DB/DB_FENROREX_PRODUCT.sql.
     /// </summary>
     public class CatalogueCascadeTests

@@ -145,7 +145,7 @@ namespace calculatorTests.Core
         [Fact]
         public void TheStrokeListStepsFromTheMinimumThroughEachRow()
         {
-            // The 11 pickers of the actuator choice (comFuncUI.3: 0 motor type ... 6 stroke, 7 posture,
+            // The 11 pickers of the actuator choice (comFuncUI.ActuatorCombos: 0 motor type ... 6 stroke, 7 posture,
             // 8 brake, 9 boost, 10 acceleration), with XSL-W40-I-30 lead 12 chosen.
             var combos = new List<ComboBox>();
             string[] sNames = { "cmbMotorType_1", "cmbSeries_1", "cmbType_1", "cmbEncoder_1", "cmbMotor_1", "cmbLead_1",

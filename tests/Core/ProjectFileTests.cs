@@ -11,7 +11,7 @@ using CondSetFile = calculatorUI.lib.libUI.CondSetFile;
 namespace calculatorTests.Core
 {
     /// <summary>
-    /// Save writes the project zip as CALF050_Main.3.cs (Save) does: saveProjectFile, saveConfigSetFile and
+    /// Save writes the project zip as CALF050_Main.ProjectCommands.cs (Save) does: saveProjectFile, saveConfigSetFile and
     /// saveDataFile with the entry names "\DataFile\&lt;name&gt;_CS.csv" etc. Open reads the tables back
     /// (the project XML's side is tests/Wizard/CALF021Tests) along the parsing path of CALF050_Main.ReadSettingFile
     /// and GetPositionFile/GetPatternFile (same entry lookup "DataFile/&lt;name&gt;_X.csv", code page 932,
@@ -95,7 +95,7 @@ namespace calculatorTests.Core
             string[] sSuffixes = { "_PS.csv", "_AC.csv", "_ACA.csv", "_ACO.csv" };
             var dtblData = new DataTable[4];
 
-            // Save (CALF050_Main.3.cs)
+            // Save (CALF050_Main.ProjectCommands.cs)
             var zip = new ZipFile(sPath, Encoding.GetEncoding("Shift_JIS"));
             comFuncUI.saveProjectFile(sPath, ref project, ref zip);
             string sBase = "\\DataFile\\" + Path.GetFileNameWithoutExtension(sPath);

@@ -11,7 +11,7 @@ namespace calculatorTests.Core
     /// <summary>
     /// UndoRedoManager as CALF070_PositionSetting drives it: the screen applies an edit, then records it
     /// with Do(new AddCommand(control, oldValue, newValue, tab, tabNo, beforeTabNo)); its Undo/Redo buttons
-    /// follow CanUndo/CanRedo through the CanUndoChange/CanRedoChange events (CALF070_PositionSetting.2.cs).
+    /// follow CanUndo/CanRedo through the CanUndoChange/CanRedoChange events (CALF070_PositionSetting.LoadAndUndo.cs).
     /// </summary>
     public class UndoRedoManagerTests
     {

@@ -12,7 +12,7 @@ namespace calculatorTests.Results
 {
     /// <summary>
     /// The result files: each screen's save (CALF090/100/110/120 through saveDataFile_tbl2csv, CALF130 through
-    /// saveDataFile_cls2json) and Open result (CALF050_Main.4: the first field picks the kind, SetCSV2Table /
+    /// saveDataFile_cls2json) and Open result (CALF050_Main.RibbonActions: the first field picks the kind, SetCSV2Table /
     /// SetJSON2ClassResultPowerConsumption read it back); and the power-consumption figures from the coefficients.
     /// The screens themselves host WPF (or read CALF050_Main) and cannot be loaded under Mono.
     /// </summary>
