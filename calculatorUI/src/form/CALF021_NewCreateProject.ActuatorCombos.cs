@@ -1047,7 +1047,7 @@ namespace calculatorUI.form
             }
 
             //アイテムＩＤが7が昇圧、加減速ごとの速度データを格納してるアイテム
-            dtable = DBFunc.GetDataTable(7, dicTypeKey);
+            dtable = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicTypeKey);
 
             //水平出力と垂直出力
             int boostId = int.Parse(lstcmbTypeCombo[9].SelectedValue.ToString());

@@ -292,7 +292,7 @@ namespace calculatorUI.form
             // Every Rows[0] read below expects this lookup to return at least one row for the
             // row's current selections, including the boost and HALA IDs. Those two cells must
             // therefore already be set.
-            DataTable dtBasicCalc = calculatorUI.lib.DBFunc.GetDataTable(8, sBasicCalcInfo);
+            DataTable dtBasicCalc = calculatorUI.lib.DBFunc.GetDataTable((int)calculatorUI.lib.DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE, sBasicCalcInfo);
 
             Dictionary<string, string> sMotorLeadInfo = new Dictionary<string, string>
             {

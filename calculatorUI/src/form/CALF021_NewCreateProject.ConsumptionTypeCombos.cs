@@ -265,7 +265,7 @@ namespace calculatorUI.form
             dicSelectedItemsCmbNotIncludeBeforeItem.Add("MOTOR", dgvConditions["colComboBoxMotor", index].EditedFormattedValue.ToString());
             // The query is fetched before the empty check below, so it runs even when the motor
             // has been cleared.
-            DataTable dtItemsCmbNotIncludeBeforeItem = calculatorUI.lib.DBFunc.GetDataTable(42, dicSelectedItemsCmbNotIncludeBeforeItem);
+            DataTable dtItemsCmbNotIncludeBeforeItem = calculatorUI.lib.DBFunc.GetDataTable((int)calculatorUI.lib.DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicSelectedItemsCmbNotIncludeBeforeItem);
 
             if (dgvConditions["colComboBoxMotor", index].EditedFormattedValue.ToString().Equals(String.Empty))
             {
@@ -415,7 +415,7 @@ namespace calculatorUI.form
         {
             //データの取得(リード取得)
             double[] result = new double[0];
-            DataTable dt = calculatorUI.lib.DBFunc.GetDataTable(7, dicParam);
+            DataTable dt = calculatorUI.lib.DBFunc.GetDataTable((int)calculatorUI.lib.DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicParam);
 
             if (0 == dt.Rows.Count)
             {

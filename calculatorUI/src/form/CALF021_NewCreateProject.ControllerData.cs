@@ -110,7 +110,7 @@ namespace calculatorUI.form
                     _parameters.Add("LEAD", " ");
                 else
                     _parameters.Add("LEAD", _lstCbb[5].Text);
-                DataTable _result = DBFunc.GetDataTable(7, _parameters);
+                DataTable _result = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, _parameters);
                 // Boost and carrier values come from SelectedValue, so combos 9 and 10 must have a
                 // selection or int.Parse throws.
                 int _flgBoost = int.Parse(_lstCbb[9].SelectedValue.ToString());
@@ -189,7 +189,7 @@ namespace calculatorUI.form
                     _parameters.Add("BOOST", _lstCbb[9].SelectedValue.ToString());
                     _parameters.Add("ID_HA_LA", _lstCbb[10].SelectedValue.ToString());
 
-                    _dtblTemp = DBFunc.GetDataTable(18, _parameters);
+                    _dtblTemp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, _parameters);
                     // With no matching row the ids stay empty, which later skips creating a
                     // controller for this axis.
                     if (_dtblTemp.Rows.Count > 0)
@@ -487,7 +487,7 @@ namespace calculatorUI.form
                         // Takes the first row whose max stroke is at least the selected stroke, so
                         // row order from query 17 decides which limits apply; rows with empty max
                         // stroke are skipped.
-                        foreach (DataRow _drSearch in calculatorUI.lib.DBFunc.GetDataTable(17, _parameters).Rows)
+                        foreach (DataRow _drSearch in calculatorUI.lib.DBFunc.GetDataTable((int)calculatorUI.lib.DBFunc.enSQLFunc.GET_VELCITY, _parameters).Rows)
                         {
                             if (!_drSearch["MAX_STROKE_SPTED__MM"].ToString().Equals(""))
                             {

@@ -188,7 +188,7 @@ namespace calculatorUI.form
                         Dictionary<string, string> dict = new Dictionary<string, string>();
                         dict.Add("ID_SERIES_CONTROLLER", sControllerSeries);
                         dict.Add("ID_TYPE_CONTROLLER", sControllerType);
-                        DataTable dt_Result = lib.DBFunc.GetDataTable(24, dict);
+                        DataTable dt_Result = lib.DBFunc.GetDataTable((int)lib.DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dict);
 
                         // When several models match, the first row returned is used. When none
                         // match, the model is blank.

@@ -163,7 +163,7 @@ namespace calculatorUI.form
                 // values stay empty.
                 if (cmb[6].SelectedIndex >= 0)
                 {
-                    var drv = DBFunc.GetDataTable(17, pData);
+                    var drv = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, pData);
                     foreach (DataRow dr in drv.Rows)
                     {
                         // Rows with an empty maximum stroke are skipped. The first row whose
@@ -544,7 +544,7 @@ namespace calculatorUI.form
                     pData.Add("BOOST", cmb[9].SelectedValue.ToString());               //ブースト
                     pData.Add("ID_HA_LA", cmb[10].SelectedValue.ToString());       //加減速バランス
                     // The controller is taken from the first returned row only.
-                    dtblData = DBFunc.GetDataTable(18, pData);
+                    dtblData = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, pData);
                     if (dtblData.Rows.Count > 0)
                     {
                         sRet_SERIES = dtblData.Rows[0]["ID_SERIES_CONTROLLER"].ToString();
@@ -593,7 +593,7 @@ namespace calculatorUI.form
                             // Same first-fit stroke rule as in setDetails_Change, applied to a
                             // different query. Column 21 stores the maximum stroke of the matched
                             // row.
-                            dtblData = DBFunc.GetDataTable(8, pData2);
+                            dtblData = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE, pData2);
 
                             foreach (DataRow dr in dtblData.Rows)
                             {

@@ -517,12 +517,12 @@ namespace calculatorUI.form
 
                     // The first row of the controller lookup supplies the controller IDs. These
                     // are used both in the actuator row and, below, in the controller row.
-                    DataTable dtController = DBFunc.GetDataTable(18, dicParSel);
+                    DataTable dtController = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, dicParSel);
                     drAct[15] = dtController.Rows[0]["ID_CONTROLLER_DEF"].ToString();
                     drAct[16] = dtController.Rows[0]["ID_SERIES_CONTROLLER"].ToString();
                     drAct[17] = dtController.Rows[0]["ID_TYPE_CONTROLLER"].ToString();
 
-                    DataTable dtMod = DBFunc.GetDataTable(8, dicParSel);
+                    DataTable dtMod = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE, dicParSel);
                     foreach (DataRow cdr in dtMod.Rows)
                     {
                         double dbMaxStrokeSpeed = Double.Parse(cdr["MAX_STROKE_SPTED__MM"].ToString());
@@ -550,7 +550,7 @@ namespace calculatorUI.form
                     drDtl[3] = (new int()).ToString();
                     drDtl[4] = (new int()).ToString();
 
-                    foreach (DataRow cdr in DBFunc.GetDataTable(17, dicParSel).Rows)
+                    foreach (DataRow cdr in DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_VELCITY, dicParSel).Rows)
                     {
                         // Detail rows with no stroke limit are skipped, so Double.Parse only sees
                         // filled values.

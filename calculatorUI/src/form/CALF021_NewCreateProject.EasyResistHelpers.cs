@@ -313,7 +313,7 @@ namespace calculatorUI.form
                 queryParam.Add("ID_HA_LA", sHaLa);
                 // Rows[0] assumes each lookup returns at least one row. An empty result throws
                 // instead of skipping the motor.
-                sModelDetailId = DBFunc.GetDataTable(64, queryParam).Rows[0]["ID_MODEL_DETAIL"].ToString();
+                sModelDetailId = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_ID_MODEL_DTL_FROM_OPT, queryParam).Rows[0]["ID_MODEL_DETAIL"].ToString();
             
 
                 // 選択したコントローラシリーズ、コントローラタイプからID_CONTROLLERを取得

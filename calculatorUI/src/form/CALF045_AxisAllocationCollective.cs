@@ -807,7 +807,7 @@ namespace calculatorUI.form {
             if (cmbControllerSeries.SelectedIndex != UNASSIGNED && cmbControllerType.SelectedIndex != UNASSIGNED) {
                 dctPara.Add("ID_SERIES_CONTROLLER", cmbControllerSeries.SelectedValue.ToString());
                 dctPara.Add("ID_TYPE_CONTROLLER", cmbControllerType.SelectedValue.ToString());
-                DataTable dtblContollerTmp = DBFunc.GetDataTable(19, dctPara);
+                DataTable dtblContollerTmp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_TYPE_CONTROLLER, dctPara);
                 // When the lookup returns no row or a blank MAX_QNT_AXIS, the previous MaxAxis is
                 // kept.
                 if (dtblContollerTmp.Rows.Count >= 1 && !dtblContollerTmp.Rows[0]["MAX_QNT_AXIS"].ToString().Equals("")) {
@@ -2059,7 +2059,7 @@ namespace calculatorUI.form {
             Dictionary<String, String> dcTmp = new Dictionary<string, string>();
             dcTmp.Add("ID_SERIES_CONTROLLER", arrayBtnPointDockController[noCtrl].noSeries);
             dcTmp.Add("ID_TYPE_CONTROLLER", arrayBtnPointDockController[noCtrl].noType);
-            DataTable dt = DBFunc.GetDataTable(24, dcTmp);
+            DataTable dt = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dcTmp);
 
             if (0 < dt.Rows.Count) {
                 return dt.Rows[0]["ID_CONTROLLER"].ToString();
@@ -2079,13 +2079,13 @@ namespace calculatorUI.form {
             dcTmp.Add("ID_TYPE_CONTROLLER", arrayBtnPointDockController[noCtrl].noType);
 
             //一旦必要なIDを取得(ID_CONTROLLER)
-            DataTable dt = DBFunc.GetDataTable(24, dcTmp);
+            DataTable dt = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dcTmp);
 
             // ID_Controllerが取れればID_UNIT_CONTROLLERに変換してそれをreturn
             if (0 < dt.Rows.Count) {
                 Dictionary<String, String> dcIdGUCon = new Dictionary<string, string>();
                 dcIdGUCon.Add("ID_CONTROLLER", dt.Rows[0]["ID_CONTROLLER"].ToString());
-                DataTable dtIdGUCon = DBFunc.GetDataTable(27, dcIdGUCon);
+                DataTable dtIdGUCon = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dcIdGUCon);
                 if (0 < dtIdGUCon.Rows.Count) {
                     return dtIdGUCon.Rows[0]["ID_UNIT_CONTROLLER"].ToString();
                 } else {
@@ -2268,7 +2268,7 @@ namespace calculatorUI.form {
             Dictionary<String, String> dcTmp = new Dictionary<string, string>();
             dcTmp.Add("ID_SERIES_CONTROLLER", arrayBtnPointDockController[noControllerOnThisForm].noSeries);
             dcTmp.Add("ID_TYPE_CONTROLLER", arrayBtnPointDockController[noControllerOnThisForm].noType);
-            DataTable dtIdBrdCon = DBFunc.GetDataTable(24, dcTmp);
+            DataTable dtIdBrdCon = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dcTmp);
             // This controller id gets a second limit on top of MaxAxis. Only actuators with
             // MotorType '0' count, and the limit is MAX_QUANTITY_INCLUDE_UNIT × MAX_QNT_AXIS from
             // the row for controller id "28". For example, with a limit of 4 × 2 = 8, 7 such lines
@@ -2278,10 +2278,10 @@ namespace calculatorUI.form {
             if (dtIdBrdCon.Rows[0]["ID_CONTROLLER"].ToString().Equals("19")) { // 対象のコントローラがB-RconP-Aの場合
                 Dictionary<String, String> dcTmp2 = new Dictionary<string, string>();
                 dcTmp2.Add("ID_CONTROLLER", "28");
-                string maxBrdDrv = DBFunc.GetDataTable(27, dcTmp2).Rows[0]["MAX_QUANTITY_INCLUDE_UNIT"].ToString(); // ボードドライビング用スロットの数を取得する
+                string maxBrdDrv = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dcTmp2).Rows[0]["MAX_QUANTITY_INCLUDE_UNIT"].ToString(); // ボードドライビング用スロットの数を取得する
                 Dictionary<String, String> dcTmp3 = new Dictionary<string, string>();
                 dcTmp3.Add("ID_CONTROLLER", "28");
-                string maxQntBrdDrv = DBFunc.GetDataTable(27, dcTmp3).Rows[0]["MAX_QNT_AXIS"].ToString(); // ボードドライビング用スロット1枚当たりの最大接続台数を取得する。
+                string maxQntBrdDrv = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dcTmp3).Rows[0]["MAX_QNT_AXIS"].ToString(); // ボードドライビング用スロット1枚当たりの最大接続台数を取得する。
                 int maxCnctAxs = int.Parse(maxBrdDrv) * int.Parse(maxQntBrdDrv); // ボードドライビング用スロットと1枚当たりの最大接続台数から、最大接続台数を取得する。
                 int cnctAxs = 0;
                 for (int i = 0; i < 16; i++) {
@@ -2330,12 +2330,12 @@ namespace calculatorUI.form {
             Dictionary<String, String> dcTmp = new Dictionary<string, string>();
             dcTmp.Add("ID_SERIES_CONTROLLER", arrayBtnPointDockController[noControllerOnThisForm].noSeries);
             dcTmp.Add("ID_TYPE_CONTROLLER", arrayBtnPointDockController[noControllerOnThisForm].noType);
-            idControllerInConectAxes = DBFunc.GetDataTable(24, dcTmp).Rows[0]["ID_CONTROLLER"].ToString();
+            idControllerInConectAxes = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dcTmp).Rows[0]["ID_CONTROLLER"].ToString();
 
             //上記のID_CONTROLLERと現在指定中の電源電圧を基に接続可能合計消費電力を求める
             Dictionary<String, String> dcTmp2 = new Dictionary<string, string>();
             dcTmp2.Add("ID_CONTROLLER", idControllerInConectAxes);
-            int maxWattageTotalConnectAxis = DBFunc.GetWattageTotalConnectAxis(DBFunc.GetDataTable(27, dcTmp2).Rows[0]["ID_UNIT_CONTROLLER"].ToString(), arrayBtnPointDockController[noControllerOnThisForm].noVoltagePower, MainForm.m_sLanguage);
+            int maxWattageTotalConnectAxis = DBFunc.GetWattageTotalConnectAxis(DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dcTmp2).Rows[0]["ID_UNIT_CONTROLLER"].ToString(), arrayBtnPointDockController[noControllerOnThisForm].noVoltagePower, MainForm.m_sLanguage);
 
             // Voltage type "3" selects each actuator's 3-phase wattage; any other type selects the
             // 1-phase wattage. A limit of -1 lets every candidate through.
@@ -2829,7 +2829,7 @@ namespace calculatorUI.form {
             dcTmp.Add("ID_TYPE_CONTROLLER", arrayBtnPointDockController[NoController].noType);
 
             // Only this controller id can show the warning.
-            if (!DBFunc.GetDataTable(24, dcTmp).Rows[0]["ID_CONTROLLER"].ToString().Equals("19")) {
+            if (!DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dcTmp).Rows[0]["ID_CONTROLLER"].ToString().Equals("19")) {
                 ChangeStateControllerNoWarning(NoController);
                 return;
             }

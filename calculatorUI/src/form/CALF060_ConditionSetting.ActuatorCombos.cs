@@ -474,7 +474,7 @@ namespace calculatorUI.form
             Dictionary<string, string> dic = new Dictionary<string, string>();
             dic.Add("ID_SERIES_CONTROLLER", cmbBox[0].SelectedValue.ToString());
             dic.Add("ID_TYPE_CONTROLLER", cmbBox[1].SelectedValue.ToString());
-            dtbl = DBFunc.GetDataTable(24, dic); // control_view.sql
+            dtbl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dic); // control_view.sql
             if (dtbl.Rows.Count >= 1)
             {
                 // Only the first matching controller row is used; further rows for the same series
@@ -520,7 +520,7 @@ namespace calculatorUI.form
                 dic2.Add("ID_CONTROLLER", IDController);
                 // The actuator is listed only if the support query returns at least one row for
                 // this model detail and controller pair.
-                dtbl = DBFunc.GetDataTable(25, dic2);  // actuator_support_controller_list.sql
+                dtbl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_ID_MODEL_DETAIL, dic2);  // actuator_support_controller_list.sql
                 if (dtbl.Rows.Count >= 1)
                 {
 
@@ -578,7 +578,7 @@ namespace calculatorUI.form
             Dictionary<string, string> dic3 = new Dictionary<string, string>();
             dic3.Add("ID_CONTROLLER", IDController);
             // Rows[0] is read without a count check, so a controller with no unit row throws here.
-            string IDUnit = DBFunc.GetDataTable(27, dic3).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
+            string IDUnit = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dic3).Rows[0]["ID_UNIT_CONTROLLER"].ToString();
 
             // Rows are removed from m_dtblControllerAxis_tmp while iterating its Select result,
             // which is a separate array, so the removal does not disturb the loop.

@@ -311,7 +311,7 @@ namespace calculatorUI.form
                     }
                     wkP.Add("BOOST", boostID);
                     wkP.Add("ID_HA_LA", id_ha_laID);
-                    dtblWk = DBFunc.GetDataTable(18, wkP);
+                    dtblWk = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, wkP);
                     // With no matching controller, the three controller ids are written as empty
                     // strings.
                     if (dtblWk.Rows.Count > 0)
@@ -356,7 +356,7 @@ namespace calculatorUI.form
                         }
                         dicModel.Add("BOOST", boostID);
                         dicModel.Add("ID_HA_LA", id_ha_laID);
-                        dtblWk = DBFunc.GetDataTable(8, dicModel);
+                        dtblWk = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE, dicModel);
 
                         foreach (DataRow row in dtblWk.Rows)
                         {
@@ -583,7 +583,7 @@ namespace calculatorUI.form
                     }
                     wkP.Add("BOOST", strBoost_Id);
                     wkP.Add("ID_HA_LA", strHALA_Id);
-                    dtbTmp = DBFunc.GetDataTable(18, wkP);
+                    dtbTmp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_CONTROLLER_REQUIRED, wkP);
                     if (dtbTmp.Rows.Count > 0)
                     {
                         strControllerId = dtbTmp.Rows[0]["ID_CONTROLLER"].ToString();
@@ -642,7 +642,7 @@ namespace calculatorUI.form
                     dic.Add("ID_HA_LA", strHALA_Id);
                     // Query 8 returns candidate models. Their order matters for the first-fit
                     // selection below.
-                    dtbTmp = DBFunc.GetDataTable(8, dic);
+                    dtbTmp = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_POSSIBLE_MAX_STROKE, dic);
 
                     foreach (DataRow row in dtbTmp.Rows)
                     {
@@ -715,7 +715,7 @@ namespace calculatorUI.form
                         Dictionary<string, string> dicControlelr = new Dictionary<string, string>();
                         dicControlelr.Add("ID_SERIES_CONTROLLER", strIdSeriesController);
                         dicControlelr.Add("ID_TYPE_CONTROLLER", strIdTypeController);
-                        DataTable dtblController = DBFunc.GetDataTable(24, dicControlelr);
+                        DataTable dtblController = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dicControlelr);
                         if (dtblController.Rows.Count >= 1)
                         {
                             m_dtblController_tmp.Rows[iRow][(int)enControllerCol.ControllerID] = dtblController.Rows[0]["ID_CONTROLLER"].ToString();

@@ -253,7 +253,7 @@ namespace calculatorUI.form
                 Dictionary<string, string> cond = new Dictionary<string, string>();
                 cond.Add("ID_LANGUAGE", m_sLanguage);
                 cond.Add("ID_ACCELERATION_DECELERATION", sHALA);
-                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc(16, cond);
+                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.ACC_DEC_WITH_NUM, cond);
                 if (dtbl.Rows.Count > 0)
                 {
                     sReturn = dtbl.Rows[0]["NAME"].ToString();
@@ -278,7 +278,7 @@ namespace calculatorUI.form
                 Dictionary<string, string> cond = new Dictionary<string, string>();
                 cond.Add("ID_LANGUAGE", m_sLanguage);
                 cond.Add("ID_BOOST", sBoost);
-                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc(14, cond);
+                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.BOOST_WITH_NUM, cond);
                 if (dtbl.Rows.Count > 0)
                 {
                     sReturn = dtbl.Rows[0]["NAME"].ToString();
@@ -305,7 +305,7 @@ namespace calculatorUI.form
             cond.Add("ID_TYPE_CONTROLLER", sControllerTypeId);
             cond.Add("ID_LANGUAGE", m_sLanguage);
             cond.Add("NAME_NETWORK", sControllerIOTypeName);
-            DataTable dtbl = (DataTable)DBFunc.GetDataTable(31, cond);
+            DataTable dtbl = (DataTable)DBFunc.GetDataTable((int)DBFunc.enSQLFunc.FreyerOption, cond);
             if (dtbl.Rows.Count > 0)
             {
                 sReturn = dtbl.Rows[0]["ID_MODULE_FB"].ToString();
@@ -329,7 +329,7 @@ namespace calculatorUI.form
                 Dictionary<string, string> cond = new Dictionary<string, string>();
                 cond.Add("ID_LANGUAGE", m_sLanguage);
                 cond.Add("NAME", sBrake);
-                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc(11, cond);
+                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.ELCBRK_WITH_NUM, cond);
                 if (dtbl.Rows.Count > 0)
                 {
                     sReturn  = dtbl.Rows[0]["ID_BRAKE"].ToString();
@@ -483,7 +483,7 @@ namespace calculatorUI.form
                 Dictionary<string, string> cond = new Dictionary<string, string>();
                 cond.Add("ID_LANGUAGE", m_sLanguage);
                 cond.Add("ID_BRAKE", sBrake);
-                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc(12, cond);
+                DataTable dtbl = (DataTable)DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.ELCBRK_WITH_NUM2, cond);
                 if (dtbl.Rows.Count > 0)
                 {
                     sReturn = dtbl.Rows[0]["NAME"].ToString();

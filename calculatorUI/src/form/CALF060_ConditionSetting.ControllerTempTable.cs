@@ -221,7 +221,7 @@ namespace calculatorUI.form
 						Dictionary<string, string> dicParam = new Dictionary<string, string>();
 						dicParam.Add("ID_SERIES_CONTROLLER", sSeries);
 						dicParam.Add("ID_TYPE_CONTROLLER", sType);
-						DataTable dtbl = DBFunc.GetDataTable(24, dicParam);
+						DataTable dtbl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dicParam);
 						if (dtbl.Rows.Count >= 1)
 						{
 							m_dtblController_tmp.Rows[i][3] = dtbl.Rows[0]["ID_CONTROLLER"].ToString();

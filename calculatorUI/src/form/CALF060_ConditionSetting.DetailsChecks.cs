@@ -306,7 +306,7 @@ namespace calculatorUI.form
             // controller row for noTab must exist, or dr[0] throws.
             reqpara001.Add("ID_SERIES_CONTROLLER", dr[0][4].ToString());
             reqpara001.Add("ID_TYPE_CONTROLLER", dr[0][5].ToString());
-            System.Data.DataTable dtMax_ConnectAxis = DBFunc.GetDataTable(19, reqpara001);
+            System.Data.DataTable dtMax_ConnectAxis = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_TYPE_CONTROLLER, reqpara001);
             if (dtMax_ConnectAxis.Rows.Count > 0)
             {
                 if (!(dtMax_ConnectAxis.Rows[0]["MAX_QNT_AXIS"].ToString().Equals("")))

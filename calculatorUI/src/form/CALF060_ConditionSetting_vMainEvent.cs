@@ -136,7 +136,7 @@ namespace calculatorUI.form
 
                 }
                 // 「アクチュエータ最大可搬質量」テーブルをシリーズ〜リードで絞り込み
-                DataTable dtblAcceleration = DBFunc.GetDataTable(7, dicParam);
+                DataTable dtblAcceleration = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicParam);
                 // 該当するシリーズがない場合
                 if (dtblAcceleration.Rows.Count.Equals(0))
                 {

@@ -316,7 +316,7 @@ namespace calculatorUI.form
             // The first matching row of DB table 27 decides the icon: Multi when
             // MAX_QNT_AXIS is more than 1, otherwise Single. Rows[0] throws if the controller
             // has no row there.
-            if (int.Parse(DBFunc.GetDataTable(27, dicCondition)
+            if (int.Parse(DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dicCondition)
                 .Rows[0]["MAX_QNT_AXIS"].ToString()) > 1)
             {
               Constitution.Icon = enIconParentConstitution.Multi;

@@ -26,7 +26,7 @@ namespace calculatorUI.lib
         }
 
         /// <summary>
-        /// GetDataTableの処理番号（呼び出し側は番号を直接渡す）
+        /// GetDataTableの処理番号
         /// </summary>
         public enum enSQLFunc
         {
@@ -91,7 +91,7 @@ namespace calculatorUI.lib
         }
 
         /// <summary>
-        /// GetDataTableCalcの処理番号（呼び出し側は番号を直接渡す）
+        /// GetDataTableCalcの処理番号
         /// </summary>
         public enum enSQLFuncCalc
         {

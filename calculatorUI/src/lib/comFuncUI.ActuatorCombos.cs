@@ -21,7 +21,7 @@ namespace calculatorUI.lib
             if (!sPosture.Equals(""))
             {
                 Dictionary<string, string> dSearchData = new Dictionary<string, string> { { "ID_LANGUAGE", m_sLanguage }, { "NAME", sPosture } };
-                DataTable DT = DBFunc.GetDataTableCalc(9, dSearchData);
+                DataTable DT = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.POSTURE, dSearchData);
                 if (DT.Rows.Count > 0)
                 {
                     sRet = DT.Rows[0]["ID_POSTURE"].ToString();
@@ -41,7 +41,7 @@ namespace calculatorUI.lib
             if (!sBoost.Equals(""))
             {
                 Dictionary<string, string> dSearchData = new Dictionary<string, string> { { "ID_LANGUAGE", m_sLanguage }, { "NAME", sBoost } };
-                DataTable DT = DBFunc.GetDataTableCalc(13, dSearchData);
+                DataTable DT = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.BOOST, dSearchData);
                 if (DT.Rows.Count > 0)
                 {
                     sRet = DT.Rows[0]["ID_BOOST"].ToString();
@@ -59,7 +59,7 @@ namespace calculatorUI.lib
             if (!sHALA.Equals(""))
             {
                 Dictionary<string, string> dSearchData = new Dictionary<string, string> { { "ID_LANGUAGE", m_sLanguage }, { "NAME", sHALA } };
-                DataTable DT = DBFunc.GetDataTableCalc(15, dSearchData);
+                DataTable DT = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.ACC_DEC, dSearchData);
                 if (DT.Rows.Count > 0)
                 {
                     sRet = DT.Rows[0]["ID_ACCELERATION_DECELERATION"].ToString();
@@ -301,13 +301,13 @@ namespace calculatorUI.lib
             Dictionary<string, string> dSearchData = new Dictionary<string, string>();
             dSearchData.Add("SERIES", liCombo[1].Text);
             dSearchData.Add("TYPE", liCombo[2].Text);
-            DataTable DT3 = DBFunc.GetDataTable(4, dSearchData);
+            DataTable DT3 = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetDBMST_TYPE, dSearchData);
             // Assumes at least one SERIES/TYPE row exists; an empty result throws here.
             sFormId = DT3.Rows[0]["FORM_TYPE"].ToString();
 
             Dictionary<string, string> dSearchData2 = new Dictionary<string, string>();
             dSearchData2.Add("FORM_TYPE", sFormId);
-            DataTable DT4 = DBFunc.GetDataTable(5, dSearchData2);
+            DataTable DT4 = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetDBMST_FORM_TYPE_D, dSearchData2);
 
             liCombo[3].Visible = false;
             liCombo[4].Visible = false;
@@ -587,7 +587,7 @@ namespace calculatorUI.lib
             dSearchData.Add("ENCODER", liCombo[3].Text);
             dSearchData.Add("MOTOR", liCombo[4].Text);
 
-            DT = DBFunc.GetDataTable(42, dSearchData);
+            DT = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dSearchData);
 
             if (DT.Rows.Count == 0)
             {
@@ -771,7 +771,7 @@ namespace calculatorUI.lib
                 dSearchData.Add("LEAD", liCombo[5].Text);
             }
 
-            DT = DBFunc.GetDataTable(7, dSearchData);
+            DT = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dSearchData);
 
             if (DT.Rows.Count == 0)
             {

@@ -179,7 +179,7 @@ namespace calculatorUI.lib
         {
             Dictionary<string, string> dicWhere = new Dictionary<string, string>();
             dicWhere.Add("ID_LANGUAGE", sLanguage);
-            DataTable dtColor = DBFunc.GetDataTableCalc(2, dicWhere);
+            DataTable dtColor = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.pfcColorSet, dicWhere);
             // Only rows of the colour set in the ColorSet setting are used. The setting value is
             // joined straight into the filter, so it must be a valid filter literal for that
             // column.

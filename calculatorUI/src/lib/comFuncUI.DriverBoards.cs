@@ -88,7 +88,7 @@ namespace calculatorUI.lib
                 // Get controller id 
                 Dictionary<string, string> dTCheck = new Dictionary<string, string>();
                 dTCheck.Add("ID_CONTROLLER", "31");
-                System.Data.DataTable dt = DBFunc.GetDataTable(30, dTCheck);
+                System.Data.DataTable dt = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetMstId, dTCheck);
 
                 System.Data.DataRow dTRow = dtblController.NewRow();
                 dTRow[CondSetFile.enControllerCol.RecordID.ToString()] = (int)CondSetFile.enRecordID.Controller;
@@ -176,7 +176,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dicArguments = new Dictionary<string, string>();
             dicArguments.Add(CondSetFile.enSeriesList.ID_SERIES_CONTROLLER.ToString(), sSeriesID);
             dicArguments.Add("ID_LANGUAGE", GetIdLanguage());
-            System.Data.DataTable dt = DBFunc.GetDataTable(20, dicArguments);
+            System.Data.DataTable dt = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.CTL_SERIES_NAME_LANG, dicArguments);
             if (dt.Rows.Count > 0)
             {
                 sSeriesName = dt.Rows[0]["NAME_SERIES"].ToString();
@@ -186,7 +186,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dictType = new Dictionary<string, string>();
             dictType.Add(CondSetFile.enTypeList.ID_TYPE_CONTROLLER.ToString(), sTypeID);
             dictType.Add("ID_LANGUAGE", GetIdLanguage());
-            System.Data.DataTable dtType = DBFunc.GetDataTable(22, dictType);
+            System.Data.DataTable dtType = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.CTL_ID_TYPE_NAME_LANG, dictType);
             if (dtType.Rows.Count > 0)
             {
                 sTypeName = dtType.Rows[0]["NAME_TYPE_CONTROLLER"].ToString();
@@ -265,7 +265,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dTCheck = new Dictionary<string, string>();
             dTCheck.Add("ID_MODEL_DETAIL", drAxisRows[0][19].ToString());
             dTCheck.Add("ID_UNIT_CONTROLLER", idGroupUnit);
-            if (DBFunc.GetDataTable(26, dTCheck).Rows.Count > 0)
+            if (DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER_IF_MODEL_IS_KAOS, dTCheck).Rows.Count > 0)
             {
                 bRtn = true;
             }
@@ -307,17 +307,17 @@ namespace calculatorUI.lib
             dic.Add("ID_SERIES_CONTROLLER", noSeries);
             dic.Add("ID_TYPE_CONTROLLER", noType);
             // Get drive guid
-            if (DBFunc.GetDataTable(24, dic).Rows[0]["ID_CONTROLLER"].ToString().Equals("19"))
+            if (DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dic).Rows[0]["ID_CONTROLLER"].ToString().Equals("19"))
             {
                 //Delete Unit Conn actuator
                 // Get AC unit max quantity
                 Dictionary<string, string> dicGrp = new Dictionary<string, string>();
                 dicGrp.Add("ID_CONTROLLER", "28");
-                string _maxGrpCtrl = DBFunc.GetDataTable(27, dicGrp).Rows[0]["MAX_QUANTITY_INCLUDE_UNIT"].ToString();
+                string _maxGrpCtrl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dicGrp).Rows[0]["MAX_QUANTITY_INCLUDE_UNIT"].ToString();
 
                 Dictionary<string, string> dicAxs = new Dictionary<string, string>();
                 dicAxs.Add("ID_CONTROLLER", "28");
-                string _maxAxsCtrl = DBFunc.GetDataTable(27, dicAxs).Rows[0]["MAX_QNT_AXIS"].ToString();
+                string _maxAxsCtrl = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER, dicAxs).Rows[0]["MAX_QNT_AXIS"].ToString();
 
                 int _maxQntAxis= int.Parse(_maxGrpCtrl) * int.Parse(_maxAxsCtrl);
 
@@ -347,7 +347,7 @@ namespace calculatorUI.lib
             dicMaxAxsCtrlType.Add("ID_SERIES_CONTROLLER", sControllerSeries);
             dicMaxAxsCtrlType.Add("ID_TYPE_CONTROLLER", sControllerType);
             
-            System.Data.DataTable dtMaxAxsCtrlType = DBFunc.GetDataTable(19, dicMaxAxsCtrlType);
+            System.Data.DataTable dtMaxAxsCtrlType = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.Get_TYPE_CONTROLLER, dicMaxAxsCtrlType);
             if (dtMaxAxsCtrlType.Rows.Count > 0)
             {
                 if (!dtMaxAxsCtrlType.Rows[0]["MAX_QNT_AXIS"].ToString().Equals(""))
@@ -628,7 +628,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dicArguments_4 = new Dictionary<string, string>();
             dicArguments_4.Add("ID_SERIES_CONTROLLER", noSeries);
             dicArguments_4.Add("ID_TYPE_CONTROLLER", noType);
-            string noController = DBFunc.GetDataTable(24, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
+            string noController = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
             DataTable dts = new DataTable();
             GetDBData(CondSetFile.enTblCalcStringTypes.TBL_CONTROLLER.ToString(), ref dts, null);
             DataRow[] drCtrl = dts.Select("ID_CONTROLLER=" + noController);
@@ -725,7 +725,7 @@ namespace calculatorUI.lib
             Dictionary<string, string> dicArguments_4 = new Dictionary<string, string>();
             dicArguments_4.Add("ID_SERIES_CONTROLLER", noSeries);
             dicArguments_4.Add("ID_TYPE_CONTROLLER", noType);
-            string noController = DBFunc.GetDataTable(24, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
+            string noController = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dicArguments_4).Rows[0]["ID_CONTROLLER"].ToString();
 
             DataTable dtdr = new DataTable();
             GetDBData(CondSetFile.enTblCalcStringTypes.TBL_CONTROLLER_DRV.ToString(), ref dtdr, null);

@@ -71,7 +71,7 @@ namespace calculatorUI.lib
                     { "MOTOR", liCombo[4].Text }
 
                 };
-            dtblSelect = DBFunc.GetDataTable(42, dicDB); //-- SQL文情報取得
+            dtblSelect = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_TYPE_ACTUATOR, dicDB); //-- SQL文情報取得
 
             if (dtblSelect.Rows.Count == 0)
             {
@@ -116,7 +116,7 @@ namespace calculatorUI.lib
             if (!liCombo[5].Visible) dicDB.Add("LEAD", " ");
             else dicDB.Add("LEAD", liCombo[5].Text);
 
-            dtblSelect = DBFunc.GetDataTable(7, dicDB); //-- SQL文情報取得
+            dtblSelect = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GET_STROKE_FROM_TYPE, dicDB); //-- SQL文情報取得
 
             if (dtblSelect.Rows.Count == 0)
             {
@@ -281,11 +281,11 @@ namespace calculatorUI.lib
                 dtblCalculateUnitResist.Rows.Clear();
 
                 Dictionary<string, string> dicParam = new Dictionary<string, string>();
-                DataTable dtblCalcSupplyVoltConst = DBFunc.GetDataTable(45, dicParam);
-                DataTable dtblCalcCalcDiffVoltConst = DBFunc.GetDataTable(46, dicParam);
+                DataTable dtblCalcSupplyVoltConst = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER_IO_STF, dicParam);
+                DataTable dtblCalcCalcDiffVoltConst = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CONTROLLER_DRV, dicParam);
 
 
-                DataTable dtblDriver = DBFunc.GetDataTable(44, dicParam);
+                DataTable dtblDriver = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.TBL_CNST_CALC_CAPA_AMP, dicParam);
 
                 // Group numbers are taken as 1 up to the highest value. A number that no
                 // controller uses yields an empty selection and adds no row.
@@ -306,7 +306,7 @@ namespace calculatorUI.lib
                         dicControllerSeries.Add("ID_SERIES_CONTROLLER", drscController[j][libUI.CondSetFile.enControllerCol.ControllerSeries.ToString()].ToString());
                         dicControllerSeries.Add("ID_TYPE_CONTROLLER", drscController[j][libUI.CondSetFile.enControllerCol.ControllerType.ToString()].ToString());
 
-                        DataTable dtblControllerSeries = DBFunc.GetDataTable(24, dicControllerSeries);
+                        DataTable dtblControllerSeries = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.MNG_NAME_CONTROLLER, dicControllerSeries);
                         if (dtblControllerSeries.Rows.Count > 0)
                         {
                             string controllerID = dtblControllerSeries.Rows[0]["ID_CONTROLLER"].ToString();
@@ -584,7 +584,7 @@ namespace calculatorUI.lib
                 {
                     Dictionary<string, string> dicControllerID = new Dictionary<string, string>();
                     dicControllerID.Add("ID_CONTROLLER", "29");
-                    DataTable dtblControllerIDSeries = DBFunc.GetDataTable(30, dicControllerID); //-- SQL文情報取得
+                    DataTable dtblControllerIDSeries = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetMstId, dicControllerID); //-- SQL文情報取得
 
                     //--ADD ROW For RCON-L Driver New
 
@@ -641,7 +641,7 @@ namespace calculatorUI.lib
                     {
                         Dictionary<string, string> dicControllerID = new Dictionary<string, string>(); //取得コントローラーデータ項目：コントローラーID 
                         dicControllerID.Add("ID_CONTROLLER", "28");
-                        DataTable dtblControllerIDSeries = DBFunc.GetDataTable(30, dicControllerID); //-- SQL文情報取得
+                        DataTable dtblControllerIDSeries = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetMstId, dicControllerID); //-- SQL文情報取得
                         DataRow drDriver = dtblController.NewRow();
 
                         // Column 10 is filled with the controller's GroupUnit, so the board joins

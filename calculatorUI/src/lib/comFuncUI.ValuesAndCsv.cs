@@ -666,7 +666,7 @@ namespace calculatorUI.lib
                 System.Collections.Generic.Dictionary<string, string> conditions = new System.Collections.Generic.Dictionary<string, string>();
                 conditions.Add("ID_LANGUAGE", m_sLanguage);
                 conditions.Add("NAME_GRP_MOTOR",sMotorType);
-                DataTable dtblResult = DBFunc.GetDataTable(3, conditions);
+                DataTable dtblResult = DBFunc.GetDataTable((int)DBFunc.enSQLFunc.GetCategoryType, conditions);
                 if(dtblResult.Rows.Count > 0){
                     // Only the first matching row is used when several share the same name and
                     // language.
@@ -764,7 +764,7 @@ namespace calculatorUI.lib
                 System.Collections.Generic.Dictionary<string, string> conditions = new System.Collections.Generic.Dictionary<string, string>();
                 conditions.Add("ID_LANGUAGE", m_sLanguage);
                 conditions.Add("ID_POSTURE", sPosture);
-                DataTable dtblResult = DBFunc.GetDataTableCalc(10, conditions);
+                DataTable dtblResult = DBFunc.GetDataTableCalc((int)DBFunc.enSQLFuncCalc.POSTURE_WITH_NUM, conditions);
                 if (dtblResult.Rows.Count > 0)
                 {
                     sResult = dtblResult.Rows[0]["NAME"].ToString();
