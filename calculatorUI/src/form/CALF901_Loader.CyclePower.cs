@@ -673,8 +673,7 @@ namespace calculatorUI.form
                     // × voltage ratio + beta_D, using the absolute current for gravity-hold steps.
                     if (iSituation == 0)
                     {
-                        double dDupc = 0.0;
-                        lstDupc.Add(dDupc);
+                        lstDupc.Add(0.0);
                     }
                     else
                     {
