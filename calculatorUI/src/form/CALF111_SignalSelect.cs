@@ -211,10 +211,8 @@ namespace calculatorUI.form
 						}.ToTable();
 						if (userIoTable.Rows.Count > userIoIndex)
 						{
-							userIoRow[6] = Const.CALF110.UserDefIO[int.Parse(this.m_sLanguage)] + " : " + userIoTable.Rows[userIoIndex][5].ToString();
 							this.m_sListUserIO[1, userIo - 1] = userIoTable.Rows[userIoIndex][5].ToString();
-							// This overwrites the previous assignment. userIoIndex counts only the
-							// enabled user I/Os seen so far.
+							// userIoIndex counts only the enabled user I/Os seen so far.
 							userIoRow[6] = Const.CALF110.UserDefIO[int.Parse(this.m_sLanguage)] + " : " + userIoTable.Rows[userIoIndex][5].ToString();
 							this.m_sListUserIO[1, userIoIndex] = userIoTable.Rows[userIoIndex][5].ToString();
 						}
