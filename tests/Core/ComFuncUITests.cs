@@ -66,6 +66,16 @@ namespace calculatorTests.Core
         }
 
         [Fact]
+        public void TheEasyPowerTypeListOffersTheTypesOfTheChosenSeries()
+        {
+            // Series MN (id 2) has only the multi-axis type (id 2), named in the settings' language (0).
+            ComboBox cmbType = Combo("cmbCtlTypeEasyPower");
+            comFuncUI.SetCtrlTypeDataSrcEasyPower(cmbType, "2");
+            Assert.Equal(new[] { "多軸" }, Texts(cmbType));
+            Assert.Equal("2", cmbType.SelectedValue.ToString());
+        }
+
+        [Fact]
         public void GetDBDataReturnsAWholeTableAndKeepsTheTargetForAnUnknownName()
         {
             // TBL_MOTOR as the calculation loader reads it: all four shipped motors.

@@ -704,12 +704,12 @@ namespace calculatorUI.lib
         public static void SetCtrlTypeDataSrcEasyPower(ComboBox cmbBox, string strCtrlSeries)
         {
             //Get data on the drop-down list.
-            DataTable dtblCtrlSeries = DBFunc.GetCtrlSeriesEasyPower(GetIdLanguage());
+            DataTable dtblCtrlType = DBFunc.GetcmbDataTable("cmbCtlTypeEasyPower", GetIdLanguage(), new Dictionary<string, string> { { "ID_SERIES_CONTROLLER", strCtrlSeries } });
 
             //Set data source.
-            cmbBox.DisplayMember = "NAME_SERIES";
-            cmbBox.ValueMember = "ID_SERIES_CONTROLLER";
-            cmbBox.DataSource = dtblCtrlSeries;
+            cmbBox.DisplayMember = "NAME_TYPE_CONTROLLER";
+            cmbBox.ValueMember = "ID_TYPE_CONTROLLER";
+            cmbBox.DataSource = dtblCtrlType;
         }//Easy Power: Controller → Set the data source of the type drop-down box.
 
 
