@@ -41,12 +41,11 @@ namespace calculatorUI.common
         /// <param name="m">処理するWindowsMessage</param>
         protected override void WndProc(ref Message m)
         {
-            // Any exception in message handling, including one from the base call, is swallowed
-            // here.
+            // The base control paints first, and the border is then drawn over its result. An
+            // exception while drawing the border is swallowed; one from the base call goes on.
+            base.WndProc(ref m);
             try
             {
-                // The base control paints first, and the border is then drawn over its result.
-                base.WndProc(ref m);
                 if (m.Msg == WM_PAINT)
                 {
                     // The border color is read from the shared color set on every paint, replacing
