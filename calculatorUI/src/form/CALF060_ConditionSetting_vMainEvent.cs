@@ -165,9 +165,8 @@ namespace calculatorUI.form
                 else
                     dLoadVert = double.Parse(drAcceleration[0]["MAX_LOAD_CRRIER_VERT__0001KG"].ToString()) / 1000;
 
-                // A negative capacity marks a posture the axis cannot be mounted in. Horizontal is
-                // tested first, so when both limits are negative only the horizontal posture "0"
-                // is rejected here and the vertical branch is not reached.
+                // A negative capacity marks a posture the axis cannot be mounted in. Each limit is
+                // tested on its own, so when both are negative every posture is rejected.
                 if (sGravityCentore != null)
                 {
                     // 横向き可搬質量がマイナスの場合(横向き不可の場合)
@@ -189,7 +188,7 @@ namespace calculatorUI.form
                         }
                     }
                     // 縦向き可搬質量がマイナスの場合(縦向き不可の場合)
-                    else if (dLoadVert < 0)
+                    if (dLoadVert < 0)
                     {
                         // 設置姿勢「片振り」「縦向き」
                         if (sGravityCentore.Equals("1") || sGravityCentore.Equals("2"))
