@@ -206,8 +206,8 @@ namespace calculatorUI.form
                         {
                             DataTable dt = DBFunc.GetMotorData(strSeries, strType, strMotor);
                             // The group comes from the first row the motor lookup returns for this
-                            // series, type and motor.
-                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = dt.Rows[0]["ID_GRP_MOTOR"].ToString();
+                            // series, type and motor. An empty result clears the group.
+                            m_dtblActuator_tmp.Rows[i][(int)enActuatorCol.MotorType] = dt.Rows.Count > 0 ? dt.Rows[0]["ID_GRP_MOTOR"].ToString() : "";
                         }
                         else if (!objActuator[(int)libUI.Const.enActuatorCmbName.Motor].Visible && !strType.Equals(""))
                         {
